@@ -119,7 +119,7 @@ namespace IDA1Us
                 //8、选择一种握手协议以用于控制串行端口之间数据的交换 //无
                 IDA1Port.Handshake = Handshake.None;
                 //9、接收字符门槛，连续接收一个字符，则触发接收中断事件
-                IDA1Port.ReceivedBytesThreshold = 1;
+                if (Type.GetType("Mono.Runtime") == null) IDA1Port.ReceivedBytesThreshold = 1; // Mono does not implement it
                 //10、确认是否启用请求发送 (RTS) 信号，以在初始化期间予以发送
                 IDA1Port.RtsEnable = false;
                 i++;
@@ -304,6 +304,8 @@ namespace IDA1Us
             BlnReadCom = false;
             while (Math.Abs(System.Environment.TickCount - i) < milliSecond)
             {
+                // Mono never raises DataReceived: the wait reads the port itself.
+                if (Type.GetType("Mono.Runtime") != null && IDA1Port.IsOpen && IDA1Port.BytesToRead > 0) SCPort_DataReceived(IDA1Port, null);
                 if (BlnReadCom)
                 {
                     BlnReadCom = false;
@@ -407,25 +409,25 @@ namespace IDA1Us
             {
                 if (ShrLanguage == 0)
                 {
-                    if (SubStr[0] == "E01\r") MessageBox.Show("E01：通讯未建立!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    if (SubStr[0] == "E02\r") MessageBox.Show("E02：发送了非法的控制命令或者通讯超时!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    if (SubStr[0] == "E03\r") MessageBox.Show("E03：未设置采样次数!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    if (SubStr[0] == "E04\r") MessageBox.Show("E04：采样存储器溢出!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    if (SubStr[0] == "E05\r") MessageBox.Show("E05：非外信号触发方式!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    if (SubStr[0] == "E06\r") MessageBox.Show("E06：非命令触发方式!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    if (SubStr[0] == "E07\r") MessageBox.Show("E07：选择了未设置的参数组!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    if (SubStr[0] == "E08\r") MessageBox.Show("E08：数据采集器系统故障!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    if (SubStr[0] == "E01") MessageBox.Show("E01：通讯未建立!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    if (SubStr[0] == "E02") MessageBox.Show("E02：发送了非法的控制命令或者通讯超时!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    if (SubStr[0] == "E03") MessageBox.Show("E03：未设置采样次数!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    if (SubStr[0] == "E04") MessageBox.Show("E04：采样存储器溢出!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    if (SubStr[0] == "E05") MessageBox.Show("E05：非外信号触发方式!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    if (SubStr[0] == "E06") MessageBox.Show("E06：非命令触发方式!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    if (SubStr[0] == "E07") MessageBox.Show("E07：选择了未设置的参数组!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    if (SubStr[0] == "E08") MessageBox.Show("E08：数据采集器系统故障!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 else
                 {
-                    if (SubStr[0] == "E01\r") MessageBox.Show("E01：Communication has not been established!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    if (SubStr[0] == "E02\r") MessageBox.Show("E02：Send the illegal control command or communication timeout!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    if (SubStr[0] == "E03\r") MessageBox.Show("E03：Not set sampling frequency!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    if (SubStr[0] == "E04\r") MessageBox.Show("E04：Sampling memory overflow!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    if (SubStr[0] == "E05\r") MessageBox.Show("E05：The way the signal trigger!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    if (SubStr[0] == "E06\r") MessageBox.Show("E06：The command trigger mode!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    if (SubStr[0] == "E07\r") MessageBox.Show("E07：Choose not set parameters of the group!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    if (SubStr[0] == "E08\r") MessageBox.Show("E08：Data acquisition system failure!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    if (SubStr[0] == "E01") MessageBox.Show("E01：Communication has not been established!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    if (SubStr[0] == "E02") MessageBox.Show("E02：Send the illegal control command or communication timeout!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    if (SubStr[0] == "E03") MessageBox.Show("E03：Not set sampling frequency!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    if (SubStr[0] == "E04") MessageBox.Show("E04：Sampling memory overflow!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    if (SubStr[0] == "E05") MessageBox.Show("E05：The way the signal trigger!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    if (SubStr[0] == "E06") MessageBox.Show("E06：The command trigger mode!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    if (SubStr[0] == "E07") MessageBox.Show("E07：Choose not set parameters of the group!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    if (SubStr[0] == "E08") MessageBox.Show("E08：Data acquisition system failure!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
             // Runs on both branches, so after an error reply the controls show the values held

@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using StandIns;
+using Xunit;
+
+// The controls share static serial ports and the working directory: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Zalvenix.Tests
+{
+    /// <summary>Test helpers: device stand-ins on ptys in the test's working directory, and message boxes answered and recorded.</summary>
+    public static class Bench
+    {
+        /// <summary>Starts a device stand-in linked as <paramref name="link"/> (e.g. "COM2") in the test's working directory.</summary>
+        public static T Start<T>(string link) where T : SerialDevice, new()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            var device = new T();
+            device.Start(link);
+            return device;
+        }
+
+        /// <summary>Runs <paramref name="action"/>, closing every message box it shows with <paramref name="answer"/>; returns their texts.</summary>
+        public static List<string> Answering(Action action, DialogResult answer = DialogResult.OK)
+        {
+            var texts = new List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form.GetType().Name != "MessageBoxForm" || !form.Visible) continue;
+                    FieldInfo field = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    texts.Add(field != null ? (string)field.GetValue(form) : form.Text);
+                    form.DialogResult = answer;
+                    form.Close();
+                    break;
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return texts;
+        }
+
+        /// <summary>Pumps window messages for <paramref name="milliseconds"/>.</summary>
+        public static void Pump(int milliseconds)
+        {
+            int start = Environment.TickCount;
+            while (Environment.TickCount - start < milliseconds)
+                Application.DoEvents();
+        }
+    }
+}
