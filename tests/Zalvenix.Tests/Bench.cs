@@ -17,6 +17,9 @@ namespace Zalvenix.Tests
         public static T Start<T>(string link) where T : SerialDevice, new()
         {
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            // The controls close their shared static port when finalized: let earlier tests' controls go first.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             var device = new T();
             device.Start(link);
             return device;
@@ -43,6 +46,17 @@ namespace Zalvenix.Tests
             try { action(); }
             finally { timer.Stop(); timer.Dispose(); }
             return texts;
+        }
+
+        /// <summary>A private field of <paramref name="owner"/>, e.g. a control of a form.</summary>
+        public static T Get<T>(object owner, string name)
+        {
+            for (Type type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                if (field != null) return (T)field.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
         }
 
         /// <summary>Pumps window messages for <paramref name="milliseconds"/>.</summary>
