@@ -139,7 +139,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             if (!double.IsNaN(maximum)) hi = maximum;
             if (IsStartedFromZero) { lo = Math.Min(lo, 0); hi = Math.Max(hi, 0); }
             if (lo == hi) { lo -= 1; hi += 1; }
-            double step = NiceStep((hi - lo) / 5);
+            double step = NiceStep((hi - lo) / 10);
             if (double.IsNaN(minimum)) lo = Math.Floor(lo / step) * step;
             if (double.IsNaN(maximum)) hi = Math.Ceiling(hi / step) * step;
             return new[] { lo, hi };
@@ -214,7 +214,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public void ZoomReset(int numberOfViews)
         {
             double[] v = null;
-            while (history.Count > 0 && (numberOfViews <= 0 || numberOfViews-- > 0)) v = history.Pop();
+            int n = numberOfViews <= 0 ? history.Count : numberOfViews;
+            while (history.Count > 0 && n-- > 0) v = history.Pop();
             if (v == null) return;
             position = v[0]; size = v[1]; axis.Area.Changed();
         }
