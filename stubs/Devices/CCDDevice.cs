@@ -26,6 +26,7 @@ namespace StandIns
         private readonly Random random = new Random();
         private int exposure = 50;
 
+        // Not used: the commands have no '\r' terminator and are taken apart in OnBytes.
         protected override void OnCommand(string command)
         {
         }
