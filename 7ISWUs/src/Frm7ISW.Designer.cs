@@ -28,7 +28,7 @@ namespace _7ISWU
             // Frm7ISW
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(322, 282);
             this.Controls.Add(this.ISWU);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;

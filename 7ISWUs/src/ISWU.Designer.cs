@@ -179,14 +179,14 @@ namespace _7ISWU
             this.label6.Font = new System.Drawing.Font("微软雅黑", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.label6.Location = new System.Drawing.Point(12, 175);
             this.label6.Name = "label6";
-            this.label6.Size = new System.Drawing.Size(80, 19);
+            this.label6.Size = new System.Drawing.Size(90, 19);
             this.label6.TabIndex = 12;
             this.label6.Text = "当前光栅：";
             // 
             // LblCurrGrating
             // 
             this.LblCurrGrating.Font = new System.Drawing.Font("微软雅黑", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.LblCurrGrating.Location = new System.Drawing.Point(96, 175);
+            this.LblCurrGrating.Location = new System.Drawing.Point(104, 175);
             this.LblCurrGrating.Name = "LblCurrGrating";
             this.LblCurrGrating.Size = new System.Drawing.Size(60, 19);
             this.LblCurrGrating.TabIndex = 13;
@@ -199,14 +199,14 @@ namespace _7ISWU
             this.label7.Font = new System.Drawing.Font("微软雅黑", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.label7.Location = new System.Drawing.Point(12, 203);
             this.label7.Name = "label7";
-            this.label7.Size = new System.Drawing.Size(80, 19);
+            this.label7.Size = new System.Drawing.Size(90, 19);
             this.label7.TabIndex = 14;
             this.label7.Text = "当前波长：";
             // 
             // LblCurrWaveLen
             // 
             this.LblCurrWaveLen.Font = new System.Drawing.Font("微软雅黑", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.LblCurrWaveLen.Location = new System.Drawing.Point(96, 203);
+            this.LblCurrWaveLen.Location = new System.Drawing.Point(104, 203);
             this.LblCurrWaveLen.Name = "LblCurrWaveLen";
             this.LblCurrWaveLen.Size = new System.Drawing.Size(90, 19);
             this.LblCurrWaveLen.TabIndex = 15;
@@ -217,7 +217,7 @@ namespace _7ISWU
             // 
             this.label8.AutoSize = true;
             this.label8.Font = new System.Drawing.Font("微软雅黑", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.label8.Location = new System.Drawing.Point(190, 203);
+            this.label8.Location = new System.Drawing.Point(198, 203);
             this.label8.Name = "label8";
             this.label8.Size = new System.Drawing.Size(30, 19);
             this.label8.TabIndex = 16;
@@ -263,7 +263,7 @@ namespace _7ISWU
             // ISWU
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.Controls.Add(this.groupBox1);
             this.Name = "ISWU";
             this.Size = new System.Drawing.Size(322, 282);
