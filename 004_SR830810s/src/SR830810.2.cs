@@ -40,6 +40,8 @@ namespace SR830810s
             BlnStopCommand = false;
             while (Math.Abs(Environment.TickCount - start) < milliSecond)
             {
+                // Mono never raises DataReceived: the wait reads the port itself.
+                if (Type.GetType("Mono.Runtime") != null && SRPort.IsOpen && SRPort.BytesToRead > 0) SRPort_DataReceived(SRPort, null);
                 if (BlnReadCom == true)
                 {
                     // Clearing the flag uses up the signal, so the next wait starts from a clean

@@ -340,7 +340,7 @@ namespace SR830810s
                 SRPort.DtrEnable = true;
                 SRPort.Handshake = Handshake.None;
                 // DataReceived is raised as soon as a single byte is buffered.
-                SRPort.ReceivedBytesThreshold = 1;
+                if (Type.GetType("Mono.Runtime") == null) SRPort.ReceivedBytesThreshold = 1; // Mono does not implement it
                 Flag++;//1
                 SRPort.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(SRPort_DataReceived);
                 SRPort.Open();
