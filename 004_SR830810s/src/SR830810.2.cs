@@ -1468,12 +1468,12 @@ namespace SR830810s
 
                 //同步图标显示
                 GetFreq(ref dValue);
-                // SYNC is white only when the sync filter is on and the frequency is below 200 Hz.
+                // SYNC is yellow only when the sync filter is on and the frequency is below 200 Hz.
                 // dValue starts at 0, so a failed frequency read counts as below 200.
                 if (ShrSynxFilter == 1 && dValue < 200)                   //on
-                    LblSYNC.ForeColor = Color.White;
-                else                                    //off
                     LblSYNC.ForeColor = Color.Yellow;
+                else                                    //off
+                    LblSYNC.ForeColor = Color.White;
 
 
             }

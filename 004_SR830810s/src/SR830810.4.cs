@@ -94,7 +94,7 @@ namespace SR830810s
         {
             try
             { 
-                if (RadReserveLow.Checked)
+                if (RadReserveNormal.Checked)
                     RadReserve_CheckedChanged(1);
             }
             catch (Exception) { BlnBusy = false; }
@@ -104,7 +104,8 @@ namespace SR830810s
         {
             try
             {
-                RadReserve_CheckedChanged(2);
+                if (RadReserveLow.Checked)
+                    RadReserve_CheckedChanged(2);
             }
             catch (Exception) { BlnBusy = false; }
         }
