@@ -92,7 +92,7 @@ namespace Zalvenix.Tests
                     Assert.Equal(13, r.F<ComboBox>("CboTimeConstant").SelectedIndex);
                     Assert.Equal("30 s", r.Text("CboTimeConstant"));
                     Assert.Equal(20, r.F<ComboBox>("CboSensitivity").SelectedIndex);
-                    Assert.Equal("200 mV/nA", r.Text("CboSensitivity"));
+                    Assert.Equal("10 mV/nA", r.Text("CboSensitivity"));
                     Assert.True(r.F<RadioButton>("RadSlope24dB").Checked);
                     Assert.True(r.F<RadioButton>("RadReserveHigh").Checked);
                     Assert.True(r.F<RadioButton>("RadCh1DisplayR").Checked);
