@@ -86,6 +86,8 @@ namespace Zalvenix.Tests
                     r.C.SetReserve(0);
                     r.C.SetPhase(30.5);
                     r.C.SetDisplay(1, 1, 2);
+                    r.C.SetSynxFilter(1);
+                    r.C.SetFreq(100);
                 }
                 using (var r = new Rig())
                 {
@@ -99,6 +101,7 @@ namespace Zalvenix.Tests
                     Assert.True(r.F<RadioButton>("RadCh1RadioIN2").Checked);
                     Assert.Equal("30.5", r.Text("LblReference"));
                     Assert.True(r.F<RadioButton>("RadSourceInternal").Checked);
+                    Assert.Equal(System.Drawing.Color.Yellow, r.F<Label>("LblSYNC").ForeColor);
                 }
             }
         }
