@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using K2400;
+using K2400s;
 using usb1603DLL;
 
 

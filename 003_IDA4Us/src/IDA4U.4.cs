@@ -1,7 +1,7 @@
 using System;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using usb1603DotNet;
+using usb1603DLL;
 using K2400s;
 namespace IDA4Us
 {
@@ -554,7 +554,7 @@ namespace IDA4Us
                     {
                         FlaANegaCurrSlope[i - 8] = Convert.ToSingle((dbAverage - IntAGainCurr0Posi[i - 8]) / (dbRefer[i] * Math.Pow(10, 6)));
                         TxtANegaCurrSlope[i - 8].Text = FlaANegaCurrSlope[i - 8].ToString("0.######");
-                        FlaAPosiCurr[i - 8] = Convert.ToSingle(dbAverage);
+                        FlaANegaCurr[i - 8] = Convert.ToSingle(dbAverage);
                     }
                 }
                 StopSample();

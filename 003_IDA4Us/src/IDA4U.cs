@@ -140,9 +140,7 @@ namespace IDA4Us
                     return;
                 }
 
-                // Zero passes this check, while the SamplingPacket setter requires a value greater
-                // than 0.
-                if (Convert.ToInt32(TxtSampPacket.Text) < 0)
+                if (Convert.ToInt32(TxtSampPacket.Text) <= 0)
                 {
                     if (ShrLanguage == 0)
                     {
