@@ -3,6 +3,8 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using IDA4Us;
+using K2400s;
+using StandIns;
 using Xunit;
 
 namespace Zalvenix.Tests
@@ -43,10 +45,24 @@ namespace Zalvenix.Tests
             Get<ComboBox>(u, "CboGainA").SelectedIndex = gainA;
             Get<ComboBox>(u, "CboDisplayMode").SelectedIndex = displayMode;
             Get<RadioButton>(u, "OptOutputModeA").Checked = true;
+            Get<ComboBox>(u, "CboGainB").SelectedIndex = 0;
             Get<RadioButton>(u, "OptInputModAVlot").Checked = true;
+            Get<RadioButton>(u, "OptInputModBVlot").Checked = true;
             Get<RadioButton>(u, "OptTriggerModeComm").Checked = true;
             return Click(u, "BtnOk_Click");
         }
+
+        /// <summary>Connects the control's Keithley 2400 (on its K2400 tab) to the stand-in on COM<paramref name="port"/>.</summary>
+        private static void ConnectKeithley(IDA4U u, string port)
+        {
+            K2400 k2400 = Get<K2400>(u, "k2400");
+            k2400.Controls.Find("TxtPort", true)[0].Text = port;
+            MethodInfo m = typeof(K2400).GetMethod("BtnConnect_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+            Bench.Answering(() => m.Invoke(k2400, new object[] { null, EventArgs.Empty }));
+            Assert.True(u.ConnectStatus2400);
+        }
+
+        private static double Box(IDA4U u, string table, int gain) { return double.Parse(Get<TextBox[]>(u, table)[gain].Text); }
 
         private static double ReadOne(IDA4U u)
         {
@@ -145,6 +161,78 @@ namespace Zalvenix.Tests
             }
             using (IDA4U u = NewControl())
                 Assert.Equal("6553.5", Get<TextBox>(u, "TxtA1PosiVoltSlope").Text);
+        }
+
+        [Fact]
+        public void AutoCalibrationOfChannelAMeasuresZerosAndSlopesThatSaveKeeps()
+        {
+            using (Bench.Start<K2400Device>("COM24"))
+            using (IDA4U u = NewControl())
+            {
+                ConnectKeithley(u, "24");
+                Apply(u, "0", 0, 0, "20");
+                Assert.Equal("请连接到通道A后，点击确定。", Click(u, "BtnAutoCaliA_Click"));
+                Assert.Equal("通道A校准完成", Get<Label>(u, "LblAInfo").Text);
+                Assert.False(File.Exists("K2400.out"));
+                // +-5 V over 16 bits: 6553.6 counts/V at gain 1, times the gain; 100 kOhm: 655.36 counts/uA.
+                Assert.InRange(Box(u, "TxtAPosiVoltSlope", 0), 6553, 6554.2);
+                Assert.InRange(Box(u, "TxtANegaVoltSlope", 7), 6553.6 * 128 * 0.998, 6553.6 * 128 * 1.002);
+                Assert.InRange(Box(u, "TxtAPosiCurrSlope", 3), 655.36 * 8 * 0.999, 655.36 * 8 * 1.001);
+                Assert.InRange(Box(u, "TxtANegaCurrSlope", 0), 655.36 * 0.999, 655.36 * 1.001);
+                // The input offset (0.4 mV) shows in the zero codes as it is amplified.
+                Assert.Equal(32768 + Math.Round(0.0004 * 128 / 5 * 32768), Box(u, "TxtAGainVolt0Posi", 7));
+                Assert.Equal("参数保存完成！", Click(u, "BtnSaveDataA_Click"));
+            }
+            using (IDA4U u = NewControl())
+                Assert.InRange(Box(u, "TxtAPosiVoltSlope", 0), 6553, 6554.2);
+        }
+
+        [Fact]
+        public void ChannelBCalibratedAndSavedReadsItsInputInVolts()
+        {
+            using (Bench.Start<K2400Device>("COM24"))
+            using (IDA4U u = NewControl())
+            {
+                ConnectKeithley(u, "24");
+                Apply(u, "0", 0, 0, "20");
+                Assert.Equal("请连接到通道B后，点击确定。", Click(u, "BtnAutoCaliB_Click"));
+                Assert.Equal("通道B校准完成", Get<Label>(u, "LblBInfo").Text);
+                Assert.InRange(Box(u, "TxtBPosiVoltSlope", 2), 6553.6 * 4 * 0.999, 6553.6 * 4 * 1.001);
+                Assert.Equal("参数保存完成！", Click(u, "BtnSaveDataB_Click"));
+                // DC output II loops back to channel B: read in display mode 1 (volts) on gain 1.
+                Text(u, "TxtDcOutB", "-1.75");
+                Get<RadioButton>(u, "OptOutputModeB").Checked = true;
+                Get<ComboBox>(u, "CboDisplayMode").SelectedIndex = 1;
+                Click(u, "BtnOk_Click");
+                Assert.Equal(-1.75, ReadOne(u), 3);
+            }
+        }
+
+        [Fact]
+        public void StopDuringCalibrationRestoresTheTableAndSwitchesTheSourceOff()
+        {
+            using (Bench.Start<K2400Device>("COM24"))
+            using (IDA4U u = NewControl())
+            {
+                ConnectKeithley(u, "24");
+                Apply(u, "0", 0, 0, "20");
+                string[] before = Array.ConvertAll(Get<TextBox[]>(u, "TxtAGainVolt0Posi"), box => box.Text);
+                // Stop once the zero pass is over and the voltage slopes are being measured.
+                var timer = new Timer { Interval = 20 };
+                timer.Tick += (s, e) =>
+                {
+                    if (!Get<Label>(u, "LblAInfo").Text.EndsWith("正电压斜率")) return;
+                    timer.Stop();
+                    Click(u, "BtnStopCaliA_Click");
+                };
+                timer.Start();
+                Click(u, "BtnAutoCaliA_Click");
+                timer.Dispose();
+                Assert.EndsWith("正电压斜率", Get<Label>(u, "LblAInfo").Text);
+                Assert.Equal(before, Array.ConvertAll(Get<TextBox[]>(u, "TxtAGainVolt0Posi"), box => box.Text));
+                Assert.True(Get<Button>(u, "BtnAutoCaliA").Enabled);
+                Assert.False(File.Exists("K2400.out"));
+            }
         }
     }
 }
