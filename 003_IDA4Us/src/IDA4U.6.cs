@@ -142,7 +142,7 @@ namespace IDA4Us
         private void OptTriggerMode_CheckedChanged(object sender, EventArgs e)
         {
             // The trigger output level belongs to the external signal trigger (its row sits under that choice).
-            TxtTrigOutpVolt.Enabled = OptTriggerMode[0] != null && OptTriggerMode[0].Checked;
+            TxtTrigOutpVolt.Enabled = OptTriggerMode[0].Checked;
         }
 
         private void BtnStopCaliA_Click(object sender, EventArgs e)

@@ -110,7 +110,9 @@ namespace Zalvenix.Tests
                 Assert.Equal(1, u.BSignalInput);
                 Assert.Equal(15, u.SignalOutput);
                 Assert.Equal(0, u.TriggerMode);
-                Assert.True(Get<RadioButton>(u, "OptTriggerModeSignal").Checked);
+                Assert.True(Get<TextBox>(u, "TxtTrigOutpVolt").Enabled);
+                u.TriggerMode = 1;
+                Assert.False(Get<TextBox>(u, "TxtTrigOutpVolt").Enabled);
             }
         }
 
