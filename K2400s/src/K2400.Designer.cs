@@ -35,7 +35,7 @@ namespace K2400s
             this.GrpConnect.Controls.Add(this.LblInfo);
             this.GrpConnect.Location = new System.Drawing.Point(10, 10);
             this.GrpConnect.Name = "GrpConnect";
-            this.GrpConnect.Size = new System.Drawing.Size(450, 110);
+            this.GrpConnect.Size = new System.Drawing.Size(300, 100);
             this.GrpConnect.TabIndex = 0;
             this.GrpConnect.TabStop = false;
             this.GrpConnect.Text = "串口连接";
@@ -51,17 +51,17 @@ namespace K2400s
             // 
             // TxtPort
             // 
-            this.TxtPort.Location = new System.Drawing.Point(110, 26);
+            this.TxtPort.Location = new System.Drawing.Point(100, 26);
             this.TxtPort.Name = "TxtPort";
-            this.TxtPort.Size = new System.Drawing.Size(60, 23);
+            this.TxtPort.Size = new System.Drawing.Size(50, 23);
             this.TxtPort.TabIndex = 1;
             this.TxtPort.Text = "1";
             // 
             // BtnConnect
             // 
-            this.BtnConnect.Location = new System.Drawing.Point(190, 24);
+            this.BtnConnect.Location = new System.Drawing.Point(170, 24);
             this.BtnConnect.Name = "BtnConnect";
-            this.BtnConnect.Size = new System.Drawing.Size(90, 28);
+            this.BtnConnect.Size = new System.Drawing.Size(80, 28);
             this.BtnConnect.TabIndex = 2;
             this.BtnConnect.Text = "连接";
             this.BtnConnect.UseVisualStyleBackColor = true;
@@ -70,7 +70,7 @@ namespace K2400s
             // LblInfo
             // 
             this.LblInfo.AutoSize = true;
-            this.LblInfo.Location = new System.Drawing.Point(15, 70);
+            this.LblInfo.Location = new System.Drawing.Point(15, 65);
             this.LblInfo.Name = "LblInfo";
             this.LblInfo.Size = new System.Drawing.Size(49, 14);
             this.LblInfo.TabIndex = 3;
