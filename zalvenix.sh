@@ -6,12 +6,21 @@ set -euo pipefail
 cd "$(dirname "$0")"
 mkdir -p stubs/bin
 gcc -shared -fPIC -O2 -o stubs/bin/ptyshim.so stubs/ptyshim/ptyshim.c -ldl
+gcc -shared -fPIC -O2 -o stubs/bin/user32.so stubs/user32/user32.c
 export LD_PRELOAD="$PWD/stubs/bin/ptyshim.so" MONO_IOMAP=all LC_ALL=C.UTF-8
 case "${1:-}" in
   test)
     xvfb-run -a dotnet test tests/Zalvenix.Tests/Zalvenix.Tests.csproj ;;
   start)
-    echo "The program cannot start yet: its main window is not built." >&2; exit 1 ;;
+    dotnet build -v q -nologo 001_ZALVENIX/ZALVENIX.csproj
+    dotnet build -v q -nologo stubs/Devices/Devices.csproj
+    bin="$PWD/001_ZALVENIX/bin/Debug/net48"
+    cd "$bin"
+    mono "$OLDPWD/stubs/Devices/bin/Debug/net48/Devices.exe" ISW=COM1 IDA1=COM2 SR830=COM3 K2400=COM4 SR810=COM5 CCD=FTDI0 &
+    devices=$!
+    trap 'kill $devices 2>/dev/null' EXIT
+    sleep 2
+    mono ZALVENIX.exe ;;
   *)
     echo "usage: $0 test|start" >&2; exit 2 ;;
 esac

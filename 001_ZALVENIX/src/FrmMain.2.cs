@@ -5,10 +5,10 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.IO;
 using Microsoft.VisualBasic;
-using IDA1U;
-using IDA4U;
+using IDA1Us;
+using IDA4Us;
 using _7ISWU;
-using SR830810;
+using SR830810s;
 
 namespace _ZALVENIX
 {
