@@ -1076,7 +1076,7 @@ namespace _ZALVENIX
         public System.Windows.Forms.ToolStripButton TolFreeIncrease;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator10;
         private System.Windows.Forms.ToolStripLabel LblWavelen;
-        private System.Windows.Forms.ToolStripLabel LblCurrWavelen;
+        public System.Windows.Forms.ToolStripLabel LblCurrWavelen;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator11;
         private System.Windows.Forms.ToolStripButton TolAboutUs;
         private System.Windows.Forms.StatusStrip statusStrip1;
