@@ -136,6 +136,7 @@ namespace _ZALVENIX
 
             ChangeLanguage();
             ChartNewShow(chart1);
+            GrdFreqDomain.Rows[0].Cells[0].Selected = false;
         }
 
         private void MnuExit_Click(object sender, EventArgs e)
