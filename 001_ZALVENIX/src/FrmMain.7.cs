@@ -122,7 +122,6 @@ namespace _ZALVENIX
                 GrdFreqDomain.Rows[3 * i].Cells[1].Value = MainClass.GetFromIni("Scan", i + "Interval", "SysParam.ini");
             }
             GrdFreqDomain.Rows[10].Cells[1].Value = MainClass.GetFromIni("Scan", "DelayTime", "SysParam.ini");
-            CboUseGrating_SelectedIndexChanged(CboUseGrating, EventArgs.Empty);
 
             // CCD参数
             try

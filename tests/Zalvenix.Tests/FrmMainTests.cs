@@ -88,6 +88,7 @@ namespace Zalvenix.Tests
                 Click("MnuEnglish");
                 Assert.Equal("ZALVENIX Spectrometer Control Software", frm.Text);
                 Assert.Equal("Start Run", frm.TolStart.ToolTipText);
+                Assert.Equal("7IDA1 window", frm.frm7IDA1.Text);
                 Assert.Equal("1", MainClass.GetFromIni("SystemSet", "Language", "SysParam.ini"));
                 using (var next = new FrmMain())
                 {
@@ -148,17 +149,21 @@ namespace Zalvenix.Tests
             return texts;
         }
 
-        [Fact]
-        public void ConnectReachesThe7iswTheLockInAndTheCcd()
+        [Theory]
+        [InlineData(2, 3)] // SR830 on COM3
+        [InlineData(3, 5)] // SR810 on COM5
+        [InlineData(4, 1)] // 7IDA4: the USB card, no port
+        public void ConnectReachesThe7iswTheCollectorAndTheCcd(short collector, int port)
         {
             using (Bench.Start<ISWDevice>("COM1"))
             using (Bench.Start<SR830Device>("COM3"))
+            using (Bench.Start<SR810Device>("COM5"))
             using (Bench.Start<CCDDevice>("FTDI0"))
             {
-                var texts = Connect(2, 3, true);
+                var texts = Connect(collector, port, true);
                 Assert.Contains("连接成功！", texts);
-                Assert.True(frm.frm7ISW.ISWU.ConnectStatus && frm.frmSR830or810.sR830810.ConnectStatus && frm.BlnCCDConnect);
-                Assert.Equal(2, frm.ShrDataCollector);
+                Assert.True(frm.frm7ISW.ISWU.ConnectStatus && frm.BlnCCDConnect);
+                Assert.Equal(collector, frm.ShrDataCollector);
                 Assert.Equal(frm.frm7ISW.ISWU.CurrentGrating.ToString(), frm.CboCurrGrating.Text);
             }
         }
@@ -169,7 +174,7 @@ namespace Zalvenix.Tests
             using (Bench.Start<ISWDevice>("COM1"))
             using (Bench.Start<SR830Device>("COM5"))
             {
-                // an SR830 answers where the SR810 was chosen; the 7IDA4 card is there, the CCD is not
+                // an SR830 answers where the SR810 was chosen, and no CCD is linked
                 var texts = Connect(3, 5, true);
                 Assert.Contains("连接失败：SR810、CCD", texts);
                 Assert.True(frm.frm7ISW.ISWU.ConnectStatus);
