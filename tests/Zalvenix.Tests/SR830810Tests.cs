@@ -86,19 +86,22 @@ namespace Zalvenix.Tests
                     r.C.SetReserve(0);
                     r.C.SetPhase(30.5);
                     r.C.SetDisplay(1, 1, 2);
+                    r.C.SetSynxFilter(1);
+                    r.C.SetFreq(100);
                 }
                 using (var r = new Rig())
                 {
                     Assert.Equal(13, r.F<ComboBox>("CboTimeConstant").SelectedIndex);
                     Assert.Equal("30 s", r.Text("CboTimeConstant"));
                     Assert.Equal(20, r.F<ComboBox>("CboSensitivity").SelectedIndex);
-                    Assert.Equal("200 mV/nA", r.Text("CboSensitivity"));
+                    Assert.Equal("10 mV/nA", r.Text("CboSensitivity"));
                     Assert.True(r.F<RadioButton>("RadSlope24dB").Checked);
                     Assert.True(r.F<RadioButton>("RadReserveHigh").Checked);
                     Assert.True(r.F<RadioButton>("RadCh1DisplayR").Checked);
                     Assert.True(r.F<RadioButton>("RadCh1RadioIN2").Checked);
                     Assert.Equal("30.5", r.Text("LblReference"));
                     Assert.True(r.F<RadioButton>("RadSourceInternal").Checked);
+                    Assert.Equal(System.Drawing.Color.Yellow, r.F<Label>("LblSYNC").ForeColor);
                 }
             }
         }
