@@ -90,7 +90,7 @@ namespace _ZALVENIX
         /// </summary>
         private void FrmMain_Load(object sender, EventArgs e)
         {
-            frm7ISW = new Frm7ISW();
+            frm7ISW = new Frm7ISW(this);
             frm7IDA1 = new Frm7IDA1(this);
             frm7IDA4 = new Frm7IDA4(this);
             frmSR830or810 = new FrmSR830or810(this);

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
-namespace _7ISWU
+using _7ISWU;
+namespace _ZALVENIX
 {
     /// <summary>
     /// The 7ISW window: hosts the monochromator control, which the main window and the calibration
@@ -8,19 +9,19 @@ namespace _7ISWU
     /// </summary>
     public partial class Frm7ISW : Form
     {
-        /// <summary>Language, 0 Chinese, 1 English: set before calling ChangeLanguage.</summary>
-        public short ShrLanguage;
+        private FrmMain frmMain;
 
-        public Frm7ISW()
+        public Frm7ISW(FrmMain fMain)
         {
+            frmMain = fMain;
             InitializeComponent();
             ChangeLanguage();
         }
 
         public void ChangeLanguage()
         {
-            this.Text = ShrLanguage == 0 ? "7ISW单色仪" : "7ISW Monochromator";
-            ISWU.Language = ShrLanguage;
+            this.Text = frmMain.ShrLanguage == (int)FrmMain.Language.Chinese ? "7ISW单色仪" : "7ISW Monochromator";
+            ISWU.Language = frmMain.ShrLanguage;
         }
     }
 }

@@ -1,4 +1,4 @@
-namespace _7ISWU
+namespace _ZALVENIX
 {
     partial class Frm7ISW
     {
