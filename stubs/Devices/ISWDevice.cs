@@ -44,6 +44,12 @@ namespace StandIns
 
         private bool Moving { get { return switching || Position() != to; } }
 
+        protected override void OnBytes(byte[] data, int count)
+        {
+            base.OnBytes(data, count);
+            Optics.Publish();
+        }
+
         protected override void OnCommand(string command)
         {
             if (command.Length == 0) return;
@@ -131,6 +137,7 @@ namespace StandIns
             if (switchTimer != null) switchTimer.Dispose();
             Optics.WaveLength = null;
             Optics.Emendation = null;
+            Optics.Publish(true);
         }
     }
 }

@@ -1,6 +1,8 @@
 // Stand-in (not part of the product): what the stand-ins share about the light path, so that the
 // collectors and the CCD stand-in see the lines where the monochromator stand-in's present wavelength puts them.
 using System;
+using System.Globalization;
+using System.IO;
 
 namespace StandIns
 {
@@ -25,6 +27,21 @@ namespace StandIns
                 light += LineHeights[i] * Math.Exp(-d * d);
             }
             return Math.Min(light, 1.0);
+        }
+
+        /// <summary>The file in the working directory where the light at the exit slit is published for the
+        /// USB-1603 card stand-in, which runs inside the program rather than in this one.</summary>
+        public const string LightFile = "Light.out";
+
+        /// <summary>Writes the light at the exit slit now into <see cref="LightFile"/>; with <paramref name="off"/>, removes it.</summary>
+        public static void Publish(bool off = false)
+        {
+            try
+            {
+                if (off) File.Delete(LightFile);
+                else File.WriteAllText(LightFile, Light().ToString("R", CultureInfo.InvariantCulture));
+            }
+            catch (IOException) { }
         }
 
         /// <summary>Relative light at the monochromator's exit slit now (a steady 0.5 without a monochromator).</summary>

@@ -2,7 +2,8 @@
 // one-channel SR810). Commands end in '\r'; set commands store their value and send nothing; a query answers the
 // stored value exactly as it was set, ended by a single '\r'. OUTP?/OUTR? are computed from a simulated experiment:
 // the sine output (SLVL, FREQ) drives a low-pass circuit (gain 0.1, corner 1 kHz) whose output is the input signal,
-// with harmonics falling as 1/n^2, 10 nV/sqrt(Hz) noise and 20 mV of mains pickup; AUX IN n is wired to AUX OUT n.
+// scaled by the light at the monochromator stand-in's exit slit (as a chopped detector would be; 1 without a
+// monochromator), with harmonics falling as 1/n^2, 10 nV/sqrt(Hz) noise and 20 mV of mains pickup; AUX IN n is wired to AUX OUT n.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -77,7 +78,7 @@ namespace StandIns
             double f = Num("FREQ") * Num("HARM"), h = Num("HARM");
             double v = Num("SLVL") * 0.1 / Math.Sqrt(1 + f * f / 1e6) / (h * h);
             if (Num("ICPL") == 0) v *= f / Math.Sqrt(f * f + 0.16 * 0.16);
-            return v * Unit();
+            return v * Unit() * 2 * Optics.Light();
         }
 
         private double SignalPhase() { return -Math.Atan(Num("FREQ") * Num("HARM") / 1000) * 180 / Math.PI; }

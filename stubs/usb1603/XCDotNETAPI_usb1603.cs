@@ -6,7 +6,8 @@
 //   (low nibble channel 14, high nibble channel 15). Each input stage has a small offset of its own.
 // - Input of channels 14/15: while ./K2400.out exists (the Keithley 2400 stand-in writes "<level> V" or
 //   "<level> A" there while its output is on), that source; a current flows through the 100 kOhm current input.
-//   Otherwise analog outputs 0/1 (the card's own DC outputs) are looped back to channels 14/15.
+//   Otherwise analog outputs 0/1 (the card's own DC outputs) are looped back to channels 14/15, plus 2 V times the
+//   light at the monochromator's exit slit (./Light.out, written by the 7ISW stand-in) from the photodetector.
 using System;
 using System.Globalization;
 using System.IO;
@@ -17,6 +18,7 @@ namespace usb1603DLL
     {
         private const string EepromFile = "usb1603.eep";
         private const string SourceFile = "K2400.out";
+        private const string LightFile = "Light.out";
         private const double FullScale = 5.0;          // V at code 65535 (and -5 V at 0)
         private const double CurrentInput = 100000.0;  // ohm
         private static readonly double[] InputOffset = { 0.0004, -0.00025 };   // V, channels 14 and 15
@@ -152,7 +154,15 @@ namespace usb1603DLL
                     System.Threading.Thread.Sleep(5);   // the stand-in is rewriting it
                 }
             }
-            return analogOut[channel - 14];
+            return analogOut[channel - 14] + 2 * LightAtSlit();
+        }
+
+        /// <summary>The photodetector's share: the light at the monochromator's exit slit, which the device stand-ins
+        /// publish in ./Light.out (0..1, invariant culture) while a 7ISW stand-in runs; 0 without one.</summary>
+        private static double LightAtSlit()
+        {
+            try { return File.Exists(LightFile) ? double.Parse(File.ReadAllText(LightFile), CultureInfo.InvariantCulture) : 0; }
+            catch (Exception e) when (e is IOException || e is FormatException) { return 0; }
         }
     }
 }
