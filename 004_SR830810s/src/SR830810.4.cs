@@ -551,9 +551,9 @@ namespace SR830810s
                                 dblTemp = -360;
                             if (SetPhase(dblTemp) == 1)
                             {
-                                GetPhase(ref dblTemp);
-                                LblReference.Text = dblTemp.ToString();
-                                TxtNumInput.Text = dblTemp.ToString();
+                                GetPhase(ref DblPhase);
+                                LblReference.Text = DblPhase.ToString();
+                                TxtNumInput.Text = DblPhase.ToString();
                             }
                             break;
                         case 5:

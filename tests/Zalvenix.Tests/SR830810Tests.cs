@@ -182,12 +182,6 @@ namespace Zalvenix.Tests
                     Tuple.Create("BtnSetupAuxOut3", "11", "10.5", "V"),
                     Tuple.Create("BtnSetupAuxOut4", "3.25", "3.25", "V"),
                 };
-                r.Click("BtnAdd90");
-                Assert.Equal("90", r.Text("LblReference"));
-                r.Click("BtnSub90");
-                r.Click("BtnSub90");
-                c.GetPhase(ref d);
-                Assert.Equal(-90, d);
                 foreach (var w in writes)
                 {
                     r.Click(w.Item1);
@@ -207,7 +201,13 @@ namespace Zalvenix.Tests
                 c.GetAuxOutput(3, ref d);
                 Assert.Equal(10.5, d);
                 Assert.Equal(System.Drawing.Color.Yellow, r.F<Label>("LblAxOut4").ForeColor);
-
+                // The ±90° steps start from the phase written through OK.
+                r.Click("BtnAdd90");
+                Assert.Equal("135.25", r.Text("LblReference"));
+                r.Click("BtnSub90");
+                r.Click("BtnSub90");
+                c.GetPhase(ref d);
+                Assert.Equal(-44.75, d);
             }
         }
 
