@@ -16,11 +16,7 @@ case "${1:-}" in
     dotnet build -v q -nologo stubs/Devices/Devices.csproj
     bin="$PWD/001_ZALVENIX/bin/Debug/net48"
     cd "$bin"
-    devices=""
-    for d in ISW=COM1 IDA1=COM2 SR830=COM3 K2400=COM4 SR810=COM5 CCD=FTDI0; do
-      if grep -q "class ${d%%=*}Device\b" "$OLDPWD"/stubs/Devices/*.cs; then devices="$devices $d"; else echo "no stand-in for ${d%%=*}" >&2; fi
-    done
-    mono "$OLDPWD/stubs/Devices/bin/Debug/net48/Devices.exe" $devices &
+    mono "$OLDPWD/stubs/Devices/bin/Debug/net48/Devices.exe" ISW=COM1 IDA1=COM2 SR830=COM3 K2400=COM4 SR810=COM5 CCD=FTDI0 &
     devices=$!
     trap 'kill $devices 2>/dev/null' EXIT
     sleep 2

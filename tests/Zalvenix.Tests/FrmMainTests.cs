@@ -150,12 +150,14 @@ namespace Zalvenix.Tests
         }
 
         [Theory]
+        [InlineData(1, 2)] // 7IDA1 on COM2
         [InlineData(2, 3)] // SR830 on COM3
         [InlineData(3, 5)] // SR810 on COM5
         [InlineData(4, 1)] // 7IDA4: the USB card, no port
         public void ConnectReachesThe7iswTheCollectorAndTheCcd(short collector, int port)
         {
             using (Bench.Start<ISWDevice>("COM1"))
+            using (Bench.Start<IDA1Device>("COM2"))
             using (Bench.Start<SR830Device>("COM3"))
             using (Bench.Start<SR810Device>("COM5"))
             using (Bench.Start<CCDDevice>("FTDI0"))
