@@ -409,7 +409,7 @@ namespace _ZALVENIX
                             // asin(λ/E), and c = E·sin(b + a). At the center pixel a is 0, so c is
                             // exactly the current wavelength. λ must stay below E in magnitude, or
                             // the square root gives NaN.
-                            a = Math.Atan((Pixels - frmMain.IntCenterPixel[frmMain.frm7ISW.ISWU.CurrentGrating - 1]) * 8 / frmMain.DblBaseline[frmMain.frm7ISW.ISWU.CurrentGrating - 1]);
+                            a = Math.Atan((Pixels + 1 - frmMain.IntCenterPixel[frmMain.frm7ISW.ISWU.CurrentGrating - 1]) * 8 / frmMain.DblBaseline[frmMain.frm7ISW.ISWU.CurrentGrating - 1]);
                             frmMain.frm7ISW.ISWU.GetGratingEmendation(frmMain.frm7ISW.ISWU.CurrentGrating, ref DblEmendation);
                             b = Math.Atan(frmMain.frm7ISW.ISWU.CurrentWaveLen / Math.Sqrt(DblEmendation * DblEmendation - frmMain.frm7ISW.ISWU.CurrentWaveLen * frmMain.frm7ISW.ISWU.CurrentWaveLen));
                             c = DblEmendation * Math.Sin(b + a);
@@ -436,7 +436,7 @@ namespace _ZALVENIX
                 // failed frame does not leave the windows locked.
                 RunningLimit(true);
             }
-            catch (Exception) { RunningLimit(true); }
+            catch (Exception) { BlnStopCommand = true; RunningLimit(true); }
         }
         /// <summary>
         /// Requests one frame from the CCD through the FTDI device and decodes it into iBuffer as
@@ -1135,14 +1135,14 @@ namespace _ZALVENIX
                         if (BlnPixOrWavelen == true && BlnFilePixOrWavelen == false)
                         {
 
-                            DblRadians = Math.Tan(Math.Asin(DblXValue[j] / DblEmendation) - a) * DblBaseline + DblCenterPixel;
-                            chart1.Series[0].Points.AddXY(DblRadians, DblYValue[(frmMain.ShrPixels - 1) - j]);
+                            DblRadians = Math.Tan(Math.Asin(DblXValue[j] / DblEmendation) - a) * DblBaseline / 8.0 + DblCenterPixel;
+                            chart1.Series[0].Points.AddXY(DblRadians, DblYValue[j]);
                         }
                         else if (BlnPixOrWavelen == false)
                         {
                             if (BlnFilePixOrWavelen == true)
                             {
-                                DblRadians = Math.Atan((DblXValue[frmMain.ShrPixels - 1 - j] - DblCenterPixel) / DblBaseline);
+                                DblRadians = Math.Atan((DblXValue[j] - DblCenterPixel) * 8.0 / DblBaseline);
                                 b = DblEmendation * (Math.Sin(a + DblRadians));
                                 chart1.Series[0].Points.AddXY(b, DblYValue[j]);
                             }
