@@ -256,6 +256,20 @@ namespace Zalvenix.Tests
         }
 
         [Fact]
+        public void ARunThatFailsEndsStoppedSoFilesAndTheOtherWindowsWorkAgain()
+        {
+            using (Bench.Start<ISWDevice>("COM1"))
+            using (Bench.Start<CCDDevice>("FTDI0"))
+            {
+                Open(true);
+                var label = Get<ToolStripItem>(cal, "LblFrames");
+                label.TextChanged += (s, e) => frm.ShrAverageNumber = 3; // as FrmCCDParam sets it during the run: the frame ring is too small
+                Bench.Answering(() => Click("TolStart"));
+                Assert.True(cal.BlnStopCommand && Get<ToolStripItem>(cal, "TolStart").Enabled);
+            }
+        }
+
+        [Fact]
         public void DataFilesOpenUnchangedInTheirModeAndConvertedInTheOther()
         {
             Open(false);
