@@ -61,9 +61,9 @@ namespace _ZALVENIX
             this.TolAuto = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator7 = new System.Windows.Forms.ToolStripSeparator();
             this.LblSpeed = new System.Windows.Forms.ToolStripLabel();
-            this.CboSpeed = new System.Windows.Forms.ToolStripComboBox();
+            this.CboSpeed = new System.Windows.Forms.ComboBox();
             this.LblCurrGrating = new System.Windows.Forms.ToolStripLabel();
-            this.CboCurrGrating = new System.Windows.Forms.ToolStripComboBox();
+            this.CboCurrGrating = new System.Windows.Forms.ComboBox();
             this.toolStripSeparator8 = new System.Windows.Forms.ToolStripSeparator();
             this.TolFreeDecrease = new System.Windows.Forms.ToolStripButton();
             this.TolFixSub = new System.Windows.Forms.ToolStripButton();
@@ -350,9 +350,9 @@ namespace _ZALVENIX
             this.TolAuto,
             this.toolStripSeparator7,
             this.LblSpeed,
-            this.CboSpeed,
+            new System.Windows.Forms.ToolStripControlHost(this.CboSpeed),
             this.LblCurrGrating,
-            this.CboCurrGrating,
+            new System.Windows.Forms.ToolStripControlHost(this.CboCurrGrating),
             this.toolStripSeparator8,
             this.TolFreeDecrease,
             this.TolFixSub,
@@ -1063,9 +1063,9 @@ namespace _ZALVENIX
         private System.Windows.Forms.ToolStripButton TolAuto;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator7;
         private System.Windows.Forms.ToolStripLabel LblSpeed;
-        public System.Windows.Forms.ToolStripComboBox CboSpeed;
+        public System.Windows.Forms.ComboBox CboSpeed;
         private System.Windows.Forms.ToolStripLabel LblCurrGrating;
-        public System.Windows.Forms.ToolStripComboBox CboCurrGrating;
+        public System.Windows.Forms.ComboBox CboCurrGrating;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator8;
         public System.Windows.Forms.ToolStripButton TolFreeDecrease;
         public System.Windows.Forms.ToolStripButton TolFixSub;

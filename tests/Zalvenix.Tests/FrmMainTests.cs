@@ -163,7 +163,8 @@ namespace Zalvenix.Tests
             using (Bench.Start<CCDDevice>("FTDI0"))
             {
                 var texts = Connect(collector, port, true);
-                Assert.Contains("连接成功！", texts);
+                Assert.Equal("连接成功！", texts.Last());
+                Assert.DoesNotContain(texts, t => t.Contains("非数字"));
                 Assert.True(frm.frm7ISW.ISWU.ConnectStatus && frm.BlnCCDConnect);
                 Assert.Equal(collector, frm.ShrDataCollector);
                 Assert.Equal(frm.frm7ISW.ISWU.CurrentGrating.ToString(), frm.CboCurrGrating.Text);
