@@ -109,10 +109,10 @@ namespace _ZALVENIX
 					for (i = 0; i <= ShrPixels - 1; i++)
 					{
 						// W is the angle of pixel i from the calibrated centre pixel of the
-						// current grating. D is derived from the current wavelength against
+						// current grating, scaled by 8/baseline as in FrmCCDCalibration. D is derived from the current wavelength against
 						// PixelWave, and K = PixelWave*sin(D+W) is the pixel wavelength. If
 						// CurrentWaveLen exceeds PixelWave, the square root is NaN.
-						W = Math.Atan((i - IntCenterPixel[frm7ISW.ISWU.CurrentGrating - 1]) / DblBaseline[frm7ISW.ISWU.CurrentGrating - 1]);
+						W = Math.Atan((i - IntCenterPixel[frm7ISW.ISWU.CurrentGrating - 1]) * 8 / DblBaseline[frm7ISW.ISWU.CurrentGrating - 1]);
 						frm7ISW.ISWU.GetGratingEmendation(frm7ISW.ISWU.CurrentGrating, ref PixelWave);
 						D = Math.Atan(frm7ISW.ISWU.CurrentWaveLen / (Math.Sqrt(PixelWave * PixelWave - frm7ISW.ISWU.CurrentWaveLen * frm7ISW.ISWU.CurrentWaveLen)));
 						K = PixelWave * Math.Sin(D + W);
@@ -205,7 +205,7 @@ namespace _ZALVENIX
 									IntDataBuff[(m + 1) / 2] = Convert.ToInt32(BytData[m] * 256 + BytData[m + 1]);
 								}
 							}
-							// The first five and last five pixels are overwritten with their
+							// The first four and last four pixels are overwritten with their
 							// nearest inner neighbour. Index 3647 means this assumes at least 3648
 							// pixels in IntDataBuff.
 							IntDataBuff[0] = IntDataBuff[1] = IntDataBuff[2] = IntDataBuff[3] = IntDataBuff[4];

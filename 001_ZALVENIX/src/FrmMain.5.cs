@@ -28,10 +28,10 @@ namespace _ZALVENIX
 			HitTest = chart1.HitTest(MouCurrArg.X, MouCurrArg.Y);
 			try {
 				if (HitTest.Series != null) {
-					// The series index comes from the series name after its first two characters,
-					// minus one. A series named "xx3" maps to row 2 of DblYAllData. A name whose
+					// The series index comes from the series name after its "曲线"/"Series" prefix,
+					// minus one. A series named "曲线3" maps to row 2 of DblYAllData. A name whose
 					// tail is not a number throws, and the empty catch leaves the chart unchanged.
-					SeriesIndex = Convert.ToInt16(HitTest.Series.Name.Substring(2)) - 1;
+					SeriesIndex = Convert.ToInt16(HitTest.Series.Name.Replace("曲线", "").Replace("Series", "")) - 1;
 
 					for (ii = 0; ii < chart1.Series.Count; ii++) {
 						if (chart1.Series[ii].Name == HitTest.Series.Name) {
@@ -250,15 +250,15 @@ namespace _ZALVENIX
 
 				if (BlnCCDConnect == true) {
 					// The exposure time is split into three decimal digits. For example, 375 gives
-					// i=3, j=7, l=5 and the command "#CCDInt:375". Values of 1000 or more make i
+					// i=3, j=7, l=5 and the command "#CCDInt:375%". Values of 1000 or more make i
 					// two digits, which lengthens the string.
 					i = Convert.ToInt16(ShrExposureTime / 100);
 					j = Convert.ToInt16((ShrExposureTime % 100) / 10);
 					l = Convert.ToInt16(ShrExposureTime % 10);
 
-					byte[] arrCommandData = Encoding.UTF8.GetBytes("#CCDInt:" + i.ToString() + j.ToString() + l.ToString());
+					byte[] arrCommandData = Encoding.UTF8.GetBytes("#CCDInt:" + i.ToString() + j.ToString() + l.ToString() + "%");
 					// Exactly 12 bytes are written, which is the length of "#CCDInt:" plus three
-					// digits. The variable k is reused here to receive the number of bytes
+					// digits and '%'. The variable k is reused here to receive the number of bytes
 					// written.
 					myFtdiDevice.Write(arrCommandData, 12, ref k);
 				}

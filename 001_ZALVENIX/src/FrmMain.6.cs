@@ -85,13 +85,13 @@ namespace _ZALVENIX
                 // sending fails.
                 MainClass.WriteToIni("CCD data", "Exposure Time", ShrExposureTime.ToString(), "CCDSystemPar.ini");
 
-                //写到下位机里（每发送一次都重写一遍）,形成的指令为: "#CCDInt:001"(常量+数据（共3位), 12字节)
+                //写到下位机里（每发送一次都重写一遍）,形成的指令为: "#CCDInt:001%"(常量+数据（共3位）+%, 12字节)
                 ShrInt1 = (Int16)(ShrExposureTime / 100);
                 // The range check caps the value at 100, so it has at most three digits; 75 splits
-                // into 0, 7 and 5 and gives the command "#CCDInt:075".
+                // into 0, 7 and 5 and gives the command "#CCDInt:075%".
                 ShrInt2 = (Int16)((ShrExposureTime % 100) / 10);
                 ShrInt3 = (Int16)(ShrExposureTime % 10);
-                BytParDataBuffer = System.Text.Encoding.UTF8.GetBytes("#CCDInt:" + ShrInt1.ToString() + ShrInt2.ToString() + ShrInt3.ToString());
+                BytParDataBuffer = System.Text.Encoding.UTF8.GetBytes("#CCDInt:" + ShrInt1.ToString() + ShrInt2.ToString() + ShrInt3.ToString() + "%");
                 myFtdiDevice.Write(BytParDataBuffer, 12, ref DblSetCount);
 
                 // Writes the parsed count back, so the cell shows the stored integer.

@@ -262,12 +262,12 @@ namespace _ZALVENIX
                         // tab is skipped by stopping at Length-1.
                         for (i = 0; i < XSeries.Length - 1; i += 2)
                         {
-                            StrXDataName[i / 2] = XSeries[i];
+                            // The curve is renamed after the slot it fills, keeping the header text
+                            // from the first "-"; a header without "-" makes IndexOf return -1 and
+                            // Substring throw, which aborts the load through the catch.
+                            StrXDataName[i / 2] = (ShrLanguage == 0 ? "曲线" : "Series") + (i / 2 + 1) + XSeries[i].Substring(XSeries[i].IndexOf("-"));
                             StrYDataName[i / 2] = XSeries[i + 1];
-                            // The series name is the X header text before the first "-"; a header
-                            // without "-" makes IndexOf return -1 and Substring throw, which
-                            // aborts the load through the catch.
-                            chart1.Series.Add(XSeries[i].Substring(0, XSeries[i].IndexOf("-")));
+                            chart1.Series.Add(StrXDataName[i / 2].Substring(0, StrXDataName[i / 2].IndexOf("-")));
                             // Curve colour comes from the slot index, so a curve keeps the colour
                             // of its column position, not of its original slot number at save
                             // time.
@@ -362,7 +362,7 @@ namespace _ZALVENIX
                 if ((result.Series != null))
                 {
                     //当在GrdFreqDomain或GrdStability面板中删除时，相应曲线的显示标志也取消。
-                    i = Convert.ToInt32(result.Series.Name.Substring(2)) - 1;
+                    i = Convert.ToInt32(result.Series.Name.Replace("曲线", "").Replace("Series", "")) - 1;
                     if (GrdFreqDomain.Visible)
                         BlnFreqCurvName[i] = false;
                     else if (GrdStability.Visible)
