@@ -90,6 +90,40 @@ namespace Zalvenix.Tests
             timer.Dispose();
         }
 
+        /// <summary>Sends a mouse event of <paramref name="button"/> to the chart at the point (x, y) in axis values.</summary>
+        private void Mouse(string on, MouseButtons button, double x, double y)
+        {
+            ChartArea a = Chart.ChartAreas[0];
+            Call(Chart, on, new MouseEventArgs(button, 1, (int)Math.Round(a.AxisX.ValueToPixelPosition(x)), (int)Math.Round(a.AxisY.ValueToPixelPosition(y)), 0));
+        }
+
+        private void Drag(double x0, double y0, double x1, double y1)
+        {
+            Mouse("OnMouseDown", MouseButtons.Left, x0, y0);
+            Mouse("OnMouseMove", MouseButtons.Left, x1, y1);
+            Mouse("OnMouseUp", MouseButtons.Left, x1, y1);
+        }
+
+        /// <summary>Right-clicks the chart at (x, y) and picks <paramref name="item"/> of its menu; a colour dialog gets <paramref name="color"/>.</summary>
+        private void OnCurve(double x, double y, string item, Color color = default(Color))
+        {
+            Mouse("OnMouseDown", MouseButtons.Right, x, y);
+            Mouse("OnMouseUp", MouseButtons.Right, x, y);
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.Visible && f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) is ColorDialog dialog)
+                    {
+                        dialog.Color = color;
+                        f.DialogResult = DialogResult.OK;
+                    }
+            };
+            timer.Start();
+            F<ToolStripItem>(item).PerformClick();
+            timer.Dispose();
+        }
+
         [Theory]
         [InlineData("Frequency domain measurement")]
         [InlineData("Stability measurement")]
@@ -140,6 +174,42 @@ namespace Zalvenix.Tests
                 File.WriteAllText("bad.bak", "7ISW30\n2301\n3\n");
                 Assert.Contains("备份文件格式错误！", ClickWithFile("MnuImpoOldPara", "bad.bak"));
             }
+        }
+
+        [Theory]
+        [InlineData(0, @"^X轴= 40[01](\.\d+)?，Y轴= (29|30)(\.\d+)?$", "删除曲线")]
+        [InlineData(1, @"^X axis= 40[01](\.\d+)?,Y axis= (29|30)(\.\d+)?$", "Delete a curve")]
+        public void ChartZoomsShowsThePositionAndDeletesReversesRecoloursCurves(short language, string position, string delete)
+        {
+            if (language == 1) F<ToolStripItem>("MnuEnglish").PerformClick();
+            File.WriteAllText("curves.txt", ScanFile);
+            ClickWithFile("TolOpen", "curves.txt");
+            AxisScaleView x = Chart.ChartAreas[0].AxisX.ScaleView, y = Chart.ChartAreas[0].AxisY.ScaleView;
+
+            // drag a rectangle: both axes zoom to it; zoom out undoes one zoom, auto all of them
+            Drag(400.5, 12, 401.5, 25);
+            Assert.Equal(new[] { 400.5, 401.5, 12, 25 }, new[] { x.ViewMinimum, x.ViewMaximum, y.ViewMinimum, y.ViewMaximum }.Select(v => Math.Round(v * 2) / 2));
+            Drag(401, 15, 401.2, 20);
+            F<ToolStripItem>("TolZoomOut").PerformClick();
+            Assert.True(x.IsZoomed && Math.Abs(x.ViewMinimum - 400.5) < 0.05);
+            Drag(401, 15, 401.2, 20);
+            F<ToolStripItem>("TolAuto").PerformClick();
+            Assert.False(x.IsZoomed || y.IsZoomed);
+
+            Mouse("OnMouseMove", MouseButtons.None, 401, 30);
+            Assert.Matches(position, F<Label>("LblCurrPosi").Text);
+
+            OnCurve(401, 30, "MnuReverse");
+            Assert.Equal(new double[] { -10, -30, -20 }, Chart.Series[0].Points.Select(p => p.YValues[0]));
+            Assert.Equal(-30, F<double[,]>("DblYAllData")[0, 1]);
+            OnCurve(401, -30, "MnuChangeColor", Color.Magenta);
+            Assert.Equal(Color.Magenta.ToArgb(), Chart.Series[0].Color.ToArgb());
+            Assert.Equal(delete, F<ToolStripItem>("MnuDelete").Text);
+            OnCurve(500.5, 0.25, "MnuDelete");
+            Assert.Equal(new[] { language == 0 ? "曲线1" : "Series1" }, Chart.Series.Cast<Series>().Select(s => s.Name));
+            Assert.Equal(new[] { true, false }, F<bool[]>("BlnFreqCurvName").Take(2));
+            F<ToolStripItem>("MnuDeleteAll").PerformClick();
+            Assert.Empty(Chart.Series);
         }
     }
 }
