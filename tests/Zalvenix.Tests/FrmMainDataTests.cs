@@ -124,6 +124,40 @@ namespace Zalvenix.Tests
             timer.Dispose();
         }
 
+        /// <summary>Writes the CCD calibration window's initial map for every grating to CCDSystemPar.ini.</summary>
+        private static void WriteCcdMap()
+        {
+            for (int g = 1; g <= 3; g++)
+            {
+                MainClass.WriteToIni("CCD data", "CenterPixel" + g, "1800", "CCDSystemPar.ini");
+                MainClass.WriteToIni("CCD data", "Baseline" + g, "70000", "CCDSystemPar.ini");
+                MainClass.WriteToIni("CCD data", "BiasCoefficient" + g + ".1", "-0.1", "CCDSystemPar.ini");
+                MainClass.WriteToIni("CCD data", "BiasCoefficient" + g + ".2", "0.00001", "CCDSystemPar.ini");
+            }
+        }
+
+        /// <summary>Opens the CCD panel and presses Start; <paramref name="frame"/> gets the collection count after
+        /// each new frame and returns true to press Stop.</summary>
+        private void RunCcd(Func<int, bool> frame)
+        {
+            if (!F<DataGridView>("GrdCCD").Visible)
+                Bench.Answering(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(F<PictureBox>("PicCCD"), new object[] { EventArgs.Empty }), DialogResult.No);
+            string last = "";
+            var timer = new Timer { Interval = 20 };
+            timer.Tick += (s, e) =>
+            {
+                string count = F<ToolStripItem>("LblCollNumb").Text;
+                if (count == last) return;
+                last = count;
+                if (frame(int.Parse(count))) F<ToolStripItem>("TolStop").PerformClick();
+            };
+            timer.Start();
+            frm.TolStart.PerformClick();
+            timer.Dispose();
+        }
+
+        private DataPoint Highest() { return Chart.Series[0].Points.OrderBy(p => p.YValues[0]).Last(); }
+
         [Theory]
         [InlineData("Frequency domain measurement")]
         [InlineData("Stability measurement")]
@@ -210,6 +244,99 @@ namespace Zalvenix.Tests
             Assert.Equal(new[] { true, false }, F<bool[]>("BlnFreqCurvName").Take(2));
             F<ToolStripItem>("MnuDeleteAll").PerformClick();
             Assert.Empty(Chart.Series);
+        }
+
+        [Fact]
+        public void CcdFramesAreAveragedPlottedAgainstWavelengthAndTheBackgroundSubtracted()
+        {
+            using (Bench.Start<ISWDevice>("COM1"))
+            using (Bench.Start<CCDDevice>("FTDI0"))
+            {
+                WriteCcdMap();
+                Connect(true);
+                frm.frm7ISW.ISWU.RunToWaveLen(500);
+                // a ring of 100 frames, empty slots counted as 0: the average grows with the frames collected
+                frm.ShrAverageNumber = 100;
+                int n1 = 0, n2 = 0, step = 0;
+                double v1 = 0, v2 = 0, wavelength = 0, averaged = 0, subtracted = 0;
+                RunCcd(n =>
+                {
+                    if (n1 == 0) { n1 = n; v1 = Highest().YValues[0]; wavelength = Highest().XValue; }
+                    if (n < n1 + 10) return false;
+                    n2 = n;
+                    v2 = Highest().YValues[0];
+                    return true;
+                });
+                Assert.InRange(v2 / n2 / (v1 / n1), 0.8, 1.25);
+                Assert.Equal(n2.ToString(), F<ToolStripItem>("LblCollNumb").Text);
+                // the strongest line, 546.07 nm, where the map puts it
+                Assert.InRange(wavelength, 545, 547);
+                Assert.Equal(frm.frm7ISW.ISWU.CurrentWaveLen, Chart.Series[0].Points[1800].XValue, 9);
+
+                frm.ShrAverageNumber = 1;
+                RunCcd(n =>
+                {
+                    if (step == 0) { averaged = Highest().YValues[0]; F<ToolStripItem>("MnuGetBackground").PerformClick(); }
+                    if (step == 1) F<ToolStripItem>("MnuSubBackground").PerformClick();
+                    if (step == 2) subtracted = Highest().YValues[0];
+                    return ++step == 3;
+                });
+                Assert.InRange(subtracted, 0, averaged / 20);
+                Assert.True(frm.BlnCCDStopCommand && frm.TolStart.Enabled);
+            }
+        }
+
+        [Fact]
+        public void CcdGridRefusesBadValuesSavesAndSendsGoodOnes()
+        {
+            using (Bench.Start<ISWDevice>("COM1"))
+            using (Bench.Start<CCDDevice>("FTDI0"))
+            {
+                WriteCcdMap();
+                Connect(true);
+                frm.frm7ISW.ISWU.RunToWaveLen(500);
+                var grid = F<DataGridView>("GrdCCD");
+                Func<string, string, System.Collections.Generic.List<string>> set = (exposure, average) =>
+                {
+                    grid.Rows[0].Cells[1].Value = exposure;
+                    grid.Rows[1].Cells[1].Value = average;
+                    return Bench.Answering(() => Call(grid, "OnValidating", new CancelEventArgs()));
+                };
+                Assert.Equal(new[] { "曝光时间为空或非数字，请修改！" }, set("a", "1"));
+                Assert.Equal(new[] { "曝光时间有效范围（0-100），请修改！" }, set("101", "1"));
+                Assert.Equal(new[] { "平均次数为空或非数字，请修改！" }, set("40", ""));
+                Assert.Equal(new[] { "平均次数需大于0，请修改！" }, set("40", "0"));
+                Assert.Equal(new short[] { 10, 1 }, new[] { frm.ShrExposureTime, frm.ShrAverageNumber });
+                Assert.Empty(set("40", "3"));
+                Assert.Equal(new short[] { 40, 3 }, new[] { frm.ShrExposureTime, frm.ShrAverageNumber });
+                Assert.Equal("曝  光  时  间(8ms)", grid.Rows[0].Cells[0].Value);
+                Assert.Equal(new[] { "40", "3" }, new[] { "Exposure Time", "Average number" }.Select(k => MainClass.GetFromIni("CCD data", k, "CCDSystemPar.ini")));
+                // the CCD exposes 4 times longer than the 10 sent at connect: the 546 nm line at about 40 x 800 counts
+                frm.ShrAverageNumber = 1;
+                RunCcd(n => n == 1);
+                Assert.InRange(Highest().YValues[0], 25000, 40000);
+            }
+        }
+
+        [Fact]
+        public void CcdViewMapsPixelsToWavelengthsAsTheCalibrationWindowDoes()
+        {
+            using (Bench.Start<ISWDevice>("COM1"))
+            using (Bench.Start<CCDDevice>("FTDI0"))
+            {
+                WriteCcdMap();
+                Connect(true);
+                // E = 1000 nm and a step angle that puts 500 nm on a whole step (sin(26000 k) = 0.5)
+                File.WriteAllText("map.bak", "[7ISW]\nType=7ISW30\nNo=2301\nGratingCount=3\nStepAngle=" + (Math.PI / 6 / 26000).ToString("R")
+                    + "\n[Grating1]\nZeroStep=2000\nEmendation=1000\nMaxEffiWaveLen=900\n[Grating2]\nZeroStep=2600\nEmendation=3280\nMaxEffiWaveLen=2600\n"
+                    + "[Grating3]\nZeroStep=1800\nEmendation=6560\nMaxEffiWaveLen=5000\n");
+                ClickWithFile("MnuImpoPara", "map.bak");
+                frm.frm7ISW.ISWU.RunToWaveLen(500);
+                Assert.Equal(500, frm.frm7ISW.ISWU.CurrentWaveLen, 9);
+                RunCcd(n => true);
+                // hand-checked: c = E sin(asin(λ/E) + atan((p - C) 8 / B)), c += (c - λ)(k1 - λ k2)
+                Assert.Equal(new[] { 409.0967329635, 500, 585.1150090639 }, new[] { 800, 1800, 2800 }.Select(p => Math.Round(Chart.Series[0].Points[p].XValue, 10)));
+            }
         }
     }
 }
