@@ -882,11 +882,11 @@ namespace _ZALVENIX
                             // fixed indices, because OpenTestData can change ColumnCount.
                             GrdData.Rows[j].Cells[GrdData.ColumnCount - 2].Value = Math.Round(fWavelen[j], 2).ToString();
                             GrdData.Rows[j].Cells[GrdData.ColumnCount - 1].Value = lIntegral.ToString();
-                            // In this branch lICCbTemp holds the running maximum. It starts at 0,
-                            // so the best wavelength only moves for readings above 0.
-                            if (lICCbTemp < lIntegral)
+                            // fYMaxValue holds the running maximum, which ShowNewCaliWavelen shows.
+                            // It starts at 0, so the best wavelength only moves for readings above 0.
+                            if (fYMaxValue < lIntegral)
                             {
-                                lICCbTemp = lIntegral;
+                                fYMaxValue = lIntegral;
                                 fBestWavelenAll = fWavelen[j];
                             }
                             if (fBestWavelenAll_YMinValue > lIntegral)

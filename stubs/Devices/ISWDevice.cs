@@ -46,8 +46,8 @@ namespace StandIns
 
         protected override void OnBytes(byte[] data, int count)
         {
+            Optics.Publish();   // before the reply, so a reading taken after it sees the light there
             base.OnBytes(data, count);
-            Optics.Publish();
         }
 
         protected override void OnCommand(string command)
