@@ -524,9 +524,9 @@ namespace _ZALVENIX
                     GrdScan.Rows[1].Cells[1].Selected = true;
                     return;
                 }
-                // The step must be at least 0 and smaller than the span. For the default -10 to 10
+                // The step must be above 0 and smaller than the span. For the default -10 to 10
                 // nm, 19.5 passes and 20 fails.
-                if ((Conversion.Val(GrdScan.Rows[3].Cells[1].Value) >= (Conversion.Val(GrdScan.Rows[2].Cells[1].Value) - Conversion.Val(GrdScan.Rows[1].Cells[1].Value))) || (Conversion.Val(GrdScan.Rows[3].Cells[1].Value) < 0))
+                if ((Conversion.Val(GrdScan.Rows[3].Cells[1].Value) >= (Conversion.Val(GrdScan.Rows[2].Cells[1].Value) - Conversion.Val(GrdScan.Rows[1].Cells[1].Value))) || (Conversion.Val(GrdScan.Rows[3].Cells[1].Value) <= 0))
                 {
                     if (frmMain.ShrLanguage == 0)
                     {
@@ -536,7 +536,7 @@ namespace _ZALVENIX
                     {
                         MessageBox.Show("Scan interval entered is incorrect!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
-                    GrdScan.Rows[1].Cells[1].Selected = true;
+                    GrdScan.Rows[3].Cells[1].Selected = true;
                     return;
                 }
                 // The flag is cleared before the controls are locked. From here on, both the
@@ -760,16 +760,15 @@ namespace _ZALVENIX
                 fWavelen_Start = Conversion.Val(GrdScan.Rows[1].Cells[1].Value);
                 fWavelen_End = Conversion.Val(GrdScan.Rows[2].Cells[1].Value);
                 fWavelen_Step = Conversion.Val(GrdScan.Rows[3].Cells[1].Value);
-                // Convert.ToInt32 rounds to the nearest integer, so when the step does not divide
-                // the span one extra step is added. For example, 0 to 10 nm in 3 nm steps gives
-                // 3.33, which rounds to 3, so i becomes 4.
+                // When the step does not divide the span, the whole steps are kept and one extra
+                // step is added. For example, 0 to 10 nm in 3 nm steps gives 3.33, so i becomes 4.
                 if ((fWavelen_End - fWavelen_Start) / fWavelen_Step == Convert.ToInt32((fWavelen_End - fWavelen_Start) / fWavelen_Step))
                 {
                     i = Convert.ToInt32((fWavelen_End - fWavelen_Start) / fWavelen_Step);
                 }
                 else
                 {
-                    i = Convert.ToInt32((fWavelen_End - fWavelen_Start) / fWavelen_Step) + 1;
+                    i = (int)((fWavelen_End - fWavelen_Start) / fWavelen_Step) + 1;
                 }
                 // The array holds i + 1 points, indices 0 to i. With the default -10 to 10 nm in 1
                 // nm steps, i is 20 and there are 21 points.
@@ -1488,8 +1487,8 @@ namespace _ZALVENIX
                     sData = sData.Replace("wavelength", "波长");
                     sData = sData.Replace("Signal value", "信号值");
                     sData = sData.Replace("signal value", "信号值");
-                    sData = sData.Replace("voltage", "电压");
-                    sData = sData.Replace("current", "电流");
+                    sData = sData.Replace("Voltage", "电压");
+                    sData = sData.Replace("Current", "电流");
                 }
                 strArray = sData.Split('\t');
                 chart1.ChartAreas[0].AxisX.Title = strArray[0];
