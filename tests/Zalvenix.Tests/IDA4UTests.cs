@@ -10,8 +10,19 @@ using Xunit;
 namespace Zalvenix.Tests
 {
     /// <summary>The 7IDA4 control (IDA4U) with the USB-1603 card stand-in and the Keithley 2400 stand-in.</summary>
-    public class IDA4UTests
+    public class IDA4UTests : IDisposable
     {
+        // The card stand-in keeps its EEPROM in the working directory: each test leaves it as it found it.
+        private readonly string eeprom = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "usb1603.eep");
+        private readonly byte[] saved;
+
+        public IDA4UTests() { saved = File.Exists(eeprom) ? File.ReadAllBytes(eeprom) : null; }
+
+        public void Dispose()
+        {
+            if (saved != null) File.WriteAllBytes(eeprom, saved); else File.Delete(eeprom);
+        }
+
         private static T Get<T>(IDA4U u, string name)
         {
             return (T)typeof(IDA4U).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(u);
