@@ -313,7 +313,7 @@ namespace Zalvenix.Tests
                 Assert.Equal(new[] { "40", "3" }, new[] { "Exposure Time", "Average number" }.Select(k => MainClass.GetFromIni("CCD data", k, "CCDSystemPar.ini")));
                 // the CCD exposes 4 times longer than the 10 sent at connect: the 546 nm line at about 40 x 800 counts
                 frm.ShrAverageNumber = 1;
-                RunCcd(n => n == 1);
+                RunCcd(n => true);
                 Assert.InRange(Highest().YValues[0], 25000, 40000);
             }
         }
