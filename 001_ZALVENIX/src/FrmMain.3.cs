@@ -248,6 +248,8 @@ namespace _ZALVENIX
 
 				RunningLimit(false);
 				DatStartTime = DateTime.Now;
+				// The timer shows the scan time while the scan runs.
+				timer1.Start();
 
 				k = Convert.ToInt16(CboUseGrating.Text);
 				// Each digit of the CboUseGrating text is one grating number, scanned in order.
@@ -442,6 +444,7 @@ namespace _ZALVENIX
 					frm7IDA4.IDAU4.StopSample();
 				}
 				RunningLimit(true);
+				timer1.Stop();
 				DatEndTime = DateTime.Now;
 				if (ShrLanguage == 0)
 				{
@@ -468,6 +471,7 @@ namespace _ZALVENIX
 					MessageBox.Show("Scan sampling abnormal exit!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
 				RunningLimit(true);
+				timer1.Stop();
 				DatEndTime = DateTime.Now;
 			}
 		}

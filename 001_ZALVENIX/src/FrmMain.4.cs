@@ -80,8 +80,8 @@ namespace _ZALVENIX
             double dblStartWavelen = 0, dblEndWavelen = 0, dblStepWavelen = 0;
             int iWavelenCount;
             long lnPC = 0, lnUSB = 0;
-            // The speed in use before the scan; it is put back on later steps if the speed box no
-            // longer matches the instrument.
+            // The speed in use before the scan; it is put back on later steps once the instrument
+            // runs at another speed (the first point's 224).
             short sLastSpeed = frm7ISW.ISWU.CurrentSpeed;
             short ShrInputType = 0;
             double tempSRS830810 = 0;
@@ -154,7 +154,7 @@ namespace _ZALVENIX
                         frm7ISW.ISWU.RunToWaveLen(pData[i] - 100);
                         LblCurrWavelen.Text = Convert.ToString(frm7ISW.ISWU.CurrentWaveLen);
                     }
-                    else if (CboSpeed.Text != Convert.ToString(frm7ISW.ISWU.CurrentSpeed))
+                    else if (sLastSpeed != frm7ISW.ISWU.CurrentSpeed)
                     {
                         //在采集界面更改速度在其他界面有用到转动的无法扫描
                         frm7ISW.ISWU.CurrentSpeed = sLastSpeed;
