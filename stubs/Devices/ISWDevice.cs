@@ -5,6 +5,7 @@
 // Its optics are slightly off its factory-stored parameters (as a real instrument drifts), so a
 // calibration against the light it passes finds something to correct.
 using System;
+using System.IO;
 using System.Globalization;
 using System.Threading;
 
@@ -46,7 +47,7 @@ namespace StandIns
 
         protected override void OnBytes(byte[] data, int count)
         {
-            Optics.Publish();   // before the reply, so a reading taken after it sees the light there
+            Optics.Publish(Path.GetDirectoryName(LinkPath));   // before the reply, so a reading taken after it sees the light there
             base.OnBytes(data, count);
         }
 
@@ -137,7 +138,7 @@ namespace StandIns
             if (switchTimer != null) switchTimer.Dispose();
             Optics.WaveLength = null;
             Optics.Emendation = null;
-            Optics.Publish(true);
+            if (LinkPath != null) Optics.Publish(Path.GetDirectoryName(LinkPath), true);
         }
     }
 }

@@ -29,17 +29,19 @@ namespace StandIns
             return Math.Min(light, 1.0);
         }
 
-        /// <summary>The file in the working directory where the light at the exit slit is published for the
+        /// <summary>The file beside the 7ISW stand-in's link (the program's working directory) where the light at the exit slit is published for the
         /// USB-1603 card stand-in, which runs inside the program rather than in this one.</summary>
         public const string LightFile = "Light.out";
 
-        /// <summary>Writes the light at the exit slit now into <see cref="LightFile"/>; with <paramref name="off"/>, removes it.</summary>
-        public static void Publish(bool off = false)
+        /// <summary>Writes the light at the exit slit now into <see cref="LightFile"/> in <paramref name="directory"/>;
+        /// with <paramref name="off"/>, removes it.</summary>
+        public static void Publish(string directory, bool off = false)
         {
+            string path = Path.Combine(directory, LightFile);
             try
             {
-                if (off) File.Delete(LightFile);
-                else File.WriteAllText(LightFile, Light().ToString("R", CultureInfo.InvariantCulture));
+                if (off) File.Delete(path);
+                else File.WriteAllText(path, Light().ToString("R", CultureInfo.InvariantCulture));
             }
             catch (IOException) { }
         }
