@@ -1,7 +1,8 @@
 // Stand-in (not part of the product): the linear CCD behind its FTDI chip (link FTDI0, opened through the
 // FTD2XX_NET stand-in). Binary commands without terminator: "#CCDInt:DDD" plus one more byte sets the
 // exposure (units of 0.2 ms); "#?data%" answers one frame of 3648 big-endian 16-bit words, the marker
-// 0x6162 in words 0-3 and 3644-3647 and between them a simulated mercury spectrum over a noisy dark level.
+// 0x6162 in words 0-3 and 3644-3647 and between them a simulated spectrum (the zero order and
+// mercury lines) over a noisy dark level.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -13,8 +14,8 @@ namespace StandIns
     {
         private const int Words = 3648, Marker = 0x6162;
         private const string ExposureCommand = "#CCDInt:", DataCommand = "#?data%";
-        // Lines (nm) and their peak counts per exposure unit.
-        private static readonly double[,] Lines = { { 404.656, 250 }, { 435.833, 600 }, { 546.074, 800 }, { 576.960, 200 }, { 579.066, 220 } };
+        // Lines (nm: the zero order, then mercury) and their peak counts per exposure unit.
+        private static readonly double[,] Lines = { { 0, 700 }, { 404.656, 250 }, { 435.833, 600 }, { 546.074, 800 }, { 576.960, 200 }, { 579.066, 220 } };
         // The pixel map of the CCD calibration window with its initial values (BtnInit): centre pixel,
         // baseline and bias coefficients, so that those values show each line at its wavelength.
         private const double CenterPixel = 1800, Baseline = 70000, Bias1 = -0.1, Bias2 = 0.00001;
@@ -63,12 +64,16 @@ namespace StandIns
             double waveLength = Optics.WaveLength != null ? Optics.WaveLength() : FixedWaveLength;
             double emendation = Optics.Emendation != null ? Optics.Emendation() : FixedEmendation;
             var centres = new List<double>();
+            var heights = new List<double>();
             for (int k = 0; k < Lines.GetLength(0); k++)
             {
                 double pixel = PixelOf(Lines[k, 0], waveLength, emendation);
                 // The program reverses the words before plotting, so plotted pixel p is word Words-1-p.
                 if (!double.IsNaN(pixel))
+                {
                     centres.Add(Words - 1 - pixel);
+                    heights.Add(Lines[k, 1]);
+                }
             }
             var frame = new byte[Words * 2];
             for (int w = 0; w < Words; w++)
@@ -78,7 +83,7 @@ namespace StandIns
                 {
                     double d = (w - centres[k]) / LineWidth;
                     if (Math.Abs(d) < 8)
-                        signal += Lines[k, 1] * exposure * Math.Exp(-d * d / 2);
+                        signal += heights[k] * exposure * Math.Exp(-d * d / 2);
                 }
                 double level = DarkLevel + signal + Gauss() * Math.Sqrt(DarkNoise * DarkNoise + signal);
                 int v = w < 4 || w >= Words - 4 ? Marker : (int)Math.Max(0, Math.Min(65535, Math.Round(level)));
