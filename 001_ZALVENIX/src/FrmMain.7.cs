@@ -253,13 +253,7 @@ namespace _ZALVENIX
                     LblCCD.Top = PicCCD.Top - 3;
                     GrdCCD.Top = PicCCD.Top + PicCCD.Height + 8;
 
-                    chart1.ContextMenuStrip = MnuOperat;
-                    toolStripSeparator3.Visible = true;
-                    LblScanTimeName.Visible = true;
-                    LblScanTime.Visible = true;
-                    toolStripSeparator9.Visible = false;
-                    LblCollNumbName.Visible = false;
-                    LblCollNumb.Visible = false;
+                    LeaveCCDMode();
                 }
             }
             catch (Exception) { }
@@ -300,16 +294,24 @@ namespace _ZALVENIX
                     LblCCD.Top = PicCCD.Top - 3;
                     GrdCCD.Top = PicCCD.Top + PicCCD.Height + 8;
 
-                    chart1.ContextMenuStrip = MnuOperat;
-                    toolStripSeparator3.Visible = true;
-                    LblScanTimeName.Visible = true;
-                    LblScanTime.Visible = true;
-                    toolStripSeparator9.Visible = false;
-                    LblCollNumbName.Visible = false;
-                    LblCollNumb.Visible = false;
+                    LeaveCCDMode();
                 }
             }
             catch (Exception) { }
+        }
+
+        /// <summary>
+        /// Gives back what CCD mode takes away (PicCCD_Click): the chart's menu and the scan-time label.
+        /// </summary>
+        private void LeaveCCDMode()
+        {
+            chart1.ContextMenuStrip = MnuOperat;
+            toolStripSeparator3.Visible = true;
+            LblScanTimeName.Visible = true;
+            LblScanTime.Visible = true;
+            toolStripSeparator9.Visible = false;
+            LblCollNumbName.Visible = false;
+            LblCollNumb.Visible = false;
         }
     }
 }
