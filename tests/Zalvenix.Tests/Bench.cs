@@ -13,6 +13,15 @@ namespace Zalvenix.Tests
     /// <summary>Test helpers: device stand-ins on ptys in the test's working directory, and message boxes answered and recorded.</summary>
     public static class Bench
     {
+        static Bench()
+        {
+            // Mono's file dialogs open in the folder last used by any Mono program of this user; one that no longer
+            // exists leaves them on a virtual Desktop where a typed path is not taken. Start them in the test folder.
+            Type config = typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig");
+            MethodInfo set = config == null ? null : config.GetMethod("SetValue", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+            if (set != null) set.Invoke(null, new object[] { "FileDialog", "LastFolder", AppDomain.CurrentDomain.BaseDirectory });
+        }
+
         /// <summary>Starts a device stand-in linked as <paramref name="link"/> (e.g. "COM2") in the test's working directory.</summary>
         public static T Start<T>(string link) where T : SerialDevice, new()
         {
