@@ -26,6 +26,8 @@ namespace _ZALVENIX
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterParent;
             this.Name = "FrmSR830or810";
+            // The channel displays follow the instrument while the window is shown with the lock-in connected.
+            this.VisibleChanged += (s, e) => sR830810.RealTimeRefresh = Visible && sR830810.ConnectStatus;
             ChangeLanguage();
         }
 

@@ -209,8 +209,12 @@ namespace SR830810s
                 else
                     shrTemp = -1;
                 if (shrTemp == 1)
+                {
+                    // The panel shows the recalled settings, as after connecting.
+                    RefreshParam();
                     System.Windows.Forms.MessageBox.Show("Recall success!",
                                                         "Prompt", System.Windows.Forms.MessageBoxButtons.OK);
+                }
             }
             catch (Exception) { BlnBusy = false; }
         }

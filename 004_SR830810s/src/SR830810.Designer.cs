@@ -1615,6 +1615,7 @@ namespace SR830810s
             // 
             // timer1
             // 
+            this.timer1.Interval = 1000;
             this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             // 
             // SR830810

@@ -199,6 +199,36 @@ namespace Zalvenix.Tests
         }
 
         [Fact]
+        public void Sr830WindowFollowsTheLightWhileShown()
+        {
+            using (Bench.Start<ISWDevice>("COM1"))
+            using (Bench.Start<SR830Device>("COM3"))
+            {
+                Connect(2, 3, false);
+                var lockin = frm.frmSR830or810.sR830810;
+                var display = Bench.Get<Label>(lockin, "LblCh1Display");
+                frm.frm7ISW.ISWU.RunToWaveLen(500);
+                double faint = 0, line = 0;
+                var timer = new Timer { Interval = 300 };
+                timer.Tick += (s, e) =>
+                {
+                    timer.Stop();
+                    Bench.Pump(1500);
+                    faint = double.Parse(display.Text);
+                    frm.frm7ISW.ISWU.RunToWaveLen(546.07);
+                    Bench.Pump(1500);
+                    line = double.Parse(display.Text);
+                    frm.frmSR830or810.Close();
+                };
+                timer.Start();
+                Click("MnuSR830or810");
+                timer.Dispose();
+                Assert.True(line > 10 * faint && faint > 0);
+                Assert.False(lockin.RealTimeRefresh);
+            }
+        }
+
+        [Fact]
         public void ExitClosesTheWindow()
         {
             Click("MnuExit");

@@ -259,13 +259,14 @@ namespace Zalvenix.Tests
                 Assert.Equal(new[] { "Recall success!" }, Typing("4", () => r.Click("BtnSetupRecall")));
                 c.GetTimeConstant(ref v);
                 Assert.Equal(8, v);
+                Assert.Equal(8, r.F<ComboBox>("CboTimeConstant").SelectedIndex);
                 c.GetPhase(ref d);
                 Assert.Equal(-45, d);
             }
         }
 
         [Fact]
-        public void RealTimeDisplayAndMainProgramCalls()
+        public void ChannelDisplaysAndMainProgramCalls()
         {
             using (Lockin())
             using (var r = new Rig())
@@ -277,9 +278,7 @@ namespace Zalvenix.Tests
                 Assert.Equal("830", c.SRType);
                 c.SetDisplay(1, 1, 0);
                 c.SetDisplay(2, 1, 0);
-                c.RealTimeRefresh = true;
-                Bench.Pump(600);
-                c.RealTimeRefresh = false;
+                c.RefreshDisplayValue();
                 Assert.Equal(0.0707107, double.Parse(r.Text("LblCh1Display")), 6);
                 Assert.Equal(-45, double.Parse(r.Text("LblCh2Display")), 3);
                 c.SetInputType(2);
