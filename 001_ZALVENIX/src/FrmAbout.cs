@@ -33,6 +33,7 @@ namespace _ZALVENIX
             BtnOk.Size = new Size(80, 30);
             this.AcceptButton = BtnOk;
             this.ClientSize = new Size(380, 145);
+            this.AutoSize = true;
             this.Controls.Add(LblTitle);
             this.Controls.Add(LblVersion);
             this.Controls.Add(BtnOk);

@@ -98,7 +98,8 @@ namespace _ZALVENIX
 
             CboISWPort.SelectedIndex = Math.Max(0, Math.Min(frmMain.ShrISWPort - 1, CboISWPort.Items.Count - 1));
             CboDataCollector.SelectedIndex = frmMain.ShrDataCollector;
-            CboCollectorPort.SelectedIndex = 1;
+            short ShrPort = frmMain.ShrDataCollector == 1 ? frmMain.frm7IDA1.IDAU1.Port : (frmMain.ShrDataCollector == 2 || frmMain.ShrDataCollector == 3) ? frmMain.frmSR830or810.sR830810.Port : (short)0;
+            CboCollectorPort.SelectedIndex = ShrPort > 0 ? ShrPort - 1 : 1;
             ChkCCD.Checked = frmMain.BlnCCDConnect;
         }
 
@@ -136,6 +137,7 @@ namespace _ZALVENIX
                 switch (frmMain.ShrDataCollector)
                 {
                     case 1:
+                        frmMain.frm7IDA1.IDAU1.ClosePort();
                         frmMain.frm7IDA1.IDAU1.ConnectPort(ShrCollectorPort);
                         if (!frmMain.frm7IDA1.IDAU1.ConnectStatus) StrFailed.Add("7IDA1");
                         break;

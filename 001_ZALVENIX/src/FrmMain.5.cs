@@ -656,6 +656,7 @@ namespace _ZALVENIX
 			}
 
 			if (frm7ISW.ISWU.ConnectStatus == true) frm7ISW.ISWU.CurrentGrating = Convert.ToInt16(CboCurrGrating.Text);
+			LblCurrWavelen.Text = frm7ISW.ISWU.CurrentWaveLen.ToString();
 		}
 
 		// 扫描速度

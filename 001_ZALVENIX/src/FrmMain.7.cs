@@ -151,6 +151,9 @@ namespace _ZALVENIX
                 if (BlnISWStopCommand == false)
                     return;
                 frm7ISW.ShowDialog();
+                CboCurrGrating.Text = frm7ISW.ISWU.CurrentGrating.ToString();
+                CboSpeed.Text = frm7ISW.ISWU.CurrentSpeed.ToString();
+                LblCurrWavelen.Text = frm7ISW.ISWU.CurrentWaveLen.ToString();
             }
             catch (System.Exception excep)
             { }

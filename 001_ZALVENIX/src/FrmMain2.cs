@@ -208,22 +208,22 @@ namespace _ZALVENIX
                                     {
                                         if (ShrLanguage == 0)
                                         {
-                                            chart1.ChartAreas[0].AxisY.Title = "电压(mV)";
+                                            chart1.ChartAreas[0].AxisY.Title = "电压(V)";
                                         }
                                         else
                                         {
-                                            chart1.ChartAreas[0].AxisY.Title = "Voltage(mV)";
+                                            chart1.ChartAreas[0].AxisY.Title = "Voltage(V)";
                                         }
                                     }
                                     else
                                     {
                                         if (ShrLanguage == 0)
                                         {
-                                            chart1.ChartAreas[0].AxisY.Title = "电流(nA)";
+                                            chart1.ChartAreas[0].AxisY.Title = "电流(uA)";
                                         }
                                         else
                                         {
-                                            chart1.ChartAreas[0].AxisY.Title = "Current(nA)";
+                                            chart1.ChartAreas[0].AxisY.Title = "Current(uA)";
                                         }
                                     }
                                     break;

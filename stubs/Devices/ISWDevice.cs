@@ -45,10 +45,10 @@ namespace StandIns
 
         private bool Moving { get { return switching || Position() != to; } }
 
-        protected override void OnBytes(byte[] data, int count)
+        private new void Send(string text)
         {
-            Optics.Publish(Path.GetDirectoryName(LinkPath));   // before the reply, so a reading taken after it sees the light there
-            base.OnBytes(data, count);
+            Optics.Publish(Path.GetDirectoryName(LinkPath));   // as of the reply, before it, so a reading taken after it sees the light there
+            base.Send(text);
         }
 
         protected override void OnCommand(string command)

@@ -186,6 +186,7 @@ namespace Zalvenix.Tests
                 Assert.Equal(255, iswu.CurrentSpeed);
                 Bench.Answering(() => frm.CboCurrGrating.Text = "2");
                 Assert.Equal(2, iswu.CurrentGrating);
+                Assert.Equal(iswu.CurrentWaveLen.ToString(), frm.LblCurrWavelen.Text);
                 Bench.Answering(() => frm.CboCurrGrating.Text = "1");
                 F<ToolStripItem>("TxtAddOrSubValue").Text = "50";
                 Move("TolFixAdd");
@@ -198,6 +199,10 @@ namespace Zalvenix.Tests
                 Move("TolFreeDecrease");
                 Assert.Equal(0, iswu.CurrentWaveLen, 1);   // its zero order
                 Assert.True(frm.TolStart.Enabled && frm.CboSpeed.Enabled);
+                // the 7ISW window changes the speed, the grating and the wavelength; the tool strip follows
+                After(300, () => { iswu.CurrentSpeed = 100; iswu.CurrentGrating = 2; iswu.RunToWaveLen(500); frm.frm7ISW.Close(); });
+                Bench.Answering(() => F<ToolStripItem>("Mnu7ISW").PerformClick());
+                Assert.Equal(new[] { "2", "100", iswu.CurrentWaveLen.ToString() }, new[] { frm.CboCurrGrating.Text, frm.CboSpeed.Text, frm.LblCurrWavelen.Text });
             }
         }
 

@@ -175,12 +175,16 @@ namespace Zalvenix.Tests
         public void ConnectNamesWhatFailed()
         {
             using (Bench.Start<ISWDevice>("COM1"))
+            using (Bench.Start<IDA1Device>("COM2"))
             using (Bench.Start<SR830Device>("COM5"))
             {
                 // an SR830 answers where the SR810 was chosen, and no CCD is linked
                 var texts = Connect(3, 5, true);
                 Assert.Contains("连接失败：SR810、CCD", texts);
                 Assert.True(frm.frm7ISW.ISWU.ConnectStatus);
+                // a 7IDA1 that answered on COM2 is not taken for one on COM8, where nothing is linked
+                Assert.Equal("连接成功！", Connect(1, 2, false).Last());
+                Assert.Equal(new[] { "连接失败：7IDA1" }, Connect(1, 8, false));
             }
         }
 
