@@ -1194,7 +1194,7 @@ namespace _ZALVENIX
             // FrmCCDCalibration
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(977, 745);
             this.Controls.Add(this.groupBox3);
             this.Controls.Add(this.tabControl1);

@@ -251,6 +251,7 @@ namespace _ZALVENIX
             this.TxtCurrWavelen.Font = new System.Drawing.Font("Microsoft YaHei UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.TxtCurrWavelen.Name = "TxtCurrWavelen";
             this.TxtCurrWavelen.Size = new System.Drawing.Size(69, 24);
+            this.TxtCurrWavelen.TextBox.MinimumSize = new System.Drawing.Size(69, 0);
             this.TxtCurrWavelen.Text = "0";
             this.TxtCurrWavelen.TextBoxTextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
@@ -267,6 +268,7 @@ namespace _ZALVENIX
             this.TxtCaliWavelen.Font = new System.Drawing.Font("Microsoft YaHei UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.TxtCaliWavelen.Name = "TxtCaliWavelen";
             this.TxtCaliWavelen.Size = new System.Drawing.Size(69, 24);
+            this.TxtCaliWavelen.TextBox.MinimumSize = new System.Drawing.Size(69, 0);
             this.TxtCaliWavelen.Text = "0";
             this.TxtCaliWavelen.TextBoxTextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 

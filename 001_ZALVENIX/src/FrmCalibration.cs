@@ -617,6 +617,7 @@ namespace _ZALVENIX
             double fPower = 0;
             try 
             {
+                GrdData.ColumnCount = frmMain.ShrDataCollector <= 1 && frmMain.frm7IDA1.IDAU1.SignalOutput > 1 ? 5 : 3;
                 //表格中间名称
                 if (frmMain.ShrLanguage == 0)
                 {
@@ -877,10 +878,15 @@ namespace _ZALVENIX
                                 GrdData.Rows.Add();
                             }
                             GrdData.Rows[j].Cells[0].Value = (j + 1).ToString();
-                            // Wavelength and value are written to the last two grid columns, not
-                            // fixed indices, because OpenTestData can change ColumnCount.
-                            GrdData.Rows[j].Cells[GrdData.ColumnCount - 2].Value = Math.Round(fWavelen[j], 2).ToString();
-                            GrdData.Rows[j].Cells[GrdData.ColumnCount - 1].Value = lIntegral.ToString();
+                            // Wavelength and value go to columns 1 and 2; with two channels these hold A
+                            // and columns 3 and 4 hold the wavelength and B.
+                            GrdData.Rows[j].Cells[1].Value = Math.Round(fWavelen[j], 2).ToString();
+                            GrdData.Rows[j].Cells[2].Value = lIntegral.ToString();
+                            if (GrdData.ColumnCount == 5)
+                            {
+                                GrdData.Rows[j].Cells[3].Value = Math.Round(fWavelen[j], 2).ToString();
+                                GrdData.Rows[j].Cells[4].Value = lICCb.ToString();
+                            }
                             // fYMaxValue holds the running maximum, which ShowNewCaliWavelen shows.
                             // It starts at 0, so the best wavelength only moves for readings above 0.
                             if (fYMaxValue < lIntegral)

@@ -108,11 +108,11 @@ namespace _ZALVENIX
 					}
 					for (i = 0; i <= ShrPixels - 1; i++)
 					{
-						// W is the angle of pixel i from the calibrated centre pixel of the
+						// W is the angle of pixel number i + 1 from the calibrated centre pixel of the
 						// current grating, scaled by 8/baseline as in FrmCCDCalibration. D is derived from the current wavelength against
 						// PixelWave, and K = PixelWave*sin(D+W) is the pixel wavelength. If
 						// CurrentWaveLen exceeds PixelWave, the square root is NaN.
-						W = Math.Atan((i - IntCenterPixel[frm7ISW.ISWU.CurrentGrating - 1]) * 8 / DblBaseline[frm7ISW.ISWU.CurrentGrating - 1]);
+						W = Math.Atan((i + 1 - IntCenterPixel[frm7ISW.ISWU.CurrentGrating - 1]) * 8 / DblBaseline[frm7ISW.ISWU.CurrentGrating - 1]);
 						frm7ISW.ISWU.GetGratingEmendation(frm7ISW.ISWU.CurrentGrating, ref PixelWave);
 						D = Math.Atan(frm7ISW.ISWU.CurrentWaveLen / (Math.Sqrt(PixelWave * PixelWave - frm7ISW.ISWU.CurrentWaveLen * frm7ISW.ISWU.CurrentWaveLen)));
 						K = PixelWave * Math.Sin(D + W);

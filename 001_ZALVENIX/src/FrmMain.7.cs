@@ -128,6 +128,13 @@ namespace _ZALVENIX
             {
                 ShrAverageNumber = Convert.ToInt16(MainClass.GetFromIni("CCD data", "Average number", "CCDSystemPar.ini"));
                 ShrExposureTime = Convert.ToInt16(MainClass.GetFromIni("CCD data", "Exposure Time", "CCDSystemPar.ini"));
+                for (int k = 0; k <= 2; k++)
+                {
+                    IntCenterPixel[k] = Convert.ToInt32(MainClass.GetFromIni("CCD data", "CenterPixel" + (k + 1).ToString(), "CCDSystemPar.ini"));
+                    DblBaseline[k] = Convert.ToDouble(MainClass.GetFromIni("CCD data", "Baseline" + (k + 1).ToString(), "CCDSystemPar.ini"));
+                    DblBiasCoefficient[k, 0] = Convert.ToDouble(MainClass.GetFromIni("CCD data", "BiasCoefficient" + (k + 1).ToString() + ".1", "CCDSystemPar.ini"));
+                    DblBiasCoefficient[k, 1] = Convert.ToDouble(MainClass.GetFromIni("CCD data", "BiasCoefficient" + (k + 1).ToString() + ".2", "CCDSystemPar.ini"));
+                }
             }
             catch (Exception) { }
             GrdCCD.Rows[0].Cells[1].Value = ShrExposureTime.ToString();

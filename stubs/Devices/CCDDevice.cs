@@ -68,10 +68,10 @@ namespace StandIns
             for (int k = 0; k < Lines.GetLength(0); k++)
             {
                 double pixel = PixelOf(Lines[k, 0], waveLength, emendation);
-                // The program reverses the words before plotting, so plotted pixel p is word Words-1-p.
+                // The program reverses the words before plotting and numbers pixels from 1, so plotted pixel p is word Words-p.
                 if (!double.IsNaN(pixel))
                 {
-                    centres.Add(Words - 1 - pixel);
+                    centres.Add(Words - pixel);
                     heights.Add(Lines[k, 1]);
                 }
             }
@@ -93,7 +93,7 @@ namespace StandIns
             return frame;
         }
 
-        /// <summary>The 0-based plotted pixel of wavelength x with the monochromator at λ: the inverse of the
+        /// <summary>The plotted pixel (numbered from 1) of wavelength x with the monochromator at λ: the inverse of the
         /// calibration window's map c = E·sin(asin(λ/E) + atan((p − C)·8/B)), c += (c − λ)(k1 − λ·k2); NaN off the CCD.</summary>
         private static double PixelOf(double x, double waveLength, double emendation)
         {

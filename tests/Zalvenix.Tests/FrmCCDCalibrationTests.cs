@@ -217,6 +217,12 @@ namespace Zalvenix.Tests
             Optics(1000, 500, 0, 0, 0, 0);
             Bench.Answering(() => frm.ConnectCCD());
             Assert.Equal(new[] { 1800, 69999.986758, -0.48, 0.002 }, new[] { frm.IntCenterPixel[0], frm.DblBaseline[0], frm.DblBiasCoefficient[0, 0], frm.DblBiasCoefficient[0, 1] });
+            using (var next = new FrmMain()) // and at the next start, before any CCD is connected
+            {
+                next.Show();
+                Assert.Equal(new[] { 1800, 69999.986758, -0.48, 0.002 }, new[] { next.IntCenterPixel[0], next.DblBaseline[0], next.DblBiasCoefficient[0, 0], next.DblBiasCoefficient[0, 1] });
+                next.Close();
+            }
         }
 
         [Fact]

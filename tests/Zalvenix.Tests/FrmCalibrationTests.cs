@@ -122,6 +122,27 @@ namespace Zalvenix.Tests
             }
         }
 
+        [Fact]
+        public void ScanWithTwo7ida1ChannelsFillsWavelengthAndAThenWavelengthAndB()
+        {
+            using (Bench.Start<ISWDevice>("COM1"))
+            using (Bench.Start<IDA1Device>("COM2"))
+            {
+                Open(1, 2);
+                var ida1 = main.frm7IDA1.IDAU1;
+                foreach (string box in new[] { "CboIntegral", "CboGainA", "CboGainB" }) Bench.Get<ComboBox>(ida1, box).Text = "1";
+                Bench.Get<RadioButton[]>(ida1, "OptOutputMode")[2].Checked = true; // A then B
+                main.frm7IDA1.Show(); // as from its menu: OK clicks only on a shown window
+                Bench.Answering(() => Bench.Get<Button>(ida1, "BtnOk").PerformClick());
+                main.frm7IDA1.Hide();
+                Assert.Equal(new[] { "扫描采样结束！" }, Scan("543", "549", "0.2"));
+                Assert.Equal(31, Column(1).Length);
+                Assert.Equal(Column(1), Column(3));
+                Assert.Equal(frm.chart1.Series[0].Points.Select(p => p.YValues[0]), Column(2));
+                Assert.Equal(frm.chart1.Series[1].Points.Select(p => p.YValues[0]), Column(4));
+            }
+        }
+
         [Theory]
         [InlineData(0, "-1", "1.5")]             // zero order: the zero position is moved
         [InlineData(546.07, "545", "547.5")]    // the mercury line: the emendation is corrected

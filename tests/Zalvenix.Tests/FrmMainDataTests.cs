@@ -271,7 +271,7 @@ namespace Zalvenix.Tests
                 Assert.Equal(n2.ToString(), F<ToolStripItem>("LblCollNumb").Text);
                 // the strongest line, 546.07 nm, where the map puts it
                 Assert.InRange(wavelength, 545, 547);
-                Assert.Equal(frm.frm7ISW.ISWU.CurrentWaveLen, Chart.Series[0].Points[1800].XValue, 9);
+                Assert.Equal(frm.frm7ISW.ISWU.CurrentWaveLen, Chart.Series[0].Points[1799].XValue, 9); // pixel 1800, counted from 1
 
                 frm.ShrAverageNumber = 1;
                 RunCcd(n =>
@@ -334,8 +334,8 @@ namespace Zalvenix.Tests
                 frm.frm7ISW.ISWU.RunToWaveLen(500);
                 Assert.Equal(500, frm.frm7ISW.ISWU.CurrentWaveLen, 9);
                 RunCcd(n => true);
-                // hand-checked: c = E sin(asin(λ/E) + atan((p - C) 8 / B)), c += (c - λ)(k1 - λ k2)
-                Assert.Equal(new[] { 409.0967329635, 500, 585.1150090639 }, new[] { 800, 1800, 2800 }.Select(p => Math.Round(Chart.Series[0].Points[p].XValue, 10)));
+                // hand-checked: c = E sin(asin(λ/E) + atan((p - C) 8 / B)), c += (c - λ)(k1 - λ k2), pixels p counted from 1
+                Assert.Equal(new[] { 409.0967329635, 500, 585.1150090639 }, new[] { 800, 1800, 2800 }.Select(p => Math.Round(Chart.Series[0].Points[p - 1].XValue, 10)));
             }
         }
     }
