@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using _ZALVENIX;
 using StandIns;
 using Xunit;
 
@@ -54,6 +56,37 @@ namespace Zalvenix.Tests
             timer.Start();
             try { action(); }
             finally { timer.Stop(); timer.Dispose(); }
+            return texts;
+        }
+
+        /// <summary>Runs <paramref name="action"/> once, <paramref name="ms"/> milliseconds from now, from the message loop (e.g. inside a modal window).</summary>
+        public static void After(int ms, Action action)
+        {
+            var timer = new Timer { Interval = ms };
+            timer.Tick += (s, e) => { timer.Dispose(); action(); };
+            timer.Start();
+        }
+
+        /// <summary>Opens FrmConnect from <paramref name="frm"/>'s menu, picks the 7ISW on COM1, the collector and its port, ticks the CCD, connects;
+        /// returns the message box texts.</summary>
+        public static List<string> Connect(FrmMain frm, short collector, int port, bool ccd)
+        {
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                var connect = Application.OpenForms.OfType<FrmConnect>().FirstOrDefault(f => f.Visible);
+                if (connect == null) return;
+                timer.Stop();
+                connect.CboISWPort.SelectedIndex = 0;
+                connect.CboDataCollector.SelectedIndex = collector;
+                connect.CboCollectorPort.SelectedIndex = port - 1;
+                connect.ChkCCD.Checked = ccd;
+                connect.BtnConnect.PerformClick();
+                if (!connect.IsDisposed) connect.Close();
+            };
+            timer.Start();
+            var texts = Answering(() => Get<ToolStripItem>(frm, "MnuConnect").PerformClick());
+            timer.Dispose();
             return texts;
         }
 

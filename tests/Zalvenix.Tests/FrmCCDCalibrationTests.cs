@@ -50,21 +50,7 @@ namespace Zalvenix.Tests
         {
             if (connect)
             {
-                var timer = new Timer { Interval = 300 };
-                timer.Tick += (s, e) =>
-                {
-                    var c = Application.OpenForms.OfType<FrmConnect>().FirstOrDefault(f => f.Visible);
-                    if (c == null) return;
-                    timer.Stop();
-                    c.CboISWPort.SelectedIndex = 0;
-                    c.CboDataCollector.SelectedIndex = 0;
-                    c.ChkCCD.Checked = true;
-                    c.BtnConnect.PerformClick();
-                    if (!c.IsDisposed) c.Close();
-                };
-                timer.Start();
-                Bench.Answering(() => Get<ToolStripItem>(frm, "MnuConnect").PerformClick());
-                timer.Dispose();
+                Bench.Connect(frm, 0, 2, true);
                 Assert.True(frm.frm7ISW.ISWU.ConnectStatus && frm.BlnCCDConnect);
             }
             Get<ToolStripItem>(frm, "MnuCCDCalibration").PerformClick();

@@ -71,25 +71,6 @@ namespace Zalvenix.Tests
             return Chart.Series.Cast<Series>().Select(s => s.Points.SelectMany(p => new[] { p.XValue, p.YValues[0] }).ToArray()).ToArray();
         }
 
-        private void Connect(bool ccd)
-        {
-            var timer = new Timer { Interval = 300 };
-            timer.Tick += (s, e) =>
-            {
-                var connect = Application.OpenForms.OfType<FrmConnect>().FirstOrDefault(f => f.Visible);
-                if (connect == null) return;
-                timer.Stop();
-                connect.CboISWPort.SelectedIndex = 0;
-                connect.CboDataCollector.SelectedIndex = 0;
-                connect.ChkCCD.Checked = ccd;
-                connect.BtnConnect.PerformClick();
-                if (!connect.IsDisposed) connect.Close();
-            };
-            timer.Start();
-            Assert.Contains("连接成功！", Bench.Answering(() => F<ToolStripItem>("MnuConnect").PerformClick()));
-            timer.Dispose();
-        }
-
         /// <summary>Sends a mouse event of <paramref name="button"/> to the chart at the point (x, y) in axis values.</summary>
         private void Mouse(string on, MouseButtons button, double x, double y)
         {
@@ -185,7 +166,7 @@ namespace Zalvenix.Tests
         {
             using (Bench.Start<ISWDevice>("COM1"))
             {
-                Connect(false);
+                Assert.Contains("连接成功！", Bench.Connect(frm, 0, 2, false));
                 var iswu = frm.frm7ISW.ISWU;
                 File.Delete("new.bak");
                 File.Delete("old.bak");
@@ -253,7 +234,7 @@ namespace Zalvenix.Tests
             using (Bench.Start<CCDDevice>("FTDI0"))
             {
                 WriteCcdMap();
-                Connect(true);
+                Assert.Contains("连接成功！", Bench.Connect(frm, 0, 2, true));
                 frm.frm7ISW.ISWU.RunToWaveLen(500);
                 // a ring of 100 frames, empty slots counted as 0: the average grows with the frames collected
                 frm.ShrAverageNumber = 100;
@@ -293,7 +274,7 @@ namespace Zalvenix.Tests
             using (Bench.Start<CCDDevice>("FTDI0"))
             {
                 WriteCcdMap();
-                Connect(true);
+                Assert.Contains("连接成功！", Bench.Connect(frm, 0, 2, true));
                 frm.frm7ISW.ISWU.RunToWaveLen(500);
                 var grid = F<DataGridView>("GrdCCD");
                 Func<string, string, System.Collections.Generic.List<string>> set = (exposure, average) =>
@@ -325,7 +306,7 @@ namespace Zalvenix.Tests
             using (Bench.Start<CCDDevice>("FTDI0"))
             {
                 WriteCcdMap();
-                Connect(true);
+                Assert.Contains("连接成功！", Bench.Connect(frm, 0, 2, true));
                 // E = 1000 nm and a step angle that puts 500 nm on a whole step (sin(26000 k) = 0.5)
                 File.WriteAllText("map.bak", "[7ISW]\nType=7ISW30\nNo=2301\nGratingCount=3\nStepAngle=" + (Math.PI / 6 / 26000).ToString("R")
                     + "\n[Grating1]\nZeroStep=2000\nEmendation=1000\nMaxEffiWaveLen=900\n[Grating2]\nZeroStep=2600\nEmendation=3280\nMaxEffiWaveLen=2600\n"

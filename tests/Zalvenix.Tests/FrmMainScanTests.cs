@@ -41,13 +41,6 @@ namespace Zalvenix.Tests
 
         private Series[] Curves { get { return F<Chart>("chart1").Series.Cast<Series>().ToArray(); } }
 
-        private static void After(int ms, Action action)
-        {
-            var timer = new Timer { Interval = ms };
-            timer.Tick += (s, e) => { timer.Dispose(); action(); };
-            timer.Start();
-        }
-
         /// <summary>Connects the 7ISW (COM1) and the collector through FrmConnect, then runs the motor at speed 255;
         /// a 7IDA1 gets its parameters written with output mode <paramref name="ida1Output"/>.</summary>
         private void Connect(short collector, int port = 2, int ida1Output = 0)
@@ -133,7 +126,7 @@ namespace Zalvenix.Tests
             using (Bench.Start<SR830Device>("COM3"))
             {
                 Connect(2, 3);
-                After(2500, () => F<ToolStripItem>("TolStop").PerformClick());
+                Bench.After(2500, () => F<ToolStripItem>("TolStop").PerformClick());
                 Assert.Equal(new[] { "扫描采样结束！" }, Scan("1", "400", "700", "1", "700", "1000", "1", "1000", "1500", "2", "100"));
                 Assert.InRange(Curves[0].Points.Count, 3, 30);
                 Assert.True(frm.TolStart.Enabled && frm.BlnISWStopCommand && !frm.frm7ISW.ISWU.Busy);
@@ -155,7 +148,7 @@ namespace Zalvenix.Tests
             {
                 Connect(collector, port, ida1Output);
                 typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(F<PictureBox>("PicStability"), new object[] { EventArgs.Empty });
-                After(1500, () => F<ToolStripItem>("TolStop").PerformClick());
+                Bench.After(1500, () => F<ToolStripItem>("TolStop").PerformClick());
                 Assert.Equal(new[] { "扫描采样结束！" }, Bench.Answering(() => frm.TolStart.PerformClick()));
 
                 var grid = F<DataGridView>("GrdStability");
@@ -200,7 +193,7 @@ namespace Zalvenix.Tests
                 Assert.Equal(0, iswu.CurrentWaveLen, 1);   // its zero order
                 Assert.True(frm.TolStart.Enabled && frm.CboSpeed.Enabled);
                 // the 7ISW window changes the speed, the grating and the wavelength; the tool strip follows
-                After(300, () => { iswu.CurrentSpeed = 100; iswu.CurrentGrating = 2; iswu.RunToWaveLen(500); frm.frm7ISW.Close(); });
+                Bench.After(300, () => { iswu.CurrentSpeed = 100; iswu.CurrentGrating = 2; iswu.RunToWaveLen(500); frm.frm7ISW.Close(); });
                 Bench.Answering(() => F<ToolStripItem>("Mnu7ISW").PerformClick());
                 Assert.Equal(new[] { "2", "100", iswu.CurrentWaveLen.ToString() }, new[] { frm.CboCurrGrating.Text, frm.CboSpeed.Text, frm.LblCurrWavelen.Text });
             }

@@ -127,28 +127,6 @@ namespace Zalvenix.Tests
             Assert.True(F<PictureBox>("PicStability").Top > frm.GrdFreqDomain.Bottom);
         }
 
-        /// <summary>Opens FrmConnect from the menu, picks the 7ISW on COM1, the collector and its port, ticks the CCD, connects.</summary>
-        private List<string> Connect(short collector, int port, bool ccd)
-        {
-            var timer = new Timer { Interval = 300 };
-            timer.Tick += (s, e) =>
-            {
-                var connect = Application.OpenForms.OfType<FrmConnect>().FirstOrDefault(f => f.Visible);
-                if (connect == null) return;
-                timer.Stop();
-                connect.CboISWPort.SelectedIndex = 0;
-                connect.CboDataCollector.SelectedIndex = collector;
-                connect.CboCollectorPort.SelectedIndex = port - 1;
-                connect.ChkCCD.Checked = ccd;
-                connect.BtnConnect.PerformClick();
-                if (!connect.IsDisposed) connect.Close();
-            };
-            timer.Start();
-            var texts = Bench.Answering(() => Click("MnuConnect"));
-            timer.Dispose();
-            return texts;
-        }
-
         [Theory]
         [InlineData(1, 2)] // 7IDA1 on COM2
         [InlineData(2, 3)] // SR830 on COM3
@@ -162,7 +140,7 @@ namespace Zalvenix.Tests
             using (Bench.Start<SR810Device>("COM5"))
             using (Bench.Start<CCDDevice>("FTDI0"))
             {
-                var texts = Connect(collector, port, true);
+                var texts = Bench.Connect(frm, collector, port, true);
                 Assert.Equal("连接成功！", texts.Last());
                 Assert.DoesNotContain(texts, t => t.Contains("非数字"));
                 Assert.True(frm.frm7ISW.ISWU.ConnectStatus && frm.BlnCCDConnect);
@@ -179,12 +157,12 @@ namespace Zalvenix.Tests
             using (Bench.Start<SR830Device>("COM5"))
             {
                 // an SR830 answers where the SR810 was chosen, and no CCD is linked
-                var texts = Connect(3, 5, true);
+                var texts = Bench.Connect(frm, 3, 5, true);
                 Assert.Contains("连接失败：SR810、CCD", texts);
                 Assert.True(frm.frm7ISW.ISWU.ConnectStatus);
                 // a 7IDA1 that answered on COM2 is not taken for one on COM8, where nothing is linked
-                Assert.Equal("连接成功！", Connect(1, 2, false).Last());
-                Assert.Equal(new[] { "连接失败：7IDA1" }, Connect(1, 8, false));
+                Assert.Equal("连接成功！", Bench.Connect(frm, 1, 2, false).Last());
+                Assert.Equal(new[] { "连接失败：7IDA1" }, Bench.Connect(frm, 1, 8, false));
             }
         }
 
@@ -208,25 +186,21 @@ namespace Zalvenix.Tests
             using (Bench.Start<ISWDevice>("COM1"))
             using (Bench.Start<SR830Device>("COM3"))
             {
-                Connect(2, 3, false);
+                Bench.Connect(frm, 2, 3, false);
                 var lockin = frm.frmSR830or810.sR830810;
                 var display = Bench.Get<Label>(lockin, "LblCh1Display");
                 frm.frm7ISW.ISWU.RunToWaveLen(500);
                 double faint = 0, line = 0;
-                var timer = new Timer { Interval = 300 };
-                timer.Tick += (s, e) =>
+                Bench.After(300, () =>
                 {
-                    timer.Stop();
                     Bench.Pump(1500);
                     faint = double.Parse(display.Text);
                     frm.frm7ISW.ISWU.RunToWaveLen(546.07);
                     Bench.Pump(1500);
                     line = double.Parse(display.Text);
                     frm.frmSR830or810.Close();
-                };
-                timer.Start();
+                });
                 Click("MnuSR830or810");
-                timer.Dispose();
                 Assert.True(line > 10 * faint && faint > 0);
                 Assert.False(lockin.RealTimeRefresh);
             }
