@@ -449,6 +449,8 @@ namespace _ZALVENIX
                 GrdData.Rows.Clear();
 
                 chart1.Series[0].Points.Clear();
+                // Channel B of a two-channel 7IDA1 is drawn in the last series.
+                chart1.Series[chart1.Series.Count - 1].Points.Clear();
                 chart1.Series[0].Color = Color.Red;
 
                 // Conversion.Val reads the leading number and ignores leading spaces, so the

@@ -28,6 +28,7 @@ namespace _ZALVENIX
             CboISWPort = NewCombo("CboISWPort", 20);
             LblDataCollector = NewLabel("LblDataCollector", 60);
             CboDataCollector = NewCombo("CboDataCollector", 60);
+            CboDataCollector.SelectedIndexChanged += new EventHandler(CboDataCollector_SelectedIndexChanged);
             LblCollectorPort = NewLabel("LblCollectorPort", 100);
             CboCollectorPort = NewCombo("CboCollectorPort", 100);
             for (short i = 1; i <= 16; i++)
@@ -98,9 +99,15 @@ namespace _ZALVENIX
 
             CboISWPort.SelectedIndex = Math.Max(0, Math.Min(frmMain.ShrISWPort - 1, CboISWPort.Items.Count - 1));
             CboDataCollector.SelectedIndex = frmMain.ShrDataCollector;
-            short ShrPort = frmMain.ShrDataCollector == 1 ? frmMain.frm7IDA1.IDAU1.Port : (frmMain.ShrDataCollector == 2 || frmMain.ShrDataCollector == 3) ? frmMain.frmSR830or810.sR830810.Port : (short)0;
-            CboCollectorPort.SelectedIndex = ShrPort > 0 ? ShrPort - 1 : 1;
             ChkCCD.Checked = frmMain.BlnCCDConnect;
+        }
+
+        // The port box shows the port the picked collector last connected on (COM2 when none).
+        private void CboDataCollector_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            int IntCollector = CboDataCollector.SelectedIndex;
+            short ShrPort = IntCollector == 1 ? frmMain.frm7IDA1.IDAU1.Port : (IntCollector == 2 || IntCollector == 3) ? frmMain.frmSR830or810.sR830810.Port : (short)0;
+            CboCollectorPort.SelectedIndex = ShrPort > 0 ? ShrPort - 1 : 1;
         }
 
         private void FrmConnect_FormClosed(object sender, FormClosedEventArgs e)

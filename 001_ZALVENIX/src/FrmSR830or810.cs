@@ -26,8 +26,14 @@ namespace _ZALVENIX
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterParent;
             this.Name = "FrmSR830or810";
-            // The channel displays follow the instrument while the window is shown with the lock-in connected.
-            this.VisibleChanged += (s, e) => sR830810.RealTimeRefresh = Visible && sR830810.ConnectStatus;
+            // The channel displays follow the instrument while the window is shown with the lock-in connected;
+            // the first read is at once, which also lowers the refresh flag the setter raises, so the buttons answer.
+            this.VisibleChanged += (s, e) =>
+            {
+                sR830810.RealTimeRefresh = Visible && sR830810.ConnectStatus;
+                if (sR830810.RealTimeRefresh)
+                    sR830810.RefreshDisplayValue();
+            };
             ChangeLanguage();
         }
 

@@ -135,11 +135,15 @@ namespace Zalvenix.Tests
                 main.frm7IDA1.Show(); // as from its menu: OK clicks only on a shown window
                 Bench.Answering(() => Bench.Get<Button>(ida1, "BtnOk").PerformClick());
                 main.frm7IDA1.Hide();
-                Assert.Equal(new[] { "扫描采样结束！" }, Scan("543", "549", "0.2"));
-                Assert.Equal(31, Column(1).Length);
-                Assert.Equal(Column(1), Column(3));
-                Assert.Equal(frm.chart1.Series[0].Points.Select(p => p.YValues[0]), Column(2));
-                Assert.Equal(frm.chart1.Series[1].Points.Select(p => p.YValues[0]), Column(4));
+                // a second, shorter scan leaves only its own points in both curves
+                foreach (var scan in new[] { Tuple.Create("543", 31), Tuple.Create("548", 6) })
+                {
+                    Assert.Equal(new[] { "扫描采样结束！" }, Scan(scan.Item1, "549", "0.2"));
+                    Assert.Equal(scan.Item2, Column(1).Length);
+                    Assert.Equal(Column(1), Column(3));
+                    Assert.Equal(frm.chart1.Series[0].Points.Select(p => p.YValues[0]), Column(2));
+                    Assert.Equal(frm.chart1.Series[1].Points.Select(p => p.XValue + ":" + p.YValues[0]), Column(3).Zip(Column(4), (x, y) => x + ":" + y));
+                }
             }
         }
 

@@ -163,6 +163,16 @@ namespace Zalvenix.Tests
                 // a 7IDA1 that answered on COM2 is not taken for one on COM8, where nothing is linked
                 Assert.Equal("连接成功！", Bench.Connect(frm, 1, 2, false).Last());
                 Assert.Equal(new[] { "连接失败：7IDA1" }, Bench.Connect(frm, 1, 8, false));
+                // the port box follows the collector picked in the dialog: the lock-in last answered on COM5, the 7IDA1 on COM2
+                string[] offered = null;
+                Bench.After(300, () =>
+                {
+                    var connect = Application.OpenForms.OfType<FrmConnect>().First(f => f.Visible);
+                    offered = new[] { 3, 1 }.Select(c => { connect.CboDataCollector.SelectedIndex = c; return connect.CboCollectorPort.Text; }).ToArray();
+                    connect.Close();
+                });
+                Click("MnuConnect");
+                Assert.Equal(new[] { "COM5", "COM2" }, offered);
             }
         }
 
@@ -190,9 +200,14 @@ namespace Zalvenix.Tests
                 var lockin = frm.frmSR830or810.sR830810;
                 var display = Bench.Get<Label>(lockin, "LblCh1Display");
                 frm.frm7ISW.ISWU.RunToWaveLen(500);
-                double faint = 0, line = 0;
-                Bench.After(300, () =>
+                double faint = 0, line = 0, phase = 0, turned = 0;
+                frm.frmSR830or810.Shown += (s, e) => Bench.After(100, () =>
                 {
+                    // a click right after the window shows is taken (and undone: X follows the phase)
+                    lockin.GetPhase(ref phase);
+                    Bench.Get<Button>(lockin, "BtnAdd90").PerformClick();
+                    lockin.GetPhase(ref turned);
+                    Bench.Get<Button>(lockin, "BtnSub90").PerformClick();
                     Bench.Pump(1500);
                     faint = double.Parse(display.Text);
                     frm.frm7ISW.ISWU.RunToWaveLen(546.07);
@@ -201,6 +216,7 @@ namespace Zalvenix.Tests
                     frm.frmSR830or810.Close();
                 });
                 Click("MnuSR830or810");
+                Assert.Equal(phase + 90, turned);
                 Assert.True(line > 10 * faint && faint > 0);
                 Assert.False(lockin.RealTimeRefresh);
             }
