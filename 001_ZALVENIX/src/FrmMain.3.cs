@@ -277,12 +277,16 @@ namespace _ZALVENIX
 							break;
 						}
 					}
-					// 如果10条曲线均扫描采样过，则只能覆盖最后一条曲线
-					if (chart1.Series.Count == 10)
+					// 如果10条曲线均扫描采样过（7IDA1双通道时剩不足两条），则只能覆盖最后一条（双通道时最后两条）曲线，曲线号取自其名称
+					short ShrChannels = (short)(ShrDataCollector <= 1 && (frm7IDA1.IDAU1.SignalOutput == 2 || frm7IDA1.IDAU1.SignalOutput == 3) ? 2 : 1);
+					if (chart1.Series.Count + ShrChannels > 10)
 					{
+						ShrCurrCurvIndex = (short)(Convert.ToInt16(chart1.Series[chart1.Series.Count - ShrChannels].Name.Replace("曲线", "").Replace("Series", "")) - 1);
 						chart1.Series[chart1.Series.Count - 1].Color = Color.FromArgb(IntCurvColor[chart1.Series.Count - 1]);
 						chart1.Series[chart1.Series.Count - 1].Points.Clear();
+						chart1.Series[chart1.Series.Count - ShrChannels].Points.Clear();
 						IntDataCount[ShrCurrCurvIndex] = 0;
+						IntDataCount[ShrCurrCurvIndex + ShrChannels - 1] = 0;
 					}
 					// 如果没有满10条曲线，则增加一条曲线
 					else
@@ -315,8 +319,8 @@ namespace _ZALVENIX
 									chart1.ChartAreas[0].AxisY.Title = "Signal value";
 								}
 								// For SignalOutput 2 or 3 a second series is added at index +1.
-								// BlnFreqCurvName, IntDataCount and the other arrays must have
-								// room for ShrCurrCurvIndex+1.
+								// The reuse check above keeps ShrCurrCurvIndex+1 within the ten slots of
+								// BlnFreqCurvName, IntDataCount and the other arrays.
 								if (frm7IDA1.IDAU1.SignalOutput == 2 || frm7IDA1.IDAU1.SignalOutput == 3)
 								{
 									if (chart1.Series.Count != 100)

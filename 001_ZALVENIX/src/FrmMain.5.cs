@@ -361,6 +361,8 @@ namespace _ZALVENIX
                 private void TolFixSub_Click(Object eventSender, EventArgs eventArgs)
 		{
 			double DblMaxWavelen = 0;
+			double DblMinWavelen = 0;
+			long LongZeroStepPosition = 0;
 			double DblTargetWaveLen;
 
 			try {
@@ -413,6 +415,18 @@ namespace _ZALVENIX
 						MessageBox.Show("要运行的目标波长不在" + frm7ISW.ISWU.CurrentGrating.ToString() + "号光栅覆盖的波长范围！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
 					else
 						MessageBox.Show("The target wavelength to run is not in the wavelength range covered by no." + frm7ISW.ISWU.CurrentGrating.ToString() + " grating!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Information);
+					TxtAddOrSubValue.Focus();
+					return;
+				}
+
+				// Nor below the lower limit, the wavelength at the grating's zero step position, as TolFreeDecrease.
+				frm7ISW.ISWU.GetGratingZeroStep(frm7ISW.ISWU.CurrentGrating, ref LongZeroStepPosition);
+				frm7ISW.ISWU.StepToWaveLength(frm7ISW.ISWU.CurrentGrating, LongZeroStepPosition, ref DblMinWavelen);
+				if (DblTargetWaveLen < DblMinWavelen) {
+					if (ShrLanguage == 0)
+						MessageBox.Show("要运行的目标波长不能小于零！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+					else
+						MessageBox.Show("The target wavelength to run cannot be less than zero!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Information);
 					TxtAddOrSubValue.Focus();
 					return;
 				}
@@ -636,7 +650,7 @@ namespace _ZALVENIX
 		private void CboCurrGrating_TextChanged(Object eventSender, EventArgs eventArgs)
 		{
 			if (frm7ISW.ISWU.ConnectStatus == false) return;
-			if (this.IsNumber(CboCurrGrating.Text) == false) {
+			if (this.IsNumber(CboCurrGrating.Text) == false || CboCurrGrating.Text.Contains(".")) {
 				if (ShrLanguage == 0)
 					MessageBox.Show("光栅号包含非数字，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
 				else
@@ -644,9 +658,9 @@ namespace _ZALVENIX
 				CboCurrGrating.Focus();
 				return;
 			}
-			// The grating number must be between 1 and GratingCount inclusive. Out-of-range or
-			// non-numeric text leaves CurrentGrating unchanged.
-			if (Convert.ToInt16(CboCurrGrating.Text) < 1 | Convert.ToInt16(CboCurrGrating.Text) > frm7ISW.ISWU.GratingCount) {
+			// The grating number must be a whole number between 1 and GratingCount inclusive. Out-of-range,
+			// fractional or non-numeric text leaves CurrentGrating unchanged.
+			if (Conversion.Val(CboCurrGrating.Text) < 1 | Conversion.Val(CboCurrGrating.Text) > frm7ISW.ISWU.GratingCount) {
 				if (ShrLanguage == 0)
 					MessageBox.Show("光栅号正确范围是1-" + frm7ISW.ISWU.GratingCount.ToString() + "，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
 				else
@@ -663,7 +677,7 @@ namespace _ZALVENIX
 		private void CboSpeed_TextChanged(Object eventSender, EventArgs eventArgs)
 		{
 			if (frm7ISW.ISWU.ConnectStatus == false) return;
-			if (this.IsNumber(CboSpeed.Text) == false) {
+			if (this.IsNumber(CboSpeed.Text) == false || CboSpeed.Text.Contains(".")) {
 				if (ShrLanguage == 0)
 					MessageBox.Show("速度包含非数字，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
 				else
@@ -671,9 +685,9 @@ namespace _ZALVENIX
 				CboSpeed.Focus();
 				return;
 			}
-			// The speed must be between 1 and 255 inclusive. Text outside the Int16 range throws
-			// from Convert.ToInt16, because this handler has no catch.
-			if (Convert.ToInt16(CboSpeed.Text) < 1 | Convert.ToInt16(CboSpeed.Text) > 255) {
+			// The speed must be a whole number between 1 and 255 inclusive; a decimal point counts as a
+			// non-number above.
+			if (Conversion.Val(CboSpeed.Text) < 1 | Conversion.Val(CboSpeed.Text) > 255) {
 				if (ShrLanguage == 0)
 					MessageBox.Show("速度正确范围是1-255，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
 				else

@@ -12,8 +12,8 @@ namespace _ZALVENIX
         // 对写入的数据进行数字验证
         private void GrdCCD_Validating(object sender, CancelEventArgs e)
         {
-            // Any exception, such as an empty cell or a fraction that Convert.ToInt16 rejects, is
-            // swallowed, and then nothing after the failing step is saved or sent.
+            // An empty cell or a fraction is refused with the non-number message below. Any other
+            // exception is swallowed, and then nothing after the failing step is saved or sent.
             try
             {
                 // Without a connected device the values are neither checked nor saved.
@@ -27,8 +27,8 @@ namespace _ZALVENIX
                 // 二进制编码存的参数
                 short ShrInt1, ShrInt2, ShrInt3;
                 // 是否为数字
-                StrGrdCCD = GrdCCD.Rows[0].Cells[1].Value.ToString();
-                if (!IsNumber(StrGrdCCD))
+                StrGrdCCD = Convert.ToString(GrdCCD.Rows[0].Cells[1].Value);
+                if (!IsNumber(StrGrdCCD) || StrGrdCCD.Contains("."))
                 {
                     if (ShrLanguage == 0)
                         MessageBox.Show("曝光时间为空或非数字，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -50,8 +50,8 @@ namespace _ZALVENIX
                     GrdCCD.Rows[0].Cells[1].Selected = true;
                     return;
                 }
-                StrGrdCCD = GrdCCD.Rows[1].Cells[1].Value.ToString();
-                if (!IsNumber(StrGrdCCD))
+                StrGrdCCD = Convert.ToString(GrdCCD.Rows[1].Cells[1].Value);
+                if (!IsNumber(StrGrdCCD) || StrGrdCCD.Contains("."))
                 {
                     if (ShrLanguage == 0)
                         MessageBox.Show("平均次数为空或非数字，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);

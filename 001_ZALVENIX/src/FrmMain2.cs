@@ -53,7 +53,7 @@ namespace _ZALVENIX
                 BlnStabStop = false;
 
                 // Picks the first curve slot not yet in use. If all ten slots are taken, the loop
-                // finds nothing and ShrCurrCurvIndex keeps whatever value it held before.
+                // finds nothing and the reuse below takes the slot of the series it refills.
                 for (ShrParamIndex = 0; ShrParamIndex < 10; ShrParamIndex++)
                 {
                     if (!BlnStabCurvName[ShrParamIndex])
@@ -92,14 +92,19 @@ namespace _ZALVENIX
                     return;
                 }
 
-                // Once ten series exist, no new one is added. The last series is cleared,
-                // recoloured and refilled, and the sample count for the current slot restarts at
-                // zero.
-                if (chart1.Series.Count == 10)
+                // Once ten series exist (nine when the 7IDA1 gives both channels, which take two), no
+                // new one is added. The last series (the last two for both channels) are cleared,
+                // the last recoloured, and refilled; the slot is the one the reused series is named
+                // after, and the sample counts of its slots restart at zero.
+                short ShrChannels = (short)(ShrDataCollector <= 1 && (frm7IDA1.IDAU1.SignalOutput == 2 || frm7IDA1.IDAU1.SignalOutput == 3) ? 2 : 1);
+                if (chart1.Series.Count + ShrChannels > 10)
                 {
+                    ShrCurrCurvIndex = (short)(Convert.ToInt16(chart1.Series[chart1.Series.Count - ShrChannels].Name.Replace("曲线", "").Replace("Series", "")) - 1);
                     chart1.Series[chart1.Series.Count - 1].Color = Color.FromArgb(IntCurvColor[chart1.Series.Count - 1]);
                     chart1.Series[chart1.Series.Count - 1].Points.Clear();
+                    chart1.Series[chart1.Series.Count - ShrChannels].Points.Clear();
                     IntDataCount[ShrCurrCurvIndex] = 0;
+                    IntDataCount[ShrCurrCurvIndex + ShrChannels - 1] = 0;
                 }
                 else
                 {

@@ -287,6 +287,9 @@ namespace Zalvenix.Tests
                 Assert.Equal(new[] { "曝光时间有效范围（0-100），请修改！" }, set("101", "1"));
                 Assert.Equal(new[] { "平均次数为空或非数字，请修改！" }, set("40", ""));
                 Assert.Equal(new[] { "平均次数需大于0，请修改！" }, set("40", "0"));
+                Assert.Equal(new[] { "曝光时间为空或非数字，请修改！" }, set("2.5", "1"));
+                Assert.Equal(new[] { "平均次数为空或非数字，请修改！" }, set("40", null));
+                Assert.Equal(new[] { "平均次数为空或非数字，请修改！" }, set("40", "1.5"));
                 Assert.Equal(new short[] { 10, 1 }, new[] { frm.ShrExposureTime, frm.ShrAverageNumber });
                 Assert.Empty(set("40", "3"));
                 Assert.Equal(new short[] { 40, 3 }, new[] { frm.ShrExposureTime, frm.ShrAverageNumber });

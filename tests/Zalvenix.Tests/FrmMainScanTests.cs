@@ -167,6 +167,31 @@ namespace Zalvenix.Tests
             }
         }
 
+        [Theory]
+        [InlineData(10)] // all slots taken: the last two curves are refilled
+        [InlineData(9)]  // one slot left, too few for both channels: the same
+        public void TwoChannelStabilityRefillsTheLastTwoCurvesWhenTheSlotsRunOut(int curves)
+        {
+            using (Bench.Start<ISWDevice>("COM1"))
+            using (Bench.Start<IDA1Device>("COM2"))
+            {
+                Connect(1, 2, 2);
+                // a stability file of <curves> curves of 3 samples each, opened as the program opens it
+                string file = "Stability measurement\n" + string.Concat(Enumerable.Repeat("3\t", curves)) + 2 * curves + "\t\n"
+                    + string.Concat(Enumerable.Range(1, curves).Select(c => "Series" + c + "-Sampling Counts\tSignal value\t")) + "\n"
+                    + string.Concat(Enumerable.Range(1, 3).Select(r => string.Concat(Enumerable.Range(1, curves).Select(c => r + "\t" + c + "\t")) + "\n"));
+                File.WriteAllText("curves.txt", file);
+                typeof(FrmMain).GetMethod("OpenTestData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { "curves.txt" });
+                Bench.After(1500, () => F<ToolStripItem>("TolStop").PerformClick());
+                Assert.Equal(new[] { "扫描采样结束！" }, Bench.Answering(() => frm.TolStart.PerformClick()));
+                Assert.Equal(curves, Curves.Length);
+                int samples = Curves.Last().Points.Count;
+                Assert.InRange(samples, 3, 7);
+                Assert.Equal(new[] { samples, samples }, Curves.Skip(curves - 2).Select(c => c.Points.Count));
+                Assert.Equal(new[] { samples, samples }, F<int[]>("IntDataCount").Skip(curves - 2).Take(2));
+            }
+        }
+
         private void Move(string button) { Assert.Empty(Bench.Answering(() => F<ToolStripItem>(button).PerformClick())); }
 
         [Fact]
@@ -222,12 +247,19 @@ namespace Zalvenix.Tests
                 Bench.Answering(() => iswu.RunToWaveLen(1310));
                 Assert.Equal("波长已超出1号光栅覆盖的波长范围！", refusal("TolFreeIncrease", "10"));
                 Assert.Equal(outOfGrating1, refusal("TolFixSub", "10")); // above E·sin 58° − 100 = 1290.8
+                Bench.Answering(() => iswu.RunToWaveLen(5));
+                Assert.Equal("要运行的目标波长不能小于零！", refusal("TolFixSub", "10"));
+                Assert.Equal(5, iswu.CurrentWaveLen, 1);
                 Bench.Answering(() => iswu.RunToWaveLen(-20));
                 Assert.Equal("要运行的目标波长不能小于零！", refusal("TolFreeDecrease", "10"));
                 Assert.Equal(-20, iswu.CurrentWaveLen, 1);
 
                 Assert.Equal(new[] { "速度正确范围是1-255，请修改！" }, Bench.Answering(() => frm.CboSpeed.Text = "256"));
                 Assert.Equal(new[] { "光栅号正确范围是1-3，请修改！" }, Bench.Answering(() => frm.CboCurrGrating.Text = "4"));
+                Assert.Equal(new[] { "速度包含非数字，请修改！" }, Bench.Answering(() => frm.CboSpeed.Text = "2.5"));
+                Assert.Equal(new[] { "速度正确范围是1-255，请修改！" }, Bench.Answering(() => frm.CboSpeed.Text = "40000"));
+                Assert.Equal(new[] { "光栅号包含非数字，请修改！" }, Bench.Answering(() => frm.CboCurrGrating.Text = "1.5"));
+                Assert.Equal(new[] { "光栅号正确范围是1-3，请修改！" }, Bench.Answering(() => frm.CboCurrGrating.Text = "40000"));
                 Assert.Equal(255, iswu.CurrentSpeed);
                 Assert.Equal(1, iswu.CurrentGrating);
             }
