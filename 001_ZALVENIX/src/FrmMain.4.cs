@@ -654,7 +654,7 @@ namespace _ZALVENIX
                 //不允许同时选中超过一个文件
                 dlgOpenFile.Multiselect = false;
                 //默认设置的目录为当前目录
-                dlgOpenFile.InitialDirectory = Application.ExecutablePath;
+                dlgOpenFile.InitialDirectory = Application.StartupPath;
                 //启动dialog
                 if (dlgOpenFile.ShowDialog(this) == DialogResult.OK)
                 {
@@ -704,7 +704,7 @@ namespace _ZALVENIX
                 //关闭对话框前还原当前目录
                 dlgSaveFile.RestoreDirectory = true;
                 //默认设置的目录为当前目录
-                dlgSaveFile.InitialDirectory = Application.ExecutablePath;
+                dlgSaveFile.InitialDirectory = Application.StartupPath;
                 //启动dialog
                 if (dlgSaveFile.ShowDialog(this) == DialogResult.OK)
                 {

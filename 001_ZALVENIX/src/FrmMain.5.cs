@@ -575,7 +575,7 @@ namespace _ZALVENIX
 					OpenFileDialog.Title = "Open backup file";
 				}
 				OpenFileDialog.Multiselect = false;
-				OpenFileDialog.InitialDirectory = Application.ExecutablePath;
+				OpenFileDialog.InitialDirectory = Application.StartupPath;
 				
 				if (OpenFileDialog.ShowDialog(this) == DialogResult.OK) {
 					FileName = OpenFileDialog.FileName;
@@ -615,7 +615,7 @@ namespace _ZALVENIX
 				// hyphen.
 				SaveFileDialog.FileName = frm7ISW.ISWU.SpectrometerType + "-" + frm7ISW.ISWU.SpectrometerNo;
 				SaveFileDialog.RestoreDirectory = true;
-				SaveFileDialog.InitialDirectory = Application.ExecutablePath;
+				SaveFileDialog.InitialDirectory = Application.StartupPath;
 				if (SaveFileDialog.ShowDialog(this) == DialogResult.OK) {
 					FileName = SaveFileDialog.FileName;
 					if (FileName == "") {

@@ -21,10 +21,11 @@ namespace _ZALVENIX
             String SeriesName = "";
             String DataCount = "";
             // The file is truncated on open, so an exception before Close leaves a partial file;
-            // the catch below swallows it silently and no confirmation is shown.
-            StreamWriter sw = new StreamWriter(new FileStream(sFilePath, FileMode.Create), System.Text.Encoding.Default);
+            // the catch below closes it and says that the save failed.
+            StreamWriter sw = null;
             try
             {
+                sw = new StreamWriter(new FileStream(sFilePath, FileMode.Create), System.Text.Encoding.Default);
                 if (GrdFreqDomain.Visible == true)
                 {
                     for (j = 0; j < 10; j++)
@@ -134,7 +135,8 @@ namespace _ZALVENIX
                 }
                 else
                 {
-                    string[] s = new string[chart1.Series[0].Points.Count + 2];
+                    // Row 2 is written even without points, as an empty line after the count 0.
+                    string[] s = new string[Math.Max(chart1.Series[0].Points.Count + 2, 3)];
                     s[0] = "CCD measurement";
                     s[1] = chart1.Series[0].Points.Count.ToString();
                     s[2] = SeriesName;
@@ -158,6 +160,11 @@ namespace _ZALVENIX
             }
             catch (Exception)
             {
+                if (sw != null) sw.Close();
+                if (ShrLanguage == 0)
+                    MessageBox.Show("数据保存失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                else
+                    MessageBox.Show("Data saving failed!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 
@@ -168,9 +175,10 @@ namespace _ZALVENIX
         private void OpenTestData(string sFilePath)//打开数据方法
         {
             int i, k;
+            StreamReader sr = null;
             try
             {
-                StreamReader sr = File.OpenText(sFilePath);
+                sr = File.OpenText(sFilePath);
                 // Existing curves and visibility flags are cleared before the type is known, so an
                 // unreadable file still leaves the chart empty.
                 chart1.Series.Clear();
@@ -347,6 +355,11 @@ namespace _ZALVENIX
             }
             catch (Exception)
             {
+                if (sr != null) sr.Close();
+                if (ShrLanguage == 0)
+                    MessageBox.Show("数据文件格式错误！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                else
+                    MessageBox.Show("The data file is not valid!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
         #endregion

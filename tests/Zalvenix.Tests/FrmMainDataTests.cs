@@ -159,6 +159,9 @@ namespace Zalvenix.Tests
             ClickWithFile("MnuOpen", "saved.txt");
             Assert.Equal(opened, Points());
             Assert.Equal(new[] { "曲线1", "曲线2" }, Chart.Series.Cast<Series>().Select(s => s.Name));
+            // the CCD view without a spectrum has nothing to save, and the save says so
+            Bench.Answering(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(F<PictureBox>("PicCCD"), new object[] { EventArgs.Empty }), DialogResult.No);
+            Assert.Contains("数据保存失败！", ClickWithFile("TolSave", "saved.txt"));
         }
 
         [Fact]
