@@ -58,14 +58,15 @@ namespace _ZALVENIX
 					for (i = 0; i <= ShrPixels - 1; i++)
 					{
 						DblCCDOperData[i] = 0;
-						// Every slot is averaged, including ones not yet filled. Until
-						// ShrAverageNumber frames have arrived, the zero rows pull the average
-						// down. For example, with 4 slots and one frame of 400, the result is 100.
+						// Every slot is summed; slots not yet filled are zero, so the sum is divided
+						// by the frames collected so far (this one and IntLoopCount before it) until
+						// ShrAverageNumber frames have arrived. With 4 slots and one frame of 400, the
+						// result is 400.
 						for (j = 0; j <= ShrAverageNumber - 1; j++)
 						{
 							DblCCDOperData[i] += IntCCDData[j, i];
 						}
-						DblCCDOperData[i] = DblCCDOperData[i] / ShrAverageNumber;
+						DblCCDOperData[i] = DblCCDOperData[i] / Math.Min(IntLoopCount + 1, ShrAverageNumber);
 					}
 					if (BlnGetBackground == true)
 					{
@@ -137,7 +138,12 @@ namespace _ZALVENIX
 			}
 			catch (Exception e)
 			{
+				BlnCCDStopCommand = true;
 				RunningLimit(true);
+				if (ShrLanguage == 0)
+					MessageBox.Show("扫描采样异常退出！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				else
+					MessageBox.Show("Scan sampling abnormal exit!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
 		}
@@ -170,7 +176,8 @@ namespace _ZALVENIX
 						IntTemp += Convert.ToInt32(IntRead2);
 						// Once 7294 bytes have arrived the frame is decoded; further reads are
 						// skipped. If 101 reads pass without reaching 7294 bytes, the buffer
-						// handed back keeps whatever IntDataBuff held, which starts as all zeros.
+						// handed back keeps whatever IntDataBuff held, which starts as all zeros. An
+						// exception is passed on to CCDMeas, which ends the acquisition.
 						if (IntTemp >= 7294)
 						{
 							short m, BytMatchCount = 0;
@@ -218,7 +225,7 @@ namespace _ZALVENIX
 			}
 			catch (Exception e)
 			{
-				return;
+				throw;
 			}
 		}
 		// 验证字符串是否为纯数字

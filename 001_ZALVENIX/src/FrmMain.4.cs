@@ -71,8 +71,8 @@ namespace _ZALVENIX
         /// <summary>
         /// Scans one grating's range and appends every reading to the newest curve (two curves for
         /// dual-channel output). It returns early when BlnISWStopCommand is set, which is checked
-        /// before each move, after each move and after each point. Any exception ends the scan
-        /// quietly, and points already stored are kept.
+        /// before each move, after each move and after each point. Any exception ends the scan and is
+        /// passed on to FreqDomaMeas, which reports the abnormal exit; points already stored are kept.
         /// </summary>
         private void Sampling(short sCurrGrating)
         {
@@ -286,7 +286,7 @@ namespace _ZALVENIX
                 }
             }
             catch (System.Exception excep)
-            { }
+            { throw; }
         }
         /// <summary>
         /// Waits by polling Environment.TickCount and pumping messages, so the Stop button and
@@ -296,7 +296,7 @@ namespace _ZALVENIX
         public void Delay(long milliSecond)
         {
             int Start = Environment.TickCount;
-            while( Environment.TickCount < Start + milliSecond)
+            while( Environment.TickCount - Start < milliSecond)
             {
                 Application.DoEvents();
             }

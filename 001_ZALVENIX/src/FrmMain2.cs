@@ -315,10 +315,10 @@ namespace _ZALVENIX
                                 Sum += chart1.Series[chart1.Series.Count - 1].Points[i].YValues[0];
                             }
                             Average = Sum / chart1.Series[chart1.Series.Count - 1].Points.Count;
-                            // When the running average is exactly zero, CV is not recomputed. It
-                            // keeps the value from the previous sample, or the 0 set before the
-                            // loop.
-                            if (Average != 0)
+                            // When max and min cancel out (their sum, the divisor, is zero), CV is not
+                            // recomputed. It keeps the value from the previous sample, or the 0 set
+                            // before the loop.
+                            if (Max + Min != 0)
                             {
                                 // Variation is the range divided by the sum of the extremes, not a
                                 // standard deviation. For Max = 110 and Min = 90 it is 20 / 200 =
@@ -365,7 +365,7 @@ namespace _ZALVENIX
                                     Sum += chart1.Series[chart1.Series.Count - 2].Points[i].YValues[0];
                                 }
                                 Average = Sum / chart1.Series[chart1.Series.Count - 2].Points.Count;
-                                if (Average != 0)
+                                if (Max + Min != 0)
                                 {
                                     CV = (Max - Min) / (Max + Min);
                                 }
@@ -386,7 +386,7 @@ namespace _ZALVENIX
                                     Sum += chart1.Series[chart1.Series.Count - 1].Points[i].YValues[0];
                                 }
                                 Average = Sum / chart1.Series[chart1.Series.Count - 1].Points.Count;
-                                if (Average != 0)
+                                if (Max + Min != 0)
                                 {
                                     CV = (Max - Min) / (Max + Min);
                                 }
@@ -412,7 +412,7 @@ namespace _ZALVENIX
                                     Sum += chart1.Series[chart1.Series.Count - 2].Points[i].YValues[0];
                                 }
                                 Average = Sum / chart1.Series[chart1.Series.Count - 2].Points.Count;
-                                if (Average != 0)
+                                if (Max + Min != 0)
                                 {
                                     CV = (Max - Min) / (Max + Min);
                                 }
@@ -433,7 +433,7 @@ namespace _ZALVENIX
                                     Sum += chart1.Series[chart1.Series.Count - 1].Points[i].YValues[0];
                                 }
                                 Average = Sum / chart1.Series[chart1.Series.Count - 1].Points.Count;
-                                if (Average != 0)
+                                if (Max + Min != 0)
                                 {
                                     CV = (Max - Min) / (Max + Min);
                                 }
@@ -478,7 +478,7 @@ namespace _ZALVENIX
                             Sum += chart1.Series[chart1.Series.Count - 1].Points[i].YValues[0];
                         }
                         Average = Sum / chart1.Series[chart1.Series.Count - 1].Points.Count;
-                        if (Average != 0)
+                        if (Max + Min != 0)
                         {
                             CV = (Max - Min) / (Max + Min);
                         }
@@ -507,7 +507,7 @@ namespace _ZALVENIX
                             Sum += chart1.Series[chart1.Series.Count - 1].Points[i].YValues[0];
                         }
                         Average = Sum / chart1.Series[chart1.Series.Count - 1].Points.Count;
-                        if (Average != 0)
+                        if (Max + Min != 0)
                         {
                             CV = (Max - Min) / (Max + Min);
                         }

@@ -239,7 +239,7 @@ namespace Zalvenix.Tests
                 WriteCcdMap();
                 Assert.Contains("连接成功！", Bench.Connect(frm, 0, 2, true));
                 frm.frm7ISW.ISWU.RunToWaveLen(500);
-                // a ring of 100 frames, empty slots counted as 0: the average grows with the frames collected
+                // a ring of 100 frames: until it is full, the average of the frames collected so far
                 frm.ShrAverageNumber = 100;
                 int n1 = 0, n2 = 0, step = 0;
                 double v1 = 0, v2 = 0, wavelength = 0, averaged = 0, subtracted = 0;
@@ -251,7 +251,7 @@ namespace Zalvenix.Tests
                     v2 = Highest().YValues[0];
                     return true;
                 });
-                Assert.InRange(v2 / n2 / (v1 / n1), 0.8, 1.25);
+                Assert.InRange(v2 / v1, 0.8, 1.25);
                 Assert.Equal(n2.ToString(), F<ToolStripItem>("LblCollNumb").Text);
                 // the strongest line, 546.07 nm, where the map puts it
                 Assert.InRange(wavelength, 545, 547);
