@@ -1259,7 +1259,8 @@ namespace _ZALVENIX
 
         private void TolFixSub_Click(object sender, EventArgs e)
         {
-            double DblTargetWaveLen, DblScanRange = 0;
+            double DblTargetWaveLen, DblScanRange = 0, DblMinWavelen = 0;
+            long lngPulses = 0;
             try
             {
                 if (frmMain.frm7ISW.ISWU.ConnectStatus == false)
@@ -1325,6 +1326,22 @@ namespace _ZALVENIX
                     else
                     {
                         MessageBox.Show("The target wavelength to run is not in the wavelength range covered by no." + frmMain.frm7ISW.ISWU.CurrentGrating.ToString() + " grating!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    }
+                    TxtAddOrSubValue.Focus();
+                    return;
+                }
+                // As in TolFreeDecrease_Click, nothing below the grating's zero-step wavelength.
+                frmMain.frm7ISW.ISWU.GetGratingZeroStep(frmMain.frm7ISW.ISWU.CurrentGrating, ref lngPulses);
+                frmMain.frm7ISW.ISWU.StepToWaveLength(frmMain.frm7ISW.ISWU.CurrentGrating, lngPulses, ref DblMinWavelen);
+                if (DblTargetWaveLen < DblMinWavelen)
+                {
+                    if (frmMain.ShrLanguage == (int)FrmMain.Language.Chinese)
+                    {
+                        MessageBox.Show("要运行的目标波长不能小于零！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    }
+                    else
+                    {
+                        MessageBox.Show("The target wavelength to run cannot be less than zero!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                     TxtAddOrSubValue.Focus();
                     return;

@@ -151,6 +151,8 @@ namespace Zalvenix.Tests
                 Assert.Equal(iswu.CurrentWaveLen.ToString(), Text("LblCurrWavelen"));
                 Assert.Equal(new[] { "定值数据必须大于零！" }, Bench.Answering(() => Move("TolFixAdd", "0")));
                 Assert.Equal(new[] { "定值数据为空或非数值！" }, Bench.Answering(() => Move("TolFixSub", "x")));
+                Assert.Equal(new[] { "要运行的目标波长不能小于零！" }, Bench.Answering(() => Move("TolFixSub", "500")));
+                Assert.Equal(400, iswu.CurrentWaveLen, 1);
                 Move("TolFreeDecrease");
                 Assert.Equal(0, iswu.CurrentWaveLen, 1);
                 Move("TolFreeIncrease");
