@@ -1090,7 +1090,7 @@ namespace _ZALVENIX
             int j;
             string[] s;
             double DblRadians = 0;
-            double a, b;
+            double a, b, DblBiasFactor;
             double[] DblXValue = new double[frmMain.ShrPixels];
             double[] DblYValue = new double[frmMain.ShrPixels];
 
@@ -1112,6 +1112,9 @@ namespace _ZALVENIX
                 DblCurrWavelen = Convert.ToDouble(s[1]);
                 s = sFileRead.ReadLine().Split(new char[] { '=' });
                 BlnFilePixOrWavelen = Convert.ToBoolean(s[1]);
+                // The bias factor k1 − λ·k2 of the live axis, with the current grating's k1 and k2,
+                // which the file does not hold.
+                DblBiasFactor = frmMain.DblBiasCoefficient[frmMain.frm7ISW.ISWU.CurrentGrating - 1, 0] - DblCurrWavelen * frmMain.DblBiasCoefficient[frmMain.frm7ISW.ISWU.CurrentGrating - 1, 1];
 
                 for (j = 0; j < frmMain.ShrPixels; j++)
                 {
@@ -1124,7 +1127,7 @@ namespace _ZALVENIX
                 {
                     // Data saved in the current axis mode is plotted unchanged. Otherwise it is
                     // converted with the center pixel, baseline, E and wavelength stored in the
-                    // file, not the current ones.
+                    // file, not the current ones, and the bias correction undone or applied.
                     if (BlnPixOrWavelen == BlnFilePixOrWavelen)
                     {
                         chart1.Series[0].Points.AddXY(DblXValue[j], DblYValue[j]);
@@ -1135,7 +1138,7 @@ namespace _ZALVENIX
                         if (BlnPixOrWavelen == true && BlnFilePixOrWavelen == false)
                         {
 
-                            DblRadians = Math.Tan(Math.Asin(DblXValue[j] / DblEmendation) - a) * DblBaseline / 8.0 + DblCenterPixel;
+                            DblRadians = Math.Tan(Math.Asin((DblXValue[j] + DblCurrWavelen * DblBiasFactor) / (DblBiasFactor + 1) / DblEmendation) - a) * DblBaseline / 8.0 + DblCenterPixel;
                             chart1.Series[0].Points.AddXY(DblRadians, DblYValue[j]);
                         }
                         else if (BlnPixOrWavelen == false)
@@ -1144,6 +1147,7 @@ namespace _ZALVENIX
                             {
                                 DblRadians = Math.Atan((DblXValue[j] - DblCenterPixel) * 8.0 / DblBaseline);
                                 b = DblEmendation * (Math.Sin(a + DblRadians));
+                                b = b + (b - DblCurrWavelen) * DblBiasFactor;
                                 chart1.Series[0].Points.AddXY(b, DblYValue[j]);
                             }
 

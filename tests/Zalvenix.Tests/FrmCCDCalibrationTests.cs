@@ -267,7 +267,7 @@ namespace Zalvenix.Tests
         public void DataFilesOpenUnchangedInTheirModeAndConvertedInTheOther()
         {
             Open(false);
-            Optics(1000, 500, 1800, 70000, 0, 0);
+            Optics(1000, 500, 1800, 70000, -0.1, 1e-5);
             string pixels = Path.GetFullPath("ccd-pixels.txt"), waves = Path.GetFullPath("ccd-waves.txt");
             Action<string, string> call = (method, path) => typeof(FrmCCDCalibration).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cal, new object[] { path });
             PlotPixels();
@@ -281,7 +281,7 @@ namespace Zalvenix.Tests
             call("SaveTestData", waves);
             Points.Clear();
             call("OpenTestData", pixels);
-            Assert.Equal(595.1005687865, PeakX, 8);
+            Assert.Equal(585.1150090639, PeakX, 8); // where TolPixOrWavelen and the live axis put pixel 2800, bias included
             Click("TolPixOrWavelen");
             Points.Clear();
             call("OpenTestData", waves);
