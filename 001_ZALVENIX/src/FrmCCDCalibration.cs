@@ -969,7 +969,7 @@ namespace _ZALVENIX
                     DataSaveFile.Title = "Save data file";
                 }
                 DataSaveFile.RestoreDirectory = true;
-                DataSaveFile.InitialDirectory = Application.ExecutablePath;
+                DataSaveFile.InitialDirectory = Application.StartupPath;
                 if (DataSaveFile.ShowDialog(this) == DialogResult.OK)
                 {
                     filePath = DataSaveFile.FileName;
@@ -1060,7 +1060,7 @@ namespace _ZALVENIX
                     DataOpenFile.Title = "Open data file";
                 }
                 DataOpenFile.Multiselect = false;
-                DataOpenFile.InitialDirectory = Application.ExecutablePath;
+                DataOpenFile.InitialDirectory = Application.StartupPath;
                 if (DataOpenFile.ShowDialog(this) == DialogResult.OK)
                 {
                     filePath = DataOpenFile.FileName;
