@@ -1002,7 +1002,17 @@ namespace _ZALVENIX
                 }
 
             }
-            catch (Exception) { }
+            catch (Exception)
+            {
+                if (frmMain.ShrLanguage == (int)FrmMain.Language.Chinese)
+                {
+                    MessageBox.Show("数据保存失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+                else
+                {
+                    MessageBox.Show("Data saving failed!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+            }
         }
         private void SaveTestData(string sFilePath)
         {
@@ -1035,7 +1045,7 @@ namespace _ZALVENIX
                 }
                 sFileWrite.Close();
             }
-            catch (Exception) { }
+            catch (Exception) { sFileWrite.Close(); throw; }
 
         }
 
