@@ -1093,7 +1093,7 @@ namespace _ZALVENIX
         }
         private void OpenTestData(string sFilePath)
         {
-            StreamReader sFileRead;
+            StreamReader sFileRead = null;
             double DblCenterPixel = 0, DblBaseline = 0;
             double DblEmendation = 0, DblCurrWavelen = 0;
             bool BlnFilePixOrWavelen;
@@ -1168,7 +1168,7 @@ namespace _ZALVENIX
                 sFileRead.Close();
                 FitToRange();
             }
-            catch (Exception) { }
+            catch (Exception) { if (sFileRead != null) sFileRead.Close(); }
         }
 
         private void MnuExit_Click(object sender, EventArgs e)
