@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using FTD2XX_NET;
 
 namespace _ZALVENIX
 {
@@ -122,7 +123,7 @@ namespace _ZALVENIX
                 LblExposureTime.Text = "(" + (frmMain.ShrExposureTime * 0.2).ToString("0.##") + "ms)";
 
                 // The settings file is written before the device write, so it is updated even when
-                // the write throws, and the form then stays open.
+                // the write fails, and the form then stays open with a message.
                 MainClass.WriteToIni("CCD data", "Average number", frmMain.ShrAverageNumber.ToString(), "CCDSystemPar.ini");
                 MainClass.WriteToIni("CCD data", "Exposure Time", frmMain.ShrExposureTime.ToString(), "CCDSystemPar.ini");
 
@@ -136,12 +137,23 @@ namespace _ZALVENIX
                 // always 12 characters, for example "#CCDInt:057%", which matches the count passed
                 // to Write.
                 strData = String.Format("#CCDInt:{0}{1}{2}%", shrData0, shrData1, shrData2);
-                frmMain.myFtdiDevice.Write(strData, 12, ref uWritten);
+                if (frmMain.myFtdiDevice.Write(strData, 12, ref uWritten) != FTDI.FT_STATUS.FT_OK)
+                {
+                    throw new Exception();
+                }
 
                 this.Close();
             }
             catch (Exception)
             {
+                if (frmMain.ShrLanguage == 0)
+                {
+                    MessageBox.Show("CCD参数发送失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+                else
+                {
+                    MessageBox.Show("Sending the CCD parameters failed!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
             }
         }
     }
