@@ -969,7 +969,7 @@ namespace _ZALVENIX
                     DataSaveFile.Title = "Save data file";
                 }
                 DataSaveFile.RestoreDirectory = true;
-                DataSaveFile.InitialDirectory = Application.ExecutablePath;
+                DataSaveFile.InitialDirectory = Application.StartupPath;
                 if (DataSaveFile.ShowDialog(this) == DialogResult.OK)
                 {
                     filePath = DataSaveFile.FileName;
@@ -1002,7 +1002,17 @@ namespace _ZALVENIX
                 }
 
             }
-            catch (Exception) { }
+            catch (Exception)
+            {
+                if (frmMain.ShrLanguage == (int)FrmMain.Language.Chinese)
+                {
+                    MessageBox.Show("数据保存失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+                else
+                {
+                    MessageBox.Show("Data saving failed!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+            }
         }
         private void SaveTestData(string sFilePath)
         {
@@ -1035,7 +1045,7 @@ namespace _ZALVENIX
                 }
                 sFileWrite.Close();
             }
-            catch (Exception) { }
+            catch (Exception) { sFileWrite.Close(); throw; }
 
         }
 
@@ -1060,7 +1070,7 @@ namespace _ZALVENIX
                     DataOpenFile.Title = "Open data file";
                 }
                 DataOpenFile.Multiselect = false;
-                DataOpenFile.InitialDirectory = Application.ExecutablePath;
+                DataOpenFile.InitialDirectory = Application.StartupPath;
                 if (DataOpenFile.ShowDialog(this) == DialogResult.OK)
                 {
                     filePath = DataOpenFile.FileName;
@@ -1083,14 +1093,14 @@ namespace _ZALVENIX
         }
         private void OpenTestData(string sFilePath)
         {
-            StreamReader sFileRead;
+            StreamReader sFileRead = null;
             double DblCenterPixel = 0, DblBaseline = 0;
             double DblEmendation = 0, DblCurrWavelen = 0;
             bool BlnFilePixOrWavelen;
             int j;
             string[] s;
             double DblRadians = 0;
-            double a, b;
+            double a, b, DblBiasFactor;
             double[] DblXValue = new double[frmMain.ShrPixels];
             double[] DblYValue = new double[frmMain.ShrPixels];
 
@@ -1112,6 +1122,9 @@ namespace _ZALVENIX
                 DblCurrWavelen = Convert.ToDouble(s[1]);
                 s = sFileRead.ReadLine().Split(new char[] { '=' });
                 BlnFilePixOrWavelen = Convert.ToBoolean(s[1]);
+                // The bias factor k1 − λ·k2 of the live axis, with the current grating's k1 and k2,
+                // which the file does not hold.
+                DblBiasFactor = frmMain.DblBiasCoefficient[frmMain.frm7ISW.ISWU.CurrentGrating - 1, 0] - DblCurrWavelen * frmMain.DblBiasCoefficient[frmMain.frm7ISW.ISWU.CurrentGrating - 1, 1];
 
                 for (j = 0; j < frmMain.ShrPixels; j++)
                 {
@@ -1124,7 +1137,7 @@ namespace _ZALVENIX
                 {
                     // Data saved in the current axis mode is plotted unchanged. Otherwise it is
                     // converted with the center pixel, baseline, E and wavelength stored in the
-                    // file, not the current ones.
+                    // file, not the current ones, and the bias correction undone or applied.
                     if (BlnPixOrWavelen == BlnFilePixOrWavelen)
                     {
                         chart1.Series[0].Points.AddXY(DblXValue[j], DblYValue[j]);
@@ -1135,7 +1148,7 @@ namespace _ZALVENIX
                         if (BlnPixOrWavelen == true && BlnFilePixOrWavelen == false)
                         {
 
-                            DblRadians = Math.Tan(Math.Asin(DblXValue[j] / DblEmendation) - a) * DblBaseline / 8.0 + DblCenterPixel;
+                            DblRadians = Math.Tan(Math.Asin((DblXValue[j] + DblCurrWavelen * DblBiasFactor) / (DblBiasFactor + 1) / DblEmendation) - a) * DblBaseline / 8.0 + DblCenterPixel;
                             chart1.Series[0].Points.AddXY(DblRadians, DblYValue[j]);
                         }
                         else if (BlnPixOrWavelen == false)
@@ -1144,6 +1157,7 @@ namespace _ZALVENIX
                             {
                                 DblRadians = Math.Atan((DblXValue[j] - DblCenterPixel) * 8.0 / DblBaseline);
                                 b = DblEmendation * (Math.Sin(a + DblRadians));
+                                b = b + (b - DblCurrWavelen) * DblBiasFactor;
                                 chart1.Series[0].Points.AddXY(b, DblYValue[j]);
                             }
 
@@ -1154,7 +1168,7 @@ namespace _ZALVENIX
                 sFileRead.Close();
                 FitToRange();
             }
-            catch (Exception) { }
+            catch (Exception) { if (sFileRead != null) sFileRead.Close(); }
         }
 
         private void MnuExit_Click(object sender, EventArgs e)
@@ -1259,7 +1273,8 @@ namespace _ZALVENIX
 
         private void TolFixSub_Click(object sender, EventArgs e)
         {
-            double DblTargetWaveLen, DblScanRange = 0;
+            double DblTargetWaveLen, DblScanRange = 0, DblMinWavelen = 0;
+            long lngPulses = 0;
             try
             {
                 if (frmMain.frm7ISW.ISWU.ConnectStatus == false)
@@ -1325,6 +1340,22 @@ namespace _ZALVENIX
                     else
                     {
                         MessageBox.Show("The target wavelength to run is not in the wavelength range covered by no." + frmMain.frm7ISW.ISWU.CurrentGrating.ToString() + " grating!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    }
+                    TxtAddOrSubValue.Focus();
+                    return;
+                }
+                // As in TolFreeDecrease_Click, nothing below the grating's zero-step wavelength.
+                frmMain.frm7ISW.ISWU.GetGratingZeroStep(frmMain.frm7ISW.ISWU.CurrentGrating, ref lngPulses);
+                frmMain.frm7ISW.ISWU.StepToWaveLength(frmMain.frm7ISW.ISWU.CurrentGrating, lngPulses, ref DblMinWavelen);
+                if (DblTargetWaveLen < DblMinWavelen)
+                {
+                    if (frmMain.ShrLanguage == (int)FrmMain.Language.Chinese)
+                    {
+                        MessageBox.Show("要运行的目标波长不能小于零！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    }
+                    else
+                    {
+                        MessageBox.Show("The target wavelength to run cannot be less than zero!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                     TxtAddOrSubValue.Focus();
                     return;
