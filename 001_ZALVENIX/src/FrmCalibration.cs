@@ -558,7 +558,7 @@ namespace _ZALVENIX
                 if (frmMain.ShrDataCollector == 4)
                 {
                     // The 7IDA4 parameters are downloaded before sampling starts. Sampling stops
-                    // it when a run is cut short.
+                    // it however the run ends.
                     frmMain.frm7IDA4.IDAU4.DownParam();
                     frmMain.frm7IDA4.IDAU4.DownParam();
                     frmMain.frm7IDA4.IDAU4.StartSample();
@@ -586,17 +586,17 @@ namespace _ZALVENIX
             }
             catch (Exception)
             {
-                // Any exception ends the run the same way as a normal finish: controls unlocked,
-                // flag set, same message.
+                // Any exception ends the run as a normal finish does, controls unlocked and flag
+                // set, but the settings are not saved and the message says the scan failed.
                 RunningLimit(true);
                 BlnISWStopCommand = true;
                 if (frmMain.ShrLanguage == 0)
                 {
-                    MessageBox.Show("扫描采样结束！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show("扫描采样异常退出！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 else
                 {
-                    MessageBox.Show("Scanning sampling is complete!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show("Scan sampling abnormal exit!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
         }
@@ -986,8 +986,21 @@ namespace _ZALVENIX
                     }
                 }
                 ShowNewCaliWavelen(fBestWavelenAll_YMaxValue, fBestWavelenAll, fBestWavelenAll_YMinValue, fYMaxValue);
+                if (frmMain.ShrDataCollector == 4)
+                {
+                    frmMain.frm7IDA4.IDAU4.StopSample();
+                }
             }
-            catch (Exception) { }
+            catch (Exception)
+            {
+                // A failed move, reading or conversion also stops 7IDA4 sampling, and TolStart
+                // reports the failure.
+                if (frmMain.ShrDataCollector == 4)
+                {
+                    frmMain.frm7IDA4.IDAU4.StopSample();
+                }
+                throw;
+            }
         }
 
         /// <summary>

@@ -119,6 +119,7 @@ namespace Zalvenix.Tests
                 double max = y.Max(), min = y.Min();
                 Assert.Equal("最大值：" + max.ToString("0.##") + " 最小值：" + min.ToString("0.##") + " 半高：" + ((max - min) / 2 + min).ToString("0.##"),
                     Get<ToolStripLabel>("LblInfo").Text);
+                Assert.False(main.frm7IDA4.IDAU4.Busy); // the 7IDA4 stops sampling at the end
             }
         }
 
@@ -251,6 +252,21 @@ namespace Zalvenix.Tests
                 Assert.Equal(new[] { message }, Scan(start, end, step));
                 Assert.Equal(new[] { row }, frm.GrdScan.SelectedCells.Cast<DataGridViewCell>().Select(c => c.RowIndex));
                 Assert.Equal(0, frm.chart1.Series[0].Points.Count);
+                Assert.Equal(iniText, File.ReadAllText(Ini));
+            }
+        }
+
+        [Theory]
+        [InlineData(2, 3)]
+        [InlineData(4, 0)]
+        public void AScanThatFailsSaysSoStopsThe7ida4AndIsNotSaved(short collector, short port)
+        {
+            using (Bench.Start<ISWDevice>("COM1"))
+            using (Bench.Start<SR830Device>("COM3"))
+            {
+                Open(collector, port);
+                Assert.Equal(new[] { "扫描采样异常退出！" }, Scan("-10", "10", "1", "0.5")); // the delay is taken in whole ms
+                Assert.False(main.frm7IDA4.IDAU4.Busy);
                 Assert.Equal(iniText, File.ReadAllText(Ini));
             }
         }
