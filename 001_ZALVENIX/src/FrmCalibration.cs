@@ -959,9 +959,9 @@ namespace _ZALVENIX
                             }
                             else
                             {
-                                // In display modes other than 0 the wavelength of the smallest
-                                // reading is tracked instead of the largest. ShowNewCaliWavelen
-                                // reports it when DisplayMode is 1.
+                                // In display modes other than 0 the wavelengths of both the
+                                // smallest and the largest reading are tracked. ShowNewCaliWavelen
+                                // reports the first when DisplayMode is 1, the second otherwise.
                                 if (fBestWavelenAll_YMinValue > fPower)
                                 {
                                     fBestWavelenAll_YMinValue = fPower;
@@ -970,6 +970,7 @@ namespace _ZALVENIX
                                 if (fYMaxValue < fPower)
                                 {
                                     fYMaxValue = fPower;
+                                    fBestWavelenAll = fWavelen[j];
                                 }
                             }
                             break;
