@@ -765,7 +765,9 @@ namespace _ZALVENIX
                 fWavelen_Step = Conversion.Val(GrdScan.Rows[3].Cells[1].Value);
                 // When the step does not divide the span, the whole steps are kept and one extra
                 // step is added. For example, 0 to 10 nm in 3 nm steps gives 3.33, so i becomes 4.
-                if ((fWavelen_End - fWavelen_Start) / fWavelen_Step == Convert.ToInt32((fWavelen_End - fWavelen_Start) / fWavelen_Step))
+                // The quotient is rounded to 9 decimals first, so 0.1 to 0.4 nm in 0.1 nm steps
+                // (3.0000000000000004) counts as 3 whole steps.
+                if (Math.Round((fWavelen_End - fWavelen_Start) / fWavelen_Step, 9) == Convert.ToInt32((fWavelen_End - fWavelen_Start) / fWavelen_Step))
                 {
                     i = Convert.ToInt32((fWavelen_End - fWavelen_Start) / fWavelen_Step);
                 }

@@ -226,6 +226,7 @@ namespace Zalvenix.Tests
         [InlineData("0", "10", "2.7", "0,2.7,5.4,8.1,10")]    // 3.7 steps: rounding once went on to 10.8
         [InlineData("0", "14", "4", "0,4,8,12,14")]           // 3.5 steps: rounding once went on to 16
         [InlineData("0", "0.3", "0.1", "0,0.1,0.2,0.3")]      // 2.9999999999999996 steps
+        [InlineData("0.1", "0.4", "0.1", "0.1,0.2,0.3,0.4")]  // 3.0000000000000004 steps: the end once came twice
         public void ScanGridStepsFromTheStartAndEndsAtTheEnd(string start, string end, string step, string points)
         {
             using (Bench.Start<ISWDevice>("COM1"))
