@@ -454,7 +454,8 @@ namespace _ZALVENIX
                 chart1.Series[0].Color = Color.Red;
 
                 // Conversion.Val reads the leading number and ignores leading spaces, so the
-                // padded combo text still validates.
+                // padded combo text still validates. The speed text is checked itself, trimmed,
+                // because Val turns an empty text into 0.
                 if (!frmMain.IsNumber(Conversion.Val(CboUseGrating.Text).ToString()))
                 {
                     if (frmMain.ShrLanguage == 0)
@@ -468,15 +469,15 @@ namespace _ZALVENIX
                     CboUseGrating.Focus();
                     return;
                 }
-                if (!frmMain.IsNumber(Conversion.Val(CboSpeed.Text).ToString()))
+                if (!frmMain.IsNumber(CboSpeed.Text.Trim()))
                 {
                     if (frmMain.ShrLanguage == 0)
                     {
-                        MessageBox.Show(GrdScan.Rows[4].Cells[0].Value.ToString() + "的数据为空或非数值！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show(GrdScan.Rows[5].Cells[0].Value.ToString() + "的数据为空或非数值！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                     else
                     {
-                        MessageBox.Show(GrdScan.Rows[4].Cells[0].Value.ToString() + " is empty or non-numeric!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show(GrdScan.Rows[5].Cells[0].Value.ToString() + " is empty or non-numeric!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                     CboSpeed.Focus();
                     return;
