@@ -71,7 +71,7 @@ namespace _ZALVENIX
                         CboUseGrating.Items.Add("3");
                     }
                 }
-                for (short i = 0; i < CboUseGrating.Items.Count - 1; i++)
+                for (short i = 0; i < CboUseGrating.Items.Count; i++)
                 {
                     if (Convert.ToInt16(CboUseGrating.Items[i]) == frmMain.frm7ISW.ISWU.CurrentGrating)
                     {
