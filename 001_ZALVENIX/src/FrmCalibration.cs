@@ -144,6 +144,7 @@ namespace _ZALVENIX
                 }
             }
             catch (Exception) { }
+            g.Dispose();
         }
 
         /// <summary>
@@ -1483,7 +1484,7 @@ namespace _ZALVENIX
         /// </summary>
         private void OpenTestData(string sFilePath)
         {
-            StreamReader sr;
+            StreamReader sr = null;
             int i, j;
             String sData;
             String[] strArray;
@@ -1561,10 +1562,17 @@ namespace _ZALVENIX
                 }
                 // The red colour makes Series1 count in FitToRange.
                 chart1.Series[0].Color = Color.Red;
-                sr.Close();
                 FitToRange();
             }
             catch (Exception) { }
+            finally
+            {
+                // The file is closed however the reading ends, a malformed file included.
+                if (sr != null)
+                {
+                    sr.Close();
+                }
+            }
         }
 
         /// <summary>
