@@ -1455,7 +1455,7 @@ namespace _ZALVENIX
 
                 openFileDialog1.Multiselect = false;
 
-                openFileDialog1.InitialDirectory = Application.ExecutablePath;
+                openFileDialog1.InitialDirectory = Application.StartupPath;
                 if (openFileDialog1.ShowDialog(this) == DialogResult.OK)
                 {
                     sFilePath = openFileDialog1.FileName;
@@ -1601,7 +1601,7 @@ namespace _ZALVENIX
 
                 saveFileDialog1.RestoreDirectory = true;
 
-                saveFileDialog1.InitialDirectory = Application.ExecutablePath;
+                saveFileDialog1.InitialDirectory = Application.StartupPath;
                 if (saveFileDialog1.ShowDialog(this) == DialogResult.OK)
                 {
                     sFilePath = saveFileDialog1.FileName;
