@@ -71,7 +71,7 @@ namespace _ZALVENIX
                         CboUseGrating.Items.Add("3");
                     }
                 }
-                for (short i = 0; i < CboUseGrating.Items.Count - 1; i++)
+                for (short i = 0; i < CboUseGrating.Items.Count; i++)
                 {
                     if (Convert.ToInt16(CboUseGrating.Items[i]) == frmMain.frm7ISW.ISWU.CurrentGrating)
                     {
@@ -144,6 +144,7 @@ namespace _ZALVENIX
                 }
             }
             catch (Exception) { }
+            g.Dispose();
         }
 
         /// <summary>
@@ -454,7 +455,8 @@ namespace _ZALVENIX
                 chart1.Series[0].Color = Color.Red;
 
                 // Conversion.Val reads the leading number and ignores leading spaces, so the
-                // padded combo text still validates.
+                // padded combo text still validates. The speed text is checked itself, trimmed,
+                // because Val turns an empty text into 0.
                 if (!frmMain.IsNumber(Conversion.Val(CboUseGrating.Text).ToString()))
                 {
                     if (frmMain.ShrLanguage == 0)
@@ -468,15 +470,15 @@ namespace _ZALVENIX
                     CboUseGrating.Focus();
                     return;
                 }
-                if (!frmMain.IsNumber(Conversion.Val(CboSpeed.Text).ToString()))
+                if (!frmMain.IsNumber(CboSpeed.Text.Trim()))
                 {
                     if (frmMain.ShrLanguage == 0)
                     {
-                        MessageBox.Show(GrdScan.Rows[4].Cells[0].Value.ToString() + "的数据为空或非数值！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show(GrdScan.Rows[5].Cells[0].Value.ToString() + "的数据为空或非数值！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                     else
                     {
-                        MessageBox.Show(GrdScan.Rows[4].Cells[0].Value.ToString() + " is empty or non-numeric!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show(GrdScan.Rows[5].Cells[0].Value.ToString() + " is empty or non-numeric!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                     CboSpeed.Focus();
                     return;
@@ -558,7 +560,7 @@ namespace _ZALVENIX
                 if (frmMain.ShrDataCollector == 4)
                 {
                     // The 7IDA4 parameters are downloaded before sampling starts. Sampling stops
-                    // it when a run is cut short.
+                    // it however the run ends.
                     frmMain.frm7IDA4.IDAU4.DownParam();
                     frmMain.frm7IDA4.IDAU4.DownParam();
                     frmMain.frm7IDA4.IDAU4.StartSample();
@@ -586,17 +588,17 @@ namespace _ZALVENIX
             }
             catch (Exception)
             {
-                // Any exception ends the run the same way as a normal finish: controls unlocked,
-                // flag set, same message.
+                // Any exception ends the run as a normal finish does, controls unlocked and flag
+                // set, but the settings are not saved and the message says the scan failed.
                 RunningLimit(true);
                 BlnISWStopCommand = true;
                 if (frmMain.ShrLanguage == 0)
                 {
-                    MessageBox.Show("扫描采样结束！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show("扫描采样异常退出！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 else
                 {
-                    MessageBox.Show("Scanning sampling is complete!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show("Scan sampling abnormal exit!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
         }
@@ -765,7 +767,9 @@ namespace _ZALVENIX
                 fWavelen_Step = Conversion.Val(GrdScan.Rows[3].Cells[1].Value);
                 // When the step does not divide the span, the whole steps are kept and one extra
                 // step is added. For example, 0 to 10 nm in 3 nm steps gives 3.33, so i becomes 4.
-                if ((fWavelen_End - fWavelen_Start) / fWavelen_Step == Convert.ToInt32((fWavelen_End - fWavelen_Start) / fWavelen_Step))
+                // The quotient is rounded to 9 decimals first, so 0.1 to 0.4 nm in 0.1 nm steps
+                // (3.0000000000000004) counts as 3 whole steps.
+                if (Math.Round((fWavelen_End - fWavelen_Start) / fWavelen_Step, 9) == Convert.ToInt32((fWavelen_End - fWavelen_Start) / fWavelen_Step))
                 {
                     i = Convert.ToInt32((fWavelen_End - fWavelen_Start) / fWavelen_Step);
                 }
@@ -959,9 +963,9 @@ namespace _ZALVENIX
                             }
                             else
                             {
-                                // In display modes other than 0 the wavelength of the smallest
-                                // reading is tracked instead of the largest. ShowNewCaliWavelen
-                                // reports it when DisplayMode is 1.
+                                // In display modes other than 0 the wavelengths of both the
+                                // smallest and the largest reading are tracked. ShowNewCaliWavelen
+                                // reports the first when DisplayMode is 1, the second otherwise.
                                 if (fBestWavelenAll_YMinValue > fPower)
                                 {
                                     fBestWavelenAll_YMinValue = fPower;
@@ -970,6 +974,7 @@ namespace _ZALVENIX
                                 if (fYMaxValue < fPower)
                                 {
                                     fYMaxValue = fPower;
+                                    fBestWavelenAll = fWavelen[j];
                                 }
                             }
                             break;
@@ -986,8 +991,21 @@ namespace _ZALVENIX
                     }
                 }
                 ShowNewCaliWavelen(fBestWavelenAll_YMaxValue, fBestWavelenAll, fBestWavelenAll_YMinValue, fYMaxValue);
+                if (frmMain.ShrDataCollector == 4)
+                {
+                    frmMain.frm7IDA4.IDAU4.StopSample();
+                }
             }
-            catch (Exception) { }
+            catch (Exception)
+            {
+                // A failed move, reading or conversion also stops 7IDA4 sampling, and TolStart
+                // reports the failure.
+                if (frmMain.ShrDataCollector == 4)
+                {
+                    frmMain.frm7IDA4.IDAU4.StopSample();
+                }
+                throw;
+            }
         }
 
         /// <summary>
@@ -1437,7 +1455,7 @@ namespace _ZALVENIX
 
                 openFileDialog1.Multiselect = false;
 
-                openFileDialog1.InitialDirectory = Application.ExecutablePath;
+                openFileDialog1.InitialDirectory = Application.StartupPath;
                 if (openFileDialog1.ShowDialog(this) == DialogResult.OK)
                 {
                     sFilePath = openFileDialog1.FileName;
@@ -1466,7 +1484,7 @@ namespace _ZALVENIX
         /// </summary>
         private void OpenTestData(string sFilePath)
         {
-            StreamReader sr;
+            StreamReader sr = null;
             int i, j;
             String sData;
             String[] strArray;
@@ -1544,10 +1562,17 @@ namespace _ZALVENIX
                 }
                 // The red colour makes Series1 count in FitToRange.
                 chart1.Series[0].Color = Color.Red;
-                sr.Close();
                 FitToRange();
             }
             catch (Exception) { }
+            finally
+            {
+                // The file is closed however the reading ends, a malformed file included.
+                if (sr != null)
+                {
+                    sr.Close();
+                }
+            }
         }
 
         /// <summary>
@@ -1576,7 +1601,7 @@ namespace _ZALVENIX
 
                 saveFileDialog1.RestoreDirectory = true;
 
-                saveFileDialog1.InitialDirectory = Application.ExecutablePath;
+                saveFileDialog1.InitialDirectory = Application.StartupPath;
                 if (saveFileDialog1.ShowDialog(this) == DialogResult.OK)
                 {
                     sFilePath = saveFileDialog1.FileName;
