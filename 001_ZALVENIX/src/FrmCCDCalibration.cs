@@ -341,10 +341,9 @@ namespace _ZALVENIX
                         IntCCDData[AddTimes, Pixels] = IntBuffer[Pixels];
                     }
                     AddTimes++;
-                    // The sum is always divided by ShrAverageNumber, including slots not yet
-                    // filled in this run, which are zero. With 4 averages, the first frame shows a
-                    // quarter of the signal, the second half, and full level from the fourth frame
-                    // on.
+                    // Slots not yet filled in this run are zero, so the sum is divided by the frames
+                    // collected so far (this one and i before it) until ShrAverageNumber frames have
+                    // arrived. With 4 averages, the first frame already shows the full signal.
                     for (Pixels = 0; Pixels < frmMain.ShrPixels; Pixels++)
                     {
                         DblRadians[Pixels] = 0;
@@ -352,7 +351,7 @@ namespace _ZALVENIX
                         {
                             DblRadians[Pixels] = DblRadians[Pixels] + IntCCDData[AverageTimes, Pixels];
                         }
-                        DblRadians[Pixels] = DblRadians[Pixels] / frmMain.ShrAverageNumber;
+                        DblRadians[Pixels] = DblRadians[Pixels] / Math.Min(i + 1, frmMain.ShrAverageNumber);
                     }
                     // The background is taken from the averaged frame before any subtraction, and
                     // only once. The flag and the menu check are cleared here, so retaking it
