@@ -112,11 +112,12 @@ namespace _ZALVENIX
                 }
 
                 //计算将要进行数据记录的波长数
-                if ((dblEndWavelen - dblStartWavelen) / dblStepWavelen == Convert.ToInt32((dblEndWavelen - dblStartWavelen) / dblStepWavelen))
+                if (Math.Round((dblEndWavelen - dblStartWavelen) / dblStepWavelen, 9) == Convert.ToInt32((dblEndWavelen - dblStartWavelen) / dblStepWavelen))
                 {
                     // The range divides evenly into steps, so the count is the number of
                     // intervals. Example: 400 to 700 in steps of 10 gives 30, so 31 points from
-                    // 400 to 700.
+                    // 400 to 700. The quotient is rounded to 9 decimals first, so 0.1 to 0.4 in
+                    // steps of 0.1 (3.0000000000000004) counts as 3 whole steps.
                     iWavelenCount = Convert.ToInt32((dblEndWavelen - dblStartWavelen) / dblStepWavelen);
                 }
                 else

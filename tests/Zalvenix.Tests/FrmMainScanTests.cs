@@ -116,6 +116,9 @@ namespace Zalvenix.Tests
                 Assert.Equal("3", frm.CboCurrGrating.Text);
                 Assert.Equal("123", MainClass.GetFromIni("Scan", "GratingSelect", "SysParam.ini"));
                 Assert.Equal("1004", MainClass.GetFromIni("Scan", "3EndWavelen", "SysParam.ini"));
+                // whole steps but for rounding (0.3 / 0.1 = 3.0000000000000004): the end wavelength once
+                Assert.Equal(new[] { "扫描采样结束！" }, Scan("1", "0.1", "0.4", "0.1", "700", "702", "2", "1000", "1004", "4", "0"));
+                Assert.Equal(4, Curves.Last().Points.Count);
             }
         }
 
