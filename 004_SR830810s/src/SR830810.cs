@@ -12,6 +12,10 @@ namespace SR830810s
         /// Static, so every instance of the control shares this one port.
         /// </summary>
         static SerialPort SRPort;
+        /// <summary>
+        /// Instances not yet finalized; the last one to go closes the shared port.
+        /// </summary>
+        static int IntInstances = 0;
         string StrReceiver;
         /// <summary>
         /// Set true for the span of each command and cleared afterwards. Every exit path, including
@@ -303,15 +307,19 @@ namespace SR830810s
             LblRefeInfo[7] = LblHarm;
 
             CheckForIllegalCrossThreadCalls = false;
-            // SRPort is static, so this replaces the port object for every instance of the
-            // control, not just this one.
-            SRPort = new SerialPort();            
+            // SRPort is static and shared by every instance of the control, so only the first
+            // instance creates it; a later one leaves an open port to the instance using it.
+            if (SRPort == null)
+                SRPort = new SerialPort();            
+            System.Threading.Interlocked.Increment(ref IntInstances);
         }
 
         ~SR830810()
         {
             BlnStopCommand = true;
-            ClosePort();
+            // Other instances may still use the shared port.
+            if (System.Threading.Interlocked.Decrement(ref IntInstances) == 0)
+                ClosePort();
         }
 
         /// <summary>

@@ -107,6 +107,20 @@ namespace Zalvenix.Tests
         }
 
         [Fact]
+        public void AnotherControlLeavesTheSharedPortToTheConnectedOne()
+        {
+            using (Lockin())
+            using (var r = new Rig())
+            {
+                ((Action)(() => new SR830810()))();
+                Assert.Equal(1, r.C.SetPhase(30));
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                Assert.Equal(1, r.C.SetPhase(40));
+            }
+        }
+
+        [Fact]
         public void EachPanelSettingIsSentAndReadBack()
         {
             using (Lockin())
