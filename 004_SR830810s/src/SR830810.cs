@@ -350,6 +350,7 @@ namespace SR830810s
                 // DataReceived is raised as soon as a single byte is buffered.
                 if (Type.GetType("Mono.Runtime") == null) SRPort.ReceivedBytesThreshold = 1; // Mono does not implement it
                 Flag++;//1
+                SRPort.DataReceived -= new System.IO.Ports.SerialDataReceivedEventHandler(SRPort_DataReceived);
                 SRPort.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(SRPort_DataReceived);
                 SRPort.Open();
                 if(SRPort.IsOpen)
