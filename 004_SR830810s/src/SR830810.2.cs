@@ -128,7 +128,7 @@ namespace SR830810s
                 SendCommand("RSLP?" + "\r");
                 Delay(2000);
                 // Needs at least one character besides the terminator. On a timeout or empty
-                // reply, the ref argument keeps its old value and the method still returns 1.
+                // reply, the ref argument keeps its old value and the method returns -1.
                 if (StrReceiver.Length > 1)
                 {
                     // Drops the final "\r", e.g. "1\r" becomes "1". A non-numeric reply makes
@@ -138,7 +138,7 @@ namespace SR830810s
                         sRefeTrigger = Convert.ToInt16(tempStrInput);
                 }
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception ex)
             {
@@ -215,7 +215,7 @@ namespace SR830810s
                 }
 
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception ex)
             {
@@ -286,7 +286,7 @@ namespace SR830810s
                 }
 
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception ex)
             {
@@ -362,7 +362,7 @@ namespace SR830810s
                 }
 
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception ex)
             {
@@ -438,7 +438,7 @@ namespace SR830810s
                 }
 
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception ex)
             {
@@ -502,13 +502,13 @@ namespace SR830810s
                 SendCommand("IGND?" + "\r");
                 Delay(2000);
                 // This getter has no length check. With no reply, Substring(0, -1) throws and the
-                // method returns -1, whereas the other getters return 1 with the value unchanged.
+                // method returns -1, as the other getters do with the value unchanged.
                 tempStrInput = StrReceiver.Substring(0, StrReceiver.Length - 1);
                 if (tempStrInput != "")
                     sGround = Convert.ToInt16(tempStrInput);
 
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception ex)
             {
@@ -581,7 +581,7 @@ namespace SR830810s
                 }
 
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception ex)
             {
@@ -655,7 +655,7 @@ namespace SR830810s
                 }
 
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception ex)
             {
@@ -730,7 +730,7 @@ namespace SR830810s
                 }
 
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception ex)
             {
@@ -923,12 +923,12 @@ namespace SR830810s
                 if (StrReceiver.Length > 1)
                 {
                     tempStrInput = StrReceiver.Substring(0, StrReceiver.Length - 1);
-                    // With no reply, dValue keeps its previous value and the method returns 1.
+                    // With no reply, dValue keeps its previous value and the method returns -1.
                     if (tempStrInput != "")
                         dValue = Convert.ToDouble(tempStrInput);
                 }
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception ex)
             {
@@ -958,12 +958,12 @@ namespace SR830810s
                 BlnBusy = true;
                 SendCommand("OEXP?" + sWhich.ToString() + "\r");
                 Delay(2000);
-                // With no reply, sOffsetExpand is left as the caller passed it.
+                // With no reply, sOffsetExpand is left as the caller passed it and -1 is returned.
                 if (StrReceiver.Length > 1)
                     sOffsetExpand = StrReceiver.Substring(0, StrReceiver.Length - 1);                                      
 
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception ex)
             {
@@ -1089,8 +1089,8 @@ namespace SR830810s
         /// <returns></returns>
         public short ReadDisplayValue(short sChannel, ref double dValue)
         {
-            // dTemp starts at 0, so a missing reply gives dValue = 0 while the method still
-            // returns 1.
+            // dTemp starts at 0, so a missing reply gives dValue = 0 while the method returns
+            // -1.
             double dTemp = 0;
             try
             {
@@ -1114,7 +1114,7 @@ namespace SR830810s
                     dTemp = dTemp + Microsoft.VisualBasic.Conversion.Val(StrReceiver.Substring(0, StrReceiver.Length - 1));  
                 dValue = dTemp;
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception ex)
             {
@@ -1230,6 +1230,9 @@ namespace SR830810s
                 // previous index selected.
                 RadCh1Output[ShrCh1Output].Checked = true;
                 //X输出的偏移量和扩展倍数
+                // tempStr is cleared before each query, so a query without reply leaves it empty
+                // instead of holding the previous query's text.
+                tempStr = "";
                 GetOffsetExpand(1, ref tempStr);
                 if (tempStr != "")
                 {
@@ -1239,6 +1242,7 @@ namespace SR830810s
                 }
 
                 //Y输出的偏移量和扩展倍数
+                tempStr = "";
                 GetOffsetExpand(2, ref tempStr);
                 if (tempStr != "")
                 {
@@ -1248,6 +1252,7 @@ namespace SR830810s
                 }
 
                 //R输出的偏移量和扩展倍数
+                tempStr = "";
                 GetOffsetExpand(3, ref tempStr);
                 if (tempStr != "")
                 {
@@ -1264,7 +1269,7 @@ namespace SR830810s
                 else
                     RadCh1Expand[0].Checked = true;
 
-                // tempStr still holds the last offset-expand text if this query gets no reply.
+                tempStr = "";
                 GetDisplay(2, ref tempStr);
                 if (tempStr != "")
                 {

@@ -416,8 +416,8 @@ namespace SR830810s
         }
 
         /// <summary>
-        /// Reads the time constant code into sTimeConstant. Returns -1 when not connected or when
-        /// the reply cannot be parsed, otherwise 1.
+        /// Reads the time constant code into sTimeConstant. Returns -1 when not connected, when no
+        /// reply arrives or when the reply cannot be parsed, otherwise 1.
         /// </summary>
         public short GetTimeConstant(ref short sTimeConstant)
         {
@@ -435,7 +435,7 @@ namespace SR830810s
                 Delay(2000);
                 // A reply must be longer than one character because its last character is dropped.
                 // With no reply the ref value keeps whatever the caller passed in, and the method
-                // still returns 1.
+                // returns -1.
                 if (StrReceiver.Length > 1)
                 {
                     string Buff = StrReceiver.Substring(0, StrReceiver.Length - 1);
@@ -447,7 +447,7 @@ namespace SR830810s
                     }
                 }               
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception)
             {
@@ -505,7 +505,7 @@ namespace SR830810s
         }
 
         /// <summary>
-        /// Same pattern as GetTimeConstant: returns 1 even when no reply arrives, leaving
+        /// Same pattern as GetTimeConstant: returns -1 when no reply arrives, leaving
         /// sSensitivity unchanged.
         /// </summary>
         public short GetSensitivity(ref short sSensitivity) 
@@ -529,7 +529,7 @@ namespace SR830810s
                     }
                 }               
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception)
             {
@@ -596,7 +596,7 @@ namespace SR830810s
                     }
                 }               
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception)
             {
@@ -661,7 +661,7 @@ namespace SR830810s
                     sSynxFilter = Convert.ToInt16(Buff);
                 }               
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception)
             {
@@ -728,7 +728,7 @@ namespace SR830810s
                     }
                 }
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception)
             {
@@ -795,7 +795,7 @@ namespace SR830810s
                     }
                 }
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception)
             {
@@ -868,7 +868,7 @@ namespace SR830810s
                         dOutVoltage = Convert.ToDouble(Buff);
                 }
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception)
             {
@@ -954,7 +954,7 @@ namespace SR830810s
                     }
                 }
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception)
             {
@@ -1034,7 +1034,7 @@ namespace SR830810s
                     }
                 }
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception)
             {
@@ -1106,7 +1106,7 @@ namespace SR830810s
                     sValue = StrReceiver.Substring(0, StrReceiver.Length - 1);
                 }
                 BlnBusy = false;                 
-                return 1; 
+                return (short)(StrReceiver.Length > 1 ? 1 : -1); 
             }
             catch (Exception)
             {
@@ -1186,7 +1186,7 @@ namespace SR830810s
                     }
                 }
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception)
             {

@@ -45,6 +45,17 @@ namespace Zalvenix.Tests
 
         private static SR830Device Lockin() { return Bench.Start<SR830Device>("COM3"); }
 
+        /// <summary>The lock-in stand-in, leaving the queries in <see cref="Unanswered"/> without a reply.</summary>
+        private sealed class Deaf : SR830Device
+        {
+            public readonly HashSet<string> Unanswered = new HashSet<string>();
+
+            protected override void OnCommand(string command)
+            {
+                if (!Unanswered.Contains(command)) base.OnCommand(command);
+            }
+        }
+
         /// <summary>Runs <paramref name="action"/>, typing <paramref name="text"/> into each VB InputBox it opens; returns the message box texts.</summary>
         private static List<string> Typing(string text, Action action)
         {
@@ -242,6 +253,27 @@ namespace Zalvenix.Tests
                 Assert.Equal(-1, c.SetPhase(800));
                 c.GetPhase(ref d);
                 Assert.Equal(0, d);
+            }
+        }
+
+        [Fact]
+        public void AQueryWithoutReplyFailsAndLeavesNoStaleText()
+        {
+            using (var lockin = Bench.Start<Deaf>("COM3"))
+            {
+                using (var r = new Rig())
+                    r.C.SetOffsetExpand(1, 10, 1);
+                lockin.Unanswered.Add("PHAS?");
+                lockin.Unanswered.Add("OEXP?2");
+                using (var r = new Rig())
+                {
+                    double d = 5;
+                    Assert.Equal(-1, r.C.GetPhase(ref d));
+                    Assert.Equal(5, d);
+                    // The refresh at connect does not take X's offset and expand for Y's.
+                    Assert.True(r.F<RadioButton>("RadCh2Expand1").Checked);
+                    Assert.Equal(System.Drawing.Color.White, r.F<Label>("LblCh2OffSet").ForeColor);
+                }
             }
         }
 
