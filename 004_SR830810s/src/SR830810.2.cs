@@ -379,9 +379,9 @@ namespace SR830810s
         /// <returns>1,成功;-1,失败</returns>
         public short SetPhase(double dPhase)
         {
-            // Unlike the other setters, the -1 start value lies inside the accepted range. An
-            // unanswered read-back therefore matches when dPhase is -1.
-            double dTemp = -1;
+            // The start value is NaN, which matches no request, so an unanswered read-back
+            // returns -1.
+            double dTemp = double.NaN;
             try
             {
                 if (BlnConnect == false)
