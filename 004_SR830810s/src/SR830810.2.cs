@@ -86,9 +86,13 @@ namespace SR830810s
             try
             {
                 string inputData = "";
+                string strBefore;
                 inputData = SRPort.ReadExisting();   //读取缓冲区数据
+                // The UI thread may clear StrReceiver for a new command meanwhile, so the text is
+                // appended only to what StrReceiver still holds when it is written.
                 if (inputData != "")
-                    StrReceiver = StrReceiver + inputData;
+                    do strBefore = StrReceiver;
+                    while ((object)System.Threading.Interlocked.CompareExchange(ref StrReceiver, strBefore + inputData, strBefore) != (object)strBefore);
 
                 //只以“\r”为结束符，收全了数据，才转换为十进制
                 if (StrReceiver.Substring(StrReceiver.Length - 1, 1) == "\r")
