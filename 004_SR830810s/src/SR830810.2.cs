@@ -100,10 +100,8 @@ namespace SR830810s
             }
             catch (Exception ex)
             {
-                // Any failure here, for example Substring on an empty StrReceiver, also marks the
-                // reply as done. The waiting Delay then stops at once instead of running to its
-                // timeout.
-                BlnReadCom = true;
+                // A failure here, for example Substring on an empty StrReceiver, leaves the reply
+                // unfinished: the waiting Delay runs on to its timeout and the getter reports no reply.
             }
         }
         #endregion
