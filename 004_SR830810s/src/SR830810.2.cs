@@ -17,11 +17,12 @@ namespace SR830810s
         private void SendCommand(string CommandString)
         {
             // A command is sent only while the port is open. Otherwise it is dropped without
-            // error, and the caller's Delay then runs to its full timeout.
+            // error, and the caller's Delay then runs to its full timeout. The output buffer is
+            // cleared before the write, so the bytes of this command are never purged unsent.
             if (SRPort.IsOpen == true)
             {
-                SRPort.Write(CommandString);       //将数据发送出去
                 SRPort.DiscardOutBuffer();      //清空输出缓冲区
+                SRPort.Write(CommandString);       //将数据发送出去
             }
         }
 
