@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.IO.Ports;
 using System.Windows.Forms;
 
@@ -285,7 +286,7 @@ namespace SR830810s
                 {
                     tempStrInput = StrReceiver.Substring(0, StrReceiver.Length - 1);
                     if (tempStrInput != "")
-                        dFreq = Convert.ToDouble(tempStrInput);
+                        dFreq = Convert.ToDouble(tempStrInput, CultureInfo.InvariantCulture);
                 }
 
                 BlnBusy = false;
@@ -319,8 +320,8 @@ namespace SR830810s
 
                 StrReceiver = "";
                 BlnBusy = true;
-                // The number is written with double.ToString() in the current culture.
-                SendCommand("FREQ" + dFreq.ToString() + "\r");
+                // The number is written with a decimal point, as the instrument reads it, whatever the culture.
+                SendCommand("FREQ" + dFreq.ToString(CultureInfo.InvariantCulture) + "\r");
                 Delay(20);
                 BlnBusy = false;
 
@@ -361,7 +362,7 @@ namespace SR830810s
                 {
                     tempStrInput = StrReceiver.Substring(0, StrReceiver.Length - 1);
                     if (tempStrInput != "")
-                        dPhase = Convert.ToDouble(tempStrInput);
+                        dPhase = Convert.ToDouble(tempStrInput, CultureInfo.InvariantCulture);
                 }
 
                 BlnBusy = false;
@@ -396,7 +397,7 @@ namespace SR830810s
 
                 StrReceiver = "";
                 BlnBusy = true;
-                SendCommand("PHAS" + dPhase.ToString() + "\r");
+                SendCommand("PHAS" + dPhase.ToString(CultureInfo.InvariantCulture) + "\r");
                 Delay(20);
                 BlnBusy = false;
 
@@ -928,7 +929,7 @@ namespace SR830810s
                     tempStrInput = StrReceiver.Substring(0, StrReceiver.Length - 1);
                     // With no reply, dValue keeps its previous value and the method returns -1.
                     if (tempStrInput != "")
-                        dValue = Convert.ToDouble(tempStrInput);
+                        dValue = Convert.ToDouble(tempStrInput, CultureInfo.InvariantCulture);
                 }
                 BlnBusy = false;
                 return (short)(StrReceiver.Length > 1 ? 1 : -1);
@@ -1004,7 +1005,7 @@ namespace SR830810s
 
                 StrReceiver = "";
                 BlnBusy = true;
-                SendCommand("OEXP" + sWhich.ToString() + "," + dOffset.ToString() + "," + sExpand.ToString () + "\r");
+                SendCommand("OEXP" + sWhich.ToString() + "," + dOffset.ToString(CultureInfo.InvariantCulture) + "," + sExpand.ToString () + "\r");
                 Delay(20);
 
                 BlnBusy = false;
@@ -1240,7 +1241,7 @@ namespace SR830810s
                 if (tempStr != "")
                 {
                     re = tempStr.Split(',');
-                    DblXOffset = Convert.ToDouble(re[0]);
+                    DblXOffset = Convert.ToDouble(re[0], CultureInfo.InvariantCulture);
                     ShrXExpand = Convert.ToInt16(re[1]);
                 }
 
@@ -1250,7 +1251,7 @@ namespace SR830810s
                 if (tempStr != "")
                 {
                     re = tempStr.Split(',');
-                    DblYOffset = Convert.ToDouble(re[0]);
+                    DblYOffset = Convert.ToDouble(re[0], CultureInfo.InvariantCulture);
                     ShrYExpand = Convert.ToInt16(re[1]);
                 }
 
@@ -1260,7 +1261,7 @@ namespace SR830810s
                 if (tempStr != "")
                 {
                     re = tempStr.Split(',');
-                    DblROffset = Convert.ToDouble(re[0]);
+                    DblROffset = Convert.ToDouble(re[0], CultureInfo.InvariantCulture);
                     ShrRExpand = Convert.ToInt16(re[1]);
                 }
 
@@ -1627,7 +1628,7 @@ namespace SR830810s
                     LblCh1OffSet.ForeColor = Color.Yellow;
                     GetOffsetExpand(1, ref tempStr);
                     re = tempStr.Split(',');
-                    DblXOffset = Convert.ToDouble(re[0]);
+                    DblXOffset = Convert.ToDouble(re[0], CultureInfo.InvariantCulture);
                 }
                 else if (ShrCh1DisIndex == 1)               //R
                 {
@@ -1635,7 +1636,7 @@ namespace SR830810s
                     LblCh1OffSet.ForeColor = Color.Yellow;
                     GetOffsetExpand(3, ref tempStr);
                     re = tempStr.Split(',');
-                    DblROffset = Convert.ToDouble(re[0]);
+                    DblROffset = Convert.ToDouble(re[0], CultureInfo.InvariantCulture);
                 }
             }
             catch (Exception ex)

@@ -62,7 +62,7 @@ namespace SR830810s
                 if (strBuffer != "")
                 {
                     string[] splitStr = strBuffer.Split(new char[] { ',' });
-                    DblYOffset = System.Convert.ToDouble(splitStr[0]);
+                    DblYOffset = System.Convert.ToDouble(splitStr[0], System.Globalization.CultureInfo.InvariantCulture);
                 }
             }
             catch (Exception ex)

@@ -523,7 +523,7 @@ namespace SR830810s
                 // IsNumber has already passed the text, so only plain decimals such as "12",
                 // "-3.5" or "+0.25" reach this parse. ShrRefFace picks what the value sets: 0-3
                 // are aux outputs 1-4, 4 phase, 5 frequency, 6 amplitude, 7 harmonic.
-                dblTemp = Convert.ToDouble(TxtNumInput.Text);//Convert the string to double--value params
+                dblTemp = Convert.ToDouble(TxtNumInput.Text, System.Globalization.CultureInfo.InvariantCulture);//Convert the string to double--value params
                 if (ShrRefFace <= 3)//Output
                 {
                     // Aux output values are clamped to ±10.5 before sending, so 12 becomes 10.5

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO.Ports;
+using System.Globalization;
 namespace SR830810s 
 {
     public partial class SR830810 : UserControl
@@ -791,7 +792,7 @@ namespace SR830810s
                     string Buff = StrReceiver.Substring(0, StrReceiver.Length - 1);
                     if (Buff != "")
                     { 
-                        sAmplitude = Convert.ToDouble(Buff);
+                        sAmplitude = Convert.ToDouble(Buff, CultureInfo.InvariantCulture);
                     }
                 }
                 BlnBusy = false;
@@ -822,7 +823,7 @@ namespace SR830810s
                 }
                 StrReceiver = "";
                 BlnBusy = true;
-                SendCommand("SLVL" + sAmplitude.ToString() + "\r");
+                SendCommand("SLVL" + sAmplitude.ToString(CultureInfo.InvariantCulture) + "\r");
                 Delay(20);
                 BlnBusy = false;
 
@@ -865,7 +866,7 @@ namespace SR830810s
                 {
                     string Buff = StrReceiver.Substring(0, StrReceiver.Length - 1);
                     if (Buff != "")
-                        dOutVoltage = Convert.ToDouble(Buff);
+                        dOutVoltage = Convert.ToDouble(Buff, CultureInfo.InvariantCulture);
                 }
                 BlnBusy = false;
                 return (short)(StrReceiver.Length > 1 ? 1 : -1);
@@ -897,7 +898,7 @@ namespace SR830810s
                 }
                 StrReceiver = "";
                 BlnBusy = true;
-                SendCommand("AUXV" + sWhichAux.ToString() + "," + dOutVoltage.ToString() + "\r");
+                SendCommand("AUXV" + sWhichAux.ToString() + "," + dOutVoltage.ToString(CultureInfo.InvariantCulture) + "\r");
                 Delay(20);
                 BlnBusy = false;
 

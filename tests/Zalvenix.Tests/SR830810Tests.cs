@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -233,6 +234,30 @@ namespace Zalvenix.Tests
                 r.Click("BtnSub90");
                 c.GetPhase(ref d);
                 Assert.Equal(-44.75, d);
+            }
+        }
+
+        [Fact]
+        public void NumbersGoWithADecimalPointWhateverTheCulture()
+        {
+            using (Lockin())
+            using (var r = new Rig())
+            {
+                var c = r.C;
+                double d = 0;
+                var thread = System.Threading.Thread.CurrentThread;
+                CultureInfo culture = thread.CurrentCulture;
+                thread.CurrentCulture = new CultureInfo("de-DE");
+                try
+                {
+                    Assert.Equal(1, c.SetAmplitude(0.5));
+                    Assert.Equal(1, c.SetAuxOutput(2, 1.5));
+                }
+                finally { thread.CurrentCulture = culture; }
+                c.GetAmplitude(ref d);
+                Assert.Equal(0.5, d);
+                c.GetAuxOutput(2, ref d);
+                Assert.Equal(1.5, d);
             }
         }
 
