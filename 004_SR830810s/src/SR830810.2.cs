@@ -1667,9 +1667,9 @@ namespace SR830810s
                     {
                         // Non-numeric text throws here, and nothing is sent.
                         tempDbl = Convert.ToDouble(tempStr);
-                        SetOffsetExpand(1, tempDbl, ShrXExpand);
-                        // The cached offset and the label follow the typed value whether or not
+                        // The cached offset and the label follow the typed value only when
                         // SetOffsetExpand returns 1.
+                        if (SetOffsetExpand(1, tempDbl, ShrXExpand) != 1) return;
                         DblXOffset = tempDbl;
                         if (Math.Abs(DblXOffset) <= 0.0001)
                             LblCh1OffSet.ForeColor = Color.White;
@@ -1684,7 +1684,7 @@ namespace SR830810s
                     if (tempStr != "")
                     {
                         tempDbl = Convert.ToDouble(tempStr);
-                        SetOffsetExpand(3, tempDbl, ShrRExpand);
+                        if (SetOffsetExpand(3, tempDbl, ShrRExpand) != 1) return;
                         DblROffset = tempDbl;
                         if (Math.Abs(DblROffset) <= 0.0001)
                             LblCh1OffSet.ForeColor = Color.White;

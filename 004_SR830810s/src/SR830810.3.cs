@@ -89,7 +89,8 @@ namespace SR830810s
                 {
                     dblBuffer = System.Convert.ToDouble(strBuffer);
 
-                    SetOffsetExpand(2, dblBuffer, ShrYExpand);
+                    // A refused offset changes neither the stored value nor the label.
+                    if (SetOffsetExpand(2, dblBuffer, ShrYExpand) != 1) return;
                     DblYOffset = dblBuffer;
 
                     // The label turns yellow for any offset outside ±0.0001.

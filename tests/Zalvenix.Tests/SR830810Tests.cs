@@ -274,6 +274,8 @@ namespace Zalvenix.Tests
                 Assert.Equal(new[] { "Please enter the number!" }, Bench.Answering(() => r.Click("BtnOK")));
                 Typing("200", () => r.Click("BtnCh1OffsetModify"));
                 Assert.Equal("0,0", OffsetExpand(c, 1));
+                Typing("200", () => r.Click("BtnCh2OffsetModify"));
+                Assert.Equal(System.Drawing.Color.White, r.F<Label>("LblCh2OffSet").ForeColor);
                 Assert.Empty(Typing("12", () => r.Click("BtnSetupSave")));
                 Assert.Equal(-1, c.SetPhase(800));
                 c.GetPhase(ref d);
