@@ -146,8 +146,8 @@ namespace SR830810s
                 }
                 else
                 {
-                    // The stored index changes only on success, so the unit text below follows the
-                    // accepted setting rather than the click.
+                    // The stored index changes only on success, so the unit, offset and expand
+                    // below follow the accepted setting rather than the click.
                     ShrCh1DisIndex = sIndex;
                 }
 
@@ -193,7 +193,7 @@ namespace SR830810s
                     }
                 }
                 //CH1OffSet
-                if ((sIndex == 0) | (sIndex == 2))
+                if ((ShrCh1DisIndex == 0) | (ShrCh1DisIndex == 2))
                 {
                     // X and X noise share DblXOffset, while R uses DblROffset. An offset within
                     // ±0.001 counts as zero and leaves the label white. IN1 and IN2 have no
@@ -207,7 +207,7 @@ namespace SR830810s
                         LblCh1OffSet.ForeColor = System.Drawing.Color.Yellow;
                     }
                 }
-                else if (sIndex == 1)
+                else if (ShrCh1DisIndex == 1)
                 {
                     if (System.Math.Abs(DblROffset) <= 0.001)
                     {
@@ -223,7 +223,7 @@ namespace SR830810s
                     LblCh1OffSet.ForeColor = System.Drawing.Color.White;
                 }
                 //CH1Expand
-                if ((sIndex == 0) | (sIndex == 2))
+                if ((ShrCh1DisIndex == 0) | (ShrCh1DisIndex == 2))
                 {
                     if (ShrXExpand == 0)
                     {
@@ -239,7 +239,7 @@ namespace SR830810s
                     RadCh1Expand[ShrXExpand].Checked = true;
 
                 }
-                else if (sIndex == 1)
+                else if (ShrCh1DisIndex == 1)
                 {
                     if (ShrRExpand == 0)
                     {
@@ -458,7 +458,7 @@ namespace SR830810s
                 }
 
                 //CH2OffSet
-                if ((sIndex == 0) | (sIndex == 2))
+                if ((ShrCh2DisIndex == 0) | (ShrCh2DisIndex == 2))
                 {
                     if (System.Math.Abs(DblYOffset) <= 0.001)
                     {
@@ -474,7 +474,7 @@ namespace SR830810s
                     LblCh2OffSet.ForeColor = System.Drawing.Color.White;
                 }
                 //CH2Expand
-                if ((sIndex == 0) | (sIndex == 2))
+                if ((ShrCh2DisIndex == 0) | (ShrCh2DisIndex == 2))
                 {
                     if (ShrYExpand == 0)
                     {
