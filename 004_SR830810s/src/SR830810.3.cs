@@ -1094,7 +1094,11 @@ namespace SR830810s
                 if (ShrCh2Ratio == 0)
                 {
                     LblCh2Radio.ForeColor = System.Drawing.Color.White;
-                    if (ShrInputType <= 1)
+                    if (ShrCh2DisIndex == 1)
+                    {
+                        LblCh2Unit.Text = "Deg";
+                    }
+                    else if (ShrInputType <= 1)
                     {
                         LblCh2Unit.Text = "V";
                     }
