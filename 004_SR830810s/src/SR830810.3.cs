@@ -1419,7 +1419,7 @@ namespace SR830810s
         }
 
         /// <summary>
-        /// Sends the input type (0 A, 1 A-B, 2 10E6, 3 10E8) and refreshes the CH1 unit.
+        /// Sends the input type (0 A, 1 A-B, 2 10E6, 3 10E8) and refreshes the CH1 and CH2 units.
         /// </summary>
         private void RadSignalInput_CheckedChanged(short sIndex)
         {
@@ -1440,8 +1440,8 @@ namespace SR830810s
                 }
                 else
                 {
-                    // Input type decides between V and A for CH1, so the CH1 unit is recomputed
-                    // from the stored values whether or not the change was accepted.
+                    // Input type decides between V and A for CH1 and for Y on CH2, so both units
+                    // are recomputed from the stored values whether or not the change was accepted.
                     ShrInputType = sIndex;
                 }
 
@@ -1481,6 +1481,11 @@ namespace SR830810s
                     {
                         LblCh1Unit.Text = "%";
                     }
+                }
+                //CH2unit: Y and Y noise only; θ and IN3, IN4 do not depend on the input type
+                if ((ShrCh2DisIndex == 0) | (ShrCh2DisIndex == 2))
+                {
+                    LblCh2Unit.Text = ShrCh2Ratio != 0 ? "%" : ShrInputType <= 1 ? "V" : "A";
                 }
             }
             catch (Exception ex)
