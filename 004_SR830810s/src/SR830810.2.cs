@@ -103,7 +103,8 @@ namespace SR830810s
             catch (Exception ex)
             {
                 // A failure here, for example Substring on an empty StrReceiver, leaves the reply
-                // unfinished: the waiting Delay runs on to its timeout and the getter reports no reply.
+                // unfinished: the waiting Delay runs on to its timeout and the getter reports no
+                // reply.
             }
         }
         #endregion
@@ -320,7 +321,8 @@ namespace SR830810s
 
                 StrReceiver = "";
                 BlnBusy = true;
-                // The number is written with a decimal point, as the instrument reads it, whatever the culture.
+                // The number is written with a decimal point, as the instrument reads it, whatever
+                // the culture.
                 SendCommand("FREQ" + dFreq.ToString(CultureInfo.InvariantCulture) + "\r");
                 Delay(20);
                 BlnBusy = false;
