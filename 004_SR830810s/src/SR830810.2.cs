@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.IO.Ports;
 using System.Windows.Forms;
 
@@ -17,11 +18,12 @@ namespace SR830810s
         private void SendCommand(string CommandString)
         {
             // A command is sent only while the port is open. Otherwise it is dropped without
-            // error, and the caller's Delay then runs to its full timeout.
+            // error, and the caller's Delay then runs to its full timeout. The output buffer is
+            // cleared before the write, so the bytes of this command are never purged unsent.
             if (SRPort.IsOpen == true)
             {
-                SRPort.Write(CommandString);       //将数据发送出去
                 SRPort.DiscardOutBuffer();      //清空输出缓冲区
+                SRPort.Write(CommandString);       //将数据发送出去
             }
         }
 
@@ -86,9 +88,13 @@ namespace SR830810s
             try
             {
                 string inputData = "";
+                string strBefore;
                 inputData = SRPort.ReadExisting();   //读取缓冲区数据
+                // The UI thread may clear StrReceiver for a new command meanwhile, so the text is
+                // appended only to what StrReceiver still holds when it is written.
                 if (inputData != "")
-                    StrReceiver = StrReceiver + inputData;
+                    do strBefore = StrReceiver;
+                    while ((object)System.Threading.Interlocked.CompareExchange(ref StrReceiver, strBefore + inputData, strBefore) != (object)strBefore);
 
                 //只以“\r”为结束符，收全了数据，才转换为十进制
                 if (StrReceiver.Substring(StrReceiver.Length - 1, 1) == "\r")
@@ -96,10 +102,9 @@ namespace SR830810s
             }
             catch (Exception ex)
             {
-                // Any failure here, for example Substring on an empty StrReceiver, also marks the
-                // reply as done. The waiting Delay then stops at once instead of running to its
-                // timeout.
-                BlnReadCom = true;
+                // A failure here, for example Substring on an empty StrReceiver, leaves the reply
+                // unfinished: the waiting Delay runs on to its timeout and the getter reports no
+                // reply.
             }
         }
         #endregion
@@ -128,7 +133,7 @@ namespace SR830810s
                 SendCommand("RSLP?" + "\r");
                 Delay(2000);
                 // Needs at least one character besides the terminator. On a timeout or empty
-                // reply, the ref argument keeps its old value and the method still returns 1.
+                // reply, the ref argument keeps its old value and the method returns -1.
                 if (StrReceiver.Length > 1)
                 {
                     // Drops the final "\r", e.g. "1\r" becomes "1". A non-numeric reply makes
@@ -138,7 +143,7 @@ namespace SR830810s
                         sRefeTrigger = Convert.ToInt16(tempStrInput);
                 }
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception ex)
             {
@@ -215,7 +220,7 @@ namespace SR830810s
                 }
 
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception ex)
             {
@@ -282,11 +287,11 @@ namespace SR830810s
                 {
                     tempStrInput = StrReceiver.Substring(0, StrReceiver.Length - 1);
                     if (tempStrInput != "")
-                        dFreq = Convert.ToDouble(tempStrInput);
+                        dFreq = Convert.ToDouble(tempStrInput, CultureInfo.InvariantCulture);
                 }
 
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception ex)
             {
@@ -316,8 +321,9 @@ namespace SR830810s
 
                 StrReceiver = "";
                 BlnBusy = true;
-                // The number is written with double.ToString() in the current culture.
-                SendCommand("FREQ" + dFreq.ToString() + "\r");
+                // The number is written with a decimal point, as the instrument reads it, whatever
+                // the culture.
+                SendCommand("FREQ" + dFreq.ToString(CultureInfo.InvariantCulture) + "\r");
                 Delay(20);
                 BlnBusy = false;
 
@@ -358,11 +364,11 @@ namespace SR830810s
                 {
                     tempStrInput = StrReceiver.Substring(0, StrReceiver.Length - 1);
                     if (tempStrInput != "")
-                        dPhase = Convert.ToDouble(tempStrInput);
+                        dPhase = Convert.ToDouble(tempStrInput, CultureInfo.InvariantCulture);
                 }
 
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception ex)
             {
@@ -379,9 +385,9 @@ namespace SR830810s
         /// <returns>1,成功;-1,失败</returns>
         public short SetPhase(double dPhase)
         {
-            // Unlike the other setters, the -1 start value lies inside the accepted range. An
-            // unanswered read-back therefore matches when dPhase is -1.
-            double dTemp = -1;
+            // The start value is NaN, which matches no request, so an unanswered read-back
+            // returns -1.
+            double dTemp = double.NaN;
             try
             {
                 if (BlnConnect == false)
@@ -393,7 +399,7 @@ namespace SR830810s
 
                 StrReceiver = "";
                 BlnBusy = true;
-                SendCommand("PHAS" + dPhase.ToString() + "\r");
+                SendCommand("PHAS" + dPhase.ToString(CultureInfo.InvariantCulture) + "\r");
                 Delay(20);
                 BlnBusy = false;
 
@@ -438,7 +444,7 @@ namespace SR830810s
                 }
 
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception ex)
             {
@@ -502,13 +508,13 @@ namespace SR830810s
                 SendCommand("IGND?" + "\r");
                 Delay(2000);
                 // This getter has no length check. With no reply, Substring(0, -1) throws and the
-                // method returns -1, whereas the other getters return 1 with the value unchanged.
+                // method returns -1, as the other getters do with the value unchanged.
                 tempStrInput = StrReceiver.Substring(0, StrReceiver.Length - 1);
                 if (tempStrInput != "")
                     sGround = Convert.ToInt16(tempStrInput);
 
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception ex)
             {
@@ -581,7 +587,7 @@ namespace SR830810s
                 }
 
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception ex)
             {
@@ -655,7 +661,7 @@ namespace SR830810s
                 }
 
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception ex)
             {
@@ -730,7 +736,7 @@ namespace SR830810s
                 }
 
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception ex)
             {
@@ -923,12 +929,12 @@ namespace SR830810s
                 if (StrReceiver.Length > 1)
                 {
                     tempStrInput = StrReceiver.Substring(0, StrReceiver.Length - 1);
-                    // With no reply, dValue keeps its previous value and the method returns 1.
+                    // With no reply, dValue keeps its previous value and the method returns -1.
                     if (tempStrInput != "")
-                        dValue = Convert.ToDouble(tempStrInput);
+                        dValue = Convert.ToDouble(tempStrInput, CultureInfo.InvariantCulture);
                 }
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception ex)
             {
@@ -958,12 +964,12 @@ namespace SR830810s
                 BlnBusy = true;
                 SendCommand("OEXP?" + sWhich.ToString() + "\r");
                 Delay(2000);
-                // With no reply, sOffsetExpand is left as the caller passed it.
+                // With no reply, sOffsetExpand is left as the caller passed it and -1 is returned.
                 if (StrReceiver.Length > 1)
                     sOffsetExpand = StrReceiver.Substring(0, StrReceiver.Length - 1);                                      
 
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception ex)
             {
@@ -1001,7 +1007,7 @@ namespace SR830810s
 
                 StrReceiver = "";
                 BlnBusy = true;
-                SendCommand("OEXP" + sWhich.ToString() + "," + dOffset.ToString() + "," + sExpand.ToString () + "\r");
+                SendCommand("OEXP" + sWhich.ToString() + "," + dOffset.ToString(CultureInfo.InvariantCulture) + "," + sExpand.ToString () + "\r");
                 Delay(20);
 
                 BlnBusy = false;
@@ -1089,8 +1095,8 @@ namespace SR830810s
         /// <returns></returns>
         public short ReadDisplayValue(short sChannel, ref double dValue)
         {
-            // dTemp starts at 0, so a missing reply gives dValue = 0 while the method still
-            // returns 1.
+            // dTemp starts at 0, so a missing reply gives dValue = 0 while the method returns
+            // -1.
             double dTemp = 0;
             try
             {
@@ -1114,7 +1120,7 @@ namespace SR830810s
                     dTemp = dTemp + Microsoft.VisualBasic.Conversion.Val(StrReceiver.Substring(0, StrReceiver.Length - 1));  
                 dValue = dTemp;
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception ex)
             {
@@ -1230,29 +1236,34 @@ namespace SR830810s
                 // previous index selected.
                 RadCh1Output[ShrCh1Output].Checked = true;
                 //X输出的偏移量和扩展倍数
+                // tempStr is cleared before each query, so a query without reply leaves it empty
+                // instead of holding the previous query's text.
+                tempStr = "";
                 GetOffsetExpand(1, ref tempStr);
                 if (tempStr != "")
                 {
                     re = tempStr.Split(',');
-                    DblXOffset = Convert.ToDouble(re[0]);
+                    DblXOffset = Convert.ToDouble(re[0], CultureInfo.InvariantCulture);
                     ShrXExpand = Convert.ToInt16(re[1]);
                 }
 
                 //Y输出的偏移量和扩展倍数
+                tempStr = "";
                 GetOffsetExpand(2, ref tempStr);
                 if (tempStr != "")
                 {
                     re = tempStr.Split(',');
-                    DblYOffset = Convert.ToDouble(re[0]);
+                    DblYOffset = Convert.ToDouble(re[0], CultureInfo.InvariantCulture);
                     ShrYExpand = Convert.ToInt16(re[1]);
                 }
 
                 //R输出的偏移量和扩展倍数
+                tempStr = "";
                 GetOffsetExpand(3, ref tempStr);
                 if (tempStr != "")
                 {
                     re = tempStr.Split(',');
-                    DblROffset = Convert.ToDouble(re[0]);
+                    DblROffset = Convert.ToDouble(re[0], CultureInfo.InvariantCulture);
                     ShrRExpand = Convert.ToInt16(re[1]);
                 }
 
@@ -1264,7 +1275,7 @@ namespace SR830810s
                 else
                     RadCh1Expand[0].Checked = true;
 
-                // tempStr still holds the last offset-expand text if this query gets no reply.
+                tempStr = "";
                 GetDisplay(2, ref tempStr);
                 if (tempStr != "")
                 {
@@ -1619,7 +1630,7 @@ namespace SR830810s
                     LblCh1OffSet.ForeColor = Color.Yellow;
                     GetOffsetExpand(1, ref tempStr);
                     re = tempStr.Split(',');
-                    DblXOffset = Convert.ToDouble(re[0]);
+                    DblXOffset = Convert.ToDouble(re[0], CultureInfo.InvariantCulture);
                 }
                 else if (ShrCh1DisIndex == 1)               //R
                 {
@@ -1627,7 +1638,7 @@ namespace SR830810s
                     LblCh1OffSet.ForeColor = Color.Yellow;
                     GetOffsetExpand(3, ref tempStr);
                     re = tempStr.Split(',');
-                    DblROffset = Convert.ToDouble(re[0]);
+                    DblROffset = Convert.ToDouble(re[0], CultureInfo.InvariantCulture);
                 }
             }
             catch (Exception ex)
@@ -1658,9 +1669,9 @@ namespace SR830810s
                     {
                         // Non-numeric text throws here, and nothing is sent.
                         tempDbl = Convert.ToDouble(tempStr);
-                        SetOffsetExpand(1, tempDbl, ShrXExpand);
-                        // The cached offset and the label follow the typed value whether or not
+                        // The cached offset and the label follow the typed value only when
                         // SetOffsetExpand returns 1.
+                        if (SetOffsetExpand(1, tempDbl, ShrXExpand) != 1) return;
                         DblXOffset = tempDbl;
                         if (Math.Abs(DblXOffset) <= 0.0001)
                             LblCh1OffSet.ForeColor = Color.White;
@@ -1675,7 +1686,7 @@ namespace SR830810s
                     if (tempStr != "")
                     {
                         tempDbl = Convert.ToDouble(tempStr);
-                        SetOffsetExpand(3, tempDbl, ShrRExpand);
+                        if (SetOffsetExpand(3, tempDbl, ShrRExpand) != 1) return;
                         DblROffset = tempDbl;
                         if (Math.Abs(DblROffset) <= 0.0001)
                             LblCh1OffSet.ForeColor = Color.White;

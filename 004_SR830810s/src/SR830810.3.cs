@@ -62,7 +62,7 @@ namespace SR830810s
                 if (strBuffer != "")
                 {
                     string[] splitStr = strBuffer.Split(new char[] { ',' });
-                    DblYOffset = System.Convert.ToDouble(splitStr[0]);
+                    DblYOffset = System.Convert.ToDouble(splitStr[0], System.Globalization.CultureInfo.InvariantCulture);
                 }
             }
             catch (Exception ex)
@@ -89,7 +89,8 @@ namespace SR830810s
                 {
                     dblBuffer = System.Convert.ToDouble(strBuffer);
 
-                    SetOffsetExpand(2, dblBuffer, ShrYExpand);
+                    // A refused offset changes neither the stored value nor the label.
+                    if (SetOffsetExpand(2, dblBuffer, ShrYExpand) != 1) return;
                     DblYOffset = dblBuffer;
 
                     // The label turns yellow for any offset outside ±0.0001.
@@ -145,8 +146,8 @@ namespace SR830810s
                 }
                 else
                 {
-                    // The stored index changes only on success, so the unit text below follows the
-                    // accepted setting rather than the click.
+                    // The stored index changes only on success, so the unit, offset and expand
+                    // below follow the accepted setting rather than the click.
                     ShrCh1DisIndex = sIndex;
                 }
 
@@ -192,7 +193,7 @@ namespace SR830810s
                     }
                 }
                 //CH1OffSet
-                if ((sIndex == 0) | (sIndex == 2))
+                if ((ShrCh1DisIndex == 0) | (ShrCh1DisIndex == 2))
                 {
                     // X and X noise share DblXOffset, while R uses DblROffset. An offset within
                     // ±0.001 counts as zero and leaves the label white. IN1 and IN2 have no
@@ -206,7 +207,7 @@ namespace SR830810s
                         LblCh1OffSet.ForeColor = System.Drawing.Color.Yellow;
                     }
                 }
-                else if (sIndex == 1)
+                else if (ShrCh1DisIndex == 1)
                 {
                     if (System.Math.Abs(DblROffset) <= 0.001)
                     {
@@ -222,7 +223,7 @@ namespace SR830810s
                     LblCh1OffSet.ForeColor = System.Drawing.Color.White;
                 }
                 //CH1Expand
-                if ((sIndex == 0) | (sIndex == 2))
+                if ((ShrCh1DisIndex == 0) | (ShrCh1DisIndex == 2))
                 {
                     if (ShrXExpand == 0)
                     {
@@ -238,7 +239,7 @@ namespace SR830810s
                     RadCh1Expand[ShrXExpand].Checked = true;
 
                 }
-                else if (sIndex == 1)
+                else if (ShrCh1DisIndex == 1)
                 {
                     if (ShrRExpand == 0)
                     {
@@ -457,7 +458,7 @@ namespace SR830810s
                 }
 
                 //CH2OffSet
-                if ((sIndex == 0) | (sIndex == 2))
+                if ((ShrCh2DisIndex == 0) | (ShrCh2DisIndex == 2))
                 {
                     if (System.Math.Abs(DblYOffset) <= 0.001)
                     {
@@ -473,7 +474,7 @@ namespace SR830810s
                     LblCh2OffSet.ForeColor = System.Drawing.Color.White;
                 }
                 //CH2Expand
-                if ((sIndex == 0) | (sIndex == 2))
+                if ((ShrCh2DisIndex == 0) | (ShrCh2DisIndex == 2))
                 {
                     if (ShrYExpand == 0)
                     {
@@ -1093,7 +1094,11 @@ namespace SR830810s
                 if (ShrCh2Ratio == 0)
                 {
                     LblCh2Radio.ForeColor = System.Drawing.Color.White;
-                    if (ShrInputType <= 1)
+                    if (ShrCh2DisIndex == 1)
+                    {
+                        LblCh2Unit.Text = "Deg";
+                    }
+                    else if (ShrInputType <= 1)
                     {
                         LblCh2Unit.Text = "V";
                     }
@@ -1414,7 +1419,7 @@ namespace SR830810s
         }
 
         /// <summary>
-        /// Sends the input type (0 A, 1 A-B, 2 10E6, 3 10E8) and refreshes the CH1 unit.
+        /// Sends the input type (0 A, 1 A-B, 2 10E6, 3 10E8) and refreshes the CH1 and CH2 units.
         /// </summary>
         private void RadSignalInput_CheckedChanged(short sIndex)
         {
@@ -1435,8 +1440,8 @@ namespace SR830810s
                 }
                 else
                 {
-                    // Input type decides between V and A for CH1, so the CH1 unit is recomputed
-                    // from the stored values whether or not the change was accepted.
+                    // Input type decides between V and A for CH1 and for Y on CH2, so both units
+                    // are recomputed from the stored values whether or not the change was accepted.
                     ShrInputType = sIndex;
                 }
 
@@ -1476,6 +1481,11 @@ namespace SR830810s
                     {
                         LblCh1Unit.Text = "%";
                     }
+                }
+                //CH2unit: Y and Y noise only; θ and IN3, IN4 do not depend on the input type
+                if ((ShrCh2DisIndex == 0) | (ShrCh2DisIndex == 2))
+                {
+                    LblCh2Unit.Text = ShrCh2Ratio != 0 ? "%" : ShrInputType <= 1 ? "V" : "A";
                 }
             }
             catch (Exception ex)

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO.Ports;
+using System.Globalization;
 namespace SR830810s 
 {
     public partial class SR830810 : UserControl
@@ -12,6 +13,10 @@ namespace SR830810s
         /// Static, so every instance of the control shares this one port.
         /// </summary>
         static SerialPort SRPort;
+        /// <summary>
+        /// Instances not yet finalized; the last one to go closes the shared port.
+        /// </summary>
+        static int IntInstances = 0;
         string StrReceiver;
         /// <summary>
         /// Set true for the span of each command and cleared afterwards. Every exit path, including
@@ -303,15 +308,19 @@ namespace SR830810s
             LblRefeInfo[7] = LblHarm;
 
             CheckForIllegalCrossThreadCalls = false;
-            // SRPort is static, so this replaces the port object for every instance of the
-            // control, not just this one.
-            SRPort = new SerialPort();            
+            // SRPort is static and shared by every instance of the control, so only the first
+            // instance creates it; a later one leaves an open port to the instance using it.
+            if (SRPort == null)
+                SRPort = new SerialPort();            
+            System.Threading.Interlocked.Increment(ref IntInstances);
         }
 
         ~SR830810()
         {
             BlnStopCommand = true;
-            ClosePort();
+            // Other instances may still use the shared port.
+            if (System.Threading.Interlocked.Decrement(ref IntInstances) == 0)
+                ClosePort();
         }
 
         /// <summary>
@@ -342,6 +351,7 @@ namespace SR830810s
                 // DataReceived is raised as soon as a single byte is buffered.
                 if (Type.GetType("Mono.Runtime") == null) SRPort.ReceivedBytesThreshold = 1; // Mono does not implement it
                 Flag++;//1
+                SRPort.DataReceived -= new System.IO.Ports.SerialDataReceivedEventHandler(SRPort_DataReceived);
                 SRPort.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(SRPort_DataReceived);
                 SRPort.Open();
                 if(SRPort.IsOpen)
@@ -407,8 +417,8 @@ namespace SR830810s
         }
 
         /// <summary>
-        /// Reads the time constant code into sTimeConstant. Returns -1 when not connected or when
-        /// the reply cannot be parsed, otherwise 1.
+        /// Reads the time constant code into sTimeConstant. Returns -1 when not connected, when no
+        /// reply arrives or when the reply cannot be parsed, otherwise 1.
         /// </summary>
         public short GetTimeConstant(ref short sTimeConstant)
         {
@@ -426,7 +436,7 @@ namespace SR830810s
                 Delay(2000);
                 // A reply must be longer than one character because its last character is dropped.
                 // With no reply the ref value keeps whatever the caller passed in, and the method
-                // still returns 1.
+                // returns -1.
                 if (StrReceiver.Length > 1)
                 {
                     string Buff = StrReceiver.Substring(0, StrReceiver.Length - 1);
@@ -438,7 +448,7 @@ namespace SR830810s
                     }
                 }               
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception)
             {
@@ -496,7 +506,7 @@ namespace SR830810s
         }
 
         /// <summary>
-        /// Same pattern as GetTimeConstant: returns 1 even when no reply arrives, leaving
+        /// Same pattern as GetTimeConstant: returns -1 when no reply arrives, leaving
         /// sSensitivity unchanged.
         /// </summary>
         public short GetSensitivity(ref short sSensitivity) 
@@ -520,7 +530,7 @@ namespace SR830810s
                     }
                 }               
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception)
             {
@@ -587,7 +597,7 @@ namespace SR830810s
                     }
                 }               
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception)
             {
@@ -652,7 +662,7 @@ namespace SR830810s
                     sSynxFilter = Convert.ToInt16(Buff);
                 }               
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception)
             {
@@ -719,7 +729,7 @@ namespace SR830810s
                     }
                 }
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception)
             {
@@ -782,11 +792,11 @@ namespace SR830810s
                     string Buff = StrReceiver.Substring(0, StrReceiver.Length - 1);
                     if (Buff != "")
                     { 
-                        sAmplitude = Convert.ToDouble(Buff);
+                        sAmplitude = Convert.ToDouble(Buff, CultureInfo.InvariantCulture);
                     }
                 }
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception)
             {
@@ -813,7 +823,7 @@ namespace SR830810s
                 }
                 StrReceiver = "";
                 BlnBusy = true;
-                SendCommand("SLVL" + sAmplitude.ToString() + "\r");
+                SendCommand("SLVL" + sAmplitude.ToString(CultureInfo.InvariantCulture) + "\r");
                 Delay(20);
                 BlnBusy = false;
 
@@ -856,10 +866,10 @@ namespace SR830810s
                 {
                     string Buff = StrReceiver.Substring(0, StrReceiver.Length - 1);
                     if (Buff != "")
-                        dOutVoltage = Convert.ToDouble(Buff);
+                        dOutVoltage = Convert.ToDouble(Buff, CultureInfo.InvariantCulture);
                 }
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception)
             {
@@ -888,7 +898,7 @@ namespace SR830810s
                 }
                 StrReceiver = "";
                 BlnBusy = true;
-                SendCommand("AUXV" + sWhichAux.ToString() + "," + dOutVoltage.ToString() + "\r");
+                SendCommand("AUXV" + sWhichAux.ToString() + "," + dOutVoltage.ToString(CultureInfo.InvariantCulture) + "\r");
                 Delay(20);
                 BlnBusy = false;
 
@@ -945,7 +955,7 @@ namespace SR830810s
                     }
                 }
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception)
             {
@@ -1025,7 +1035,7 @@ namespace SR830810s
                     }
                 }
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception)
             {
@@ -1097,7 +1107,7 @@ namespace SR830810s
                     sValue = StrReceiver.Substring(0, StrReceiver.Length - 1);
                 }
                 BlnBusy = false;                 
-                return 1; 
+                return (short)(StrReceiver.Length > 1 ? 1 : -1); 
             }
             catch (Exception)
             {
@@ -1177,7 +1187,7 @@ namespace SR830810s
                     }
                 }
                 BlnBusy = false;
-                return 1;
+                return (short)(StrReceiver.Length > 1 ? 1 : -1);
             }
             catch (Exception)
             {

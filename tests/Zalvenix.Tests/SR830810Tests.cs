@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -44,6 +45,17 @@ namespace Zalvenix.Tests
         }
 
         private static SR830Device Lockin() { return Bench.Start<SR830Device>("COM3"); }
+
+        /// <summary>The lock-in stand-in, leaving the queries in <see cref="Unanswered"/> without a reply.</summary>
+        private sealed class Deaf : SR830Device
+        {
+            public readonly HashSet<string> Unanswered = new HashSet<string>();
+
+            protected override void OnCommand(string command)
+            {
+                if (!Unanswered.Contains(command)) base.OnCommand(command);
+            }
+        }
 
         /// <summary>Runs <paramref name="action"/>, typing <paramref name="text"/> into each VB InputBox it opens; returns the message box texts.</summary>
         private static List<string> Typing(string text, Action action)
@@ -103,6 +115,20 @@ namespace Zalvenix.Tests
                     Assert.True(r.F<RadioButton>("RadSourceInternal").Checked);
                     Assert.Equal(System.Drawing.Color.Yellow, r.F<Label>("LblSYNC").ForeColor);
                 }
+            }
+        }
+
+        [Fact]
+        public void AnotherControlLeavesTheSharedPortToTheConnectedOne()
+        {
+            using (Lockin())
+            using (var r = new Rig())
+            {
+                ((Action)(() => new SR830810()))();
+                Assert.Equal(1, r.C.SetPhase(30));
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                Assert.Equal(1, r.C.SetPhase(40));
             }
         }
 
@@ -212,6 +238,30 @@ namespace Zalvenix.Tests
         }
 
         [Fact]
+        public void NumbersGoWithADecimalPointWhateverTheCulture()
+        {
+            using (Lockin())
+            using (var r = new Rig())
+            {
+                var c = r.C;
+                double d = 0;
+                var thread = System.Threading.Thread.CurrentThread;
+                CultureInfo culture = thread.CurrentCulture;
+                thread.CurrentCulture = new CultureInfo("de-DE");
+                try
+                {
+                    Assert.Equal(1, c.SetAmplitude(0.5));
+                    Assert.Equal(1, c.SetAuxOutput(2, 1.5));
+                }
+                finally { thread.CurrentCulture = culture; }
+                c.GetAmplitude(ref d);
+                Assert.Equal(0.5, d);
+                c.GetAuxOutput(2, ref d);
+                Assert.Equal(1.5, d);
+            }
+        }
+
+        [Fact]
         public void OutOfRangeOrNonNumericInputIsRefused()
         {
             using (Lockin())
@@ -224,10 +274,33 @@ namespace Zalvenix.Tests
                 Assert.Equal(new[] { "Please enter the number!" }, Bench.Answering(() => r.Click("BtnOK")));
                 Typing("200", () => r.Click("BtnCh1OffsetModify"));
                 Assert.Equal("0,0", OffsetExpand(c, 1));
+                Typing("200", () => r.Click("BtnCh2OffsetModify"));
+                Assert.Equal(System.Drawing.Color.White, r.F<Label>("LblCh2OffSet").ForeColor);
                 Assert.Empty(Typing("12", () => r.Click("BtnSetupSave")));
                 Assert.Equal(-1, c.SetPhase(800));
                 c.GetPhase(ref d);
                 Assert.Equal(0, d);
+            }
+        }
+
+        [Fact]
+        public void AQueryWithoutReplyFailsAndLeavesNoStaleText()
+        {
+            using (var lockin = Bench.Start<Deaf>("COM3"))
+            {
+                using (var r = new Rig())
+                    r.C.SetOffsetExpand(1, 10, 1);
+                lockin.Unanswered.Add("PHAS?");
+                lockin.Unanswered.Add("OEXP?2");
+                using (var r = new Rig())
+                {
+                    double d = 5;
+                    Assert.Equal(-1, r.C.GetPhase(ref d));
+                    Assert.Equal(5, d);
+                    // The refresh at connect does not take X's offset and expand for Y's.
+                    Assert.True(r.F<RadioButton>("RadCh2Expand1").Checked);
+                    Assert.Equal(System.Drawing.Color.White, r.F<Label>("LblCh2OffSet").ForeColor);
+                }
             }
         }
 
