@@ -102,9 +102,10 @@ namespace SR830810s
             }
             catch (Exception ex)
             {
-                // A failure here, for example Substring on an empty StrReceiver, leaves the reply
-                // unfinished: the waiting Delay runs on to its timeout and the getter reports no
-                // reply.
+                // Any failure here, for example Substring on an empty StrReceiver, also marks the
+                // reply as done. The waiting Delay then stops at once instead of running to its
+                // timeout, and a getter left with an empty reply returns -1.
+                BlnReadCom = true;
             }
         }
         #endregion
