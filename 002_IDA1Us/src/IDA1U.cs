@@ -644,7 +644,7 @@ namespace IDA1Us
         {
             // Fields are checked in screen order, and checking stops at the first bad field, so
             // only one message is shown.
-            if (!IsNumber(CboIntegral.Text))
+            if (!IsNumber(CboIntegral.Text) || !short.TryParse(CboIntegral.Text, out _))
             {
                 if (ShrLanguage == 0)
                     MessageBox.Show("积分次数只能是1到32之间的整数！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -658,7 +658,7 @@ namespace IDA1Us
                 else MessageBox.Show("Integral number can only be an integer between 1 to 32!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return -1;
             }
-            if (!IsNumber(CboDelayTime.Text))
+            if (!IsNumber(CboDelayTime.Text) || !int.TryParse(CboDelayTime.Text, out _))
             {
                 if (ShrLanguage == 0)
                     MessageBox.Show("采样稳定时间只能是0到327675之间的整数！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -673,7 +673,7 @@ namespace IDA1Us
                 else MessageBox.Show("Sampling delay time can be an integer between 0 to 327675!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return -1;
             }
-            if (!IsNumber(CboGainA.Text))
+            if (!IsNumber(CboGainA.Text) || !short.TryParse(CboGainA.Text, out _))
             {
                 if (ShrLanguage == 0)
                     MessageBox.Show("输入增益只能是1到256之间的整数！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -687,7 +687,7 @@ namespace IDA1Us
                 else MessageBox.Show("The input gain can only be an integer between 1 to 256!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return -1;
             }
-            if (!IsNumber(CboGainB.Text))
+            if (!IsNumber(CboGainB.Text) || !short.TryParse(CboGainB.Text, out _))
             {
                 if (ShrLanguage == 0)
                     MessageBox.Show("输入增益只能是1到256之间的整数！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -91,5 +91,25 @@ namespace Zalvenix.Tests
                 Assert.Equal(new[] { "Dc output can only is between 0.00 to 10.00, the decimal!" }, messages);
             }
         }
+
+        [Fact]
+        public void AFractionInAWholeNumberFieldIsRefusedWithItsMessage()
+        {
+            using (Bench.Start<IDA1Device>("COM2"))
+            {
+                IDA1U control = Connected(out _);
+                Write(control, "8.5", "1", "1", "0", 0);
+                var messages = Bench.Answering(() => Bench.Get<Button>(control, "BtnOk").PerformClick());
+                Assert.Equal(new[] { "Integral number can only be an integer between 1 to 32!" }, messages);
+                Write(control, "1", "1", "1", "0", 0);
+                Bench.Get<ComboBox>(control, "CboDelayTime").Text = "100.5";
+                messages = Bench.Answering(() => Bench.Get<Button>(control, "BtnOk").PerformClick());
+                Assert.Equal(new[] { "Sampling delay time can be an integer between 0 to 327675!" }, messages);
+                Bench.Get<ComboBox>(control, "CboDelayTime").Text = "100";
+                Write(control, "1", "1", "2.5", "0", 0);
+                messages = Bench.Answering(() => Bench.Get<Button>(control, "BtnOk").PerformClick());
+                Assert.Equal(new[] { "The input gain can only be an integer between 1 to 256!" }, messages);
+            }
+        }
     }
 }
