@@ -12,8 +12,8 @@ namespace IDA1Us
         /// </summary>
         private bool BlnConnect; //true表示连接成功；否则表示为连接成功
         /// <summary>
-        /// Static, so every instance of the control shares one port. Each constructor replaces it
-        /// with a new SerialPort.
+        /// Static, so every instance of the control shares one port. The first constructor creates
+        /// it, and later instances use the same SerialPort.
         /// </summary>
         private static SerialPort IDA1Port; //串口通讯对象，公共的
         
@@ -77,13 +77,13 @@ namespace IDA1Us
             this.OptOutputMode[3] = this.OptOutputModeBA;
 
             //初始化只有通过构造函数才能完成的全局变量
-            IDA1Port = new SerialPort(); //串口通信
+            if (IDA1Port == null) IDA1Port = new SerialPort(); //串口通信
         }
 
         ~IDA1U()
         { 
-            // Because the port is shared, finalizing any instance closes it for all of them.
-            ClosePort();
+            // The port is shared: only an instance that holds the connection closes it.
+            if (BlnConnect) ClosePort();
         }
 
         //打开串口

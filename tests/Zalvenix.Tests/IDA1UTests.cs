@@ -1,3 +1,4 @@
+using System.Reflection;
 using System.Windows.Forms;
 using IDA1Us;
 using StandIns;
@@ -32,6 +33,20 @@ namespace Zalvenix.Tests
                 IDA1U control = Connected(out var messages);
                 Assert.True(control.ConnectStatus);
                 Assert.Contains(messages, m => m.StartsWith("E07"));
+            }
+        }
+
+        [Fact]
+        public void ASecondControlMadeAndDroppedLeavesTheFirstConnected()
+        {
+            using (Bench.Start<IDA1Device>("COM2"))
+            {
+                IDA1U control = Connected(out _);
+                // A second control, finalized as the GC does once it is dropped.
+                var second = new IDA1U();
+                typeof(IDA1U).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(second, null);
+                long a = 0, b = 0;
+                Assert.Equal(1, control.Sampling(ref a, ref b));
             }
         }
 
