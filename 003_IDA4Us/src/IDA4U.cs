@@ -127,7 +127,7 @@ namespace IDA4Us
                     return;
                 }
 
-                if (IsNumber(TxtSampPacket.Text) == false)
+                if (IsNumber(TxtSampPacket.Text) == false || !int.TryParse(TxtSampPacket.Text, out _))
                 {
                     if (ShrLanguage == 0)
                     {
@@ -149,6 +149,32 @@ namespace IDA4Us
                     else
                     {
                         MessageBox.Show("Sampling packet must be greater than 0, please amend!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                    return;
+                }
+
+                if (CboGainA.SelectedIndex < 0)
+                {
+                    if (ShrLanguage == 0)
+                    {
+                        MessageBox.Show("A通道增益索引只能是0-7，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                    else
+                    {
+                        MessageBox.Show("The gain index of channel A can be 0-7 only, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                    return;
+                }
+
+                if (CboGainB.SelectedIndex < 0)
+                {
+                    if (ShrLanguage == 0)
+                    {
+                        MessageBox.Show("B通道增益索引只能是0-7，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                    else
+                    {
+                        MessageBox.Show("The gain index of channel B can be 0-7 only, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     return;
                 }
@@ -207,7 +233,7 @@ namespace IDA4Us
                     ShrSignalOutput = 15;
                 }
 
-                ShrTrigOutpVolt = Convert.ToInt16(TxtTrigOutpVolt.Text);                       // 触发输出电压
+                ShrTrigOutpVolt = Convert.ToInt16(Convert.ToDouble(TxtTrigOutpVolt.Text));     // 触发输出电压
                 FlaDcOutput[0] = Convert.ToSingle(TxtDcOutA.Text);                             // 输出电压1
                 FlaDcOutput[1] = Convert.ToSingle(TxtDcOutB.Text);                             // 输出电压2
                 ShrDisplayMode = Convert.ToInt16(CboDisplayMode.SelectedIndex);                // 显示模式

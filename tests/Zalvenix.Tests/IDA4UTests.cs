@@ -139,6 +139,21 @@ namespace Zalvenix.Tests
         }
 
         [Fact]
+        public void OkTakesATriggerVoltageOf5Point0AndRefusesAFractionalPacketCountOrNoGain()
+        {
+            using (IDA4U u = NewControl())
+            {
+                Assert.Equal("采样包数为空或非数字，请修改！", Apply(u, "0", 0, 0, "100.5"));
+                Assert.Equal("A通道增益索引只能是0-7，请修改！", Apply(u, "0", -1, 0));
+                Apply(u, "0", 0, 0);
+                Text(u, "TxtTrigOutpVolt", "5.0");
+                Assert.Equal("参数保存完成！", Click(u, "BtnOk_Click"));
+            }
+            using (IDA4U u = NewControl())
+                Assert.Equal("5", Get<TextBox>(u, "TxtTrigOutpVolt").Text);
+        }
+
+        [Fact]
         public void SamplingFollowsTheInputOfTheChosenChannelAndGain()
         {
             using (IDA4U u = NewControl())
