@@ -17,7 +17,7 @@ namespace IDA4Us
             {
                 for (int i = 0; i < 8; ++i)
                 {
-                    if (!IsNumber(TxtBGainVolt0Posi[i].Text))
+                    if (!IsNumber(TxtBGainVolt0Posi[i].Text) || !int.TryParse(TxtBGainVolt0Posi[i].Text, out _))
                     {
                         if (ShrLanguage == 0)
                         {
@@ -29,7 +29,7 @@ namespace IDA4Us
                         }
                         return;
                     }
-                    if (!IsNumber(TxtBGainCurr0Posi[i].Text))
+                    if (!IsNumber(TxtBGainCurr0Posi[i].Text) || !int.TryParse(TxtBGainCurr0Posi[i].Text, out _))
                     {
                         if (ShrLanguage == 0)
                         {

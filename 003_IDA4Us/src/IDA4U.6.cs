@@ -161,7 +161,7 @@ namespace IDA4Us
             {
                 for (int i = 0; i < 8; ++i)
                 {
-                    if (!IsNumber(TxtAGainVolt0Posi[i].Text))
+                    if (!IsNumber(TxtAGainVolt0Posi[i].Text) || !int.TryParse(TxtAGainVolt0Posi[i].Text, out _))
                     {
                         if (ShrLanguage == 0)
                         {
@@ -173,7 +173,7 @@ namespace IDA4Us
                         }
                         return;
                     }
-                    if (!IsNumber(TxtAGainCurr0Posi[i].Text))
+                    if (!IsNumber(TxtAGainCurr0Posi[i].Text) || !int.TryParse(TxtAGainCurr0Posi[i].Text, out _))
                     {
                         if (ShrLanguage == 0)
                         {
