@@ -115,20 +115,21 @@ namespace IDA4Us
         }
 
         /// <summary>
-        /// Reads the 105-line layout written by SaveParamToFile, strictly by position. Every
-        /// exception is swallowed, including a missing file, a short file or an unparsable value.
-        /// Fields assigned before the failure keep their new values, so a bad file can leave a
-        /// partial load with no message, and ShowParam is not called.
+        /// Reads the 105-line layout written by SaveParamToFile, strictly by position. Any
+        /// exception, such as a missing file, a short file or an unparsable value, closes the file
+        /// and shows a failure message. Fields assigned before the failure keep their new values,
+        /// and ShowParam is not called.
         /// </summary>
         public void ReadParamFromFile(String sFilePath)
         {
+            System.IO.StreamReader GetFileStream = null;
             try
             {
-                System.IO.StreamReader GetFileStream = System.IO.File.OpenText(sFilePath);
+                GetFileStream = System.IO.File.OpenText(sFilePath);
                 int i;
                 String sString;
                 // ReadLine returns null past the end of the file. The Substring call then throws,
-                // which ends the load silently.
+                // which ends the load.
                 sString = GetFileStream.ReadLine();
                 // IndexOf returns -1 when there is no ':', and -1 + 1 = 0, so the whole line is
                 // parsed and normally fails.
@@ -230,6 +231,15 @@ namespace IDA4Us
             }
             catch (Exception)
             {
+                if (GetFileStream != null) GetFileStream.Close();
+                if (ShrLanguage == 0)
+                {
+                    MessageBox.Show("参数导入失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                else
+                {
+                    MessageBox.Show("Parameter import failed!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
         }
         /// <summary>
