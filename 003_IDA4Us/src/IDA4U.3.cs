@@ -252,7 +252,7 @@ namespace IDA4Us
             try
             {
                 //常用参数
-                if (FlaSampFreq.ToString() != "NaN")
+                if (!float.IsNaN(FlaSampFreq))
                 {
                     TxtSampFreq.Text = FlaSampFreq.ToString();
                 }
@@ -348,7 +348,7 @@ namespace IDA4Us
                     OptOutputMode[0].Checked = true;
                     ShrSignalOutput = 14;
                 }
-                if (FlaDcOutput[0].ToString() != "NaN")
+                if (!float.IsNaN(FlaDcOutput[0]))
                 {
                     // "0.#######" shows up to 7 decimals and drops trailing zeros, so 1.5f shows
                     // as "1.5" and 2f as "2".
@@ -359,7 +359,7 @@ namespace IDA4Us
                     FlaDcOutput[0] = 0.0f;
                     TxtDcOutA.Text = FlaDcOutput[0].ToString("0.#######");
                 }
-                if (FlaDcOutput[1].ToString() != "NaN")
+                if (!float.IsNaN(FlaDcOutput[1]))
                 {
                     TxtDcOutB.Text = FlaDcOutput[1].ToString("0.#######");
                 }
@@ -428,7 +428,7 @@ namespace IDA4Us
                         IntBGainCurr0Posi[i] = 0;
                         TxtBGainCurr0Posi[i].Text = "0";
                     }
-                    if ((FlaAPosiVoltSlope[i]).ToString() != "NaN")
+                    if (!float.IsNaN(FlaAPosiVoltSlope[i]))
                     {
                         TxtAPosiVoltSlope[i].Text = FlaAPosiVoltSlope[i].ToString("0.#######");
                     }
@@ -437,7 +437,7 @@ namespace IDA4Us
                         FlaAPosiVoltSlope[i] = 1.0f;
                         TxtAPosiVoltSlope[i].Text = "1";
                     }
-                    if ((FlaANegaVoltSlope[i]).ToString() != "NaN")
+                    if (!float.IsNaN(FlaANegaVoltSlope[i]))
                     {
                         TxtANegaVoltSlope[i].Text = FlaANegaVoltSlope[i].ToString("0.#######");
                     }
@@ -446,7 +446,7 @@ namespace IDA4Us
                         FlaANegaVoltSlope[i] = 1.0f;
                         TxtANegaVoltSlope[i].Text = "1";
                     }
-                    if ((FlaAPosiCurrSlope[i]).ToString() != "NaN")
+                    if (!float.IsNaN(FlaAPosiCurrSlope[i]))
                     {
                         TxtAPosiCurrSlope[i].Text = FlaAPosiCurrSlope[i].ToString("0.#######");
                     }
@@ -455,7 +455,7 @@ namespace IDA4Us
                         FlaAPosiCurrSlope[i] = 1.0f;
                         TxtAPosiCurrSlope[i].Text = "1";
                     }
-                    if ((FlaANegaCurrSlope[i]).ToString() != "NaN")
+                    if (!float.IsNaN(FlaANegaCurrSlope[i]))
                     {
                         TxtANegaCurrSlope[i].Text = FlaANegaCurrSlope[i].ToString("0.#######");
                     }
@@ -464,7 +464,7 @@ namespace IDA4Us
                         FlaANegaCurrSlope[i] = 1.0f;
                         TxtANegaCurrSlope[i].Text = "1";
                     }
-                    if ((FlaBPosiVoltSlope[i]).ToString() != "NaN")
+                    if (!float.IsNaN(FlaBPosiVoltSlope[i]))
                     {
                         TxtBPosiVoltSlope[i].Text = FlaBPosiVoltSlope[i].ToString("0.#######");
                     }
@@ -473,7 +473,7 @@ namespace IDA4Us
                         FlaBPosiVoltSlope[i] = 1.0f;
                         TxtBPosiVoltSlope[i].Text = "1";
                     }
-                    if ((FlaBNegaVoltSlope[i]).ToString() != "NaN")
+                    if (!float.IsNaN(FlaBNegaVoltSlope[i]))
                     {
                         TxtBNegaVoltSlope[i].Text = FlaBNegaVoltSlope[i].ToString("0.#######");
                     }
@@ -482,7 +482,7 @@ namespace IDA4Us
                         FlaBNegaVoltSlope[i] = 1.0f;
                         TxtBNegaVoltSlope[i].Text = "1";
                     }
-                    if ((FlaBPosiCurrSlope[i]).ToString() != "NaN")
+                    if (!float.IsNaN(FlaBPosiCurrSlope[i]))
                     {
                         TxtBPosiCurrSlope[i].Text =FlaBPosiCurrSlope[i].ToString("0.#######");
                     }
@@ -491,7 +491,7 @@ namespace IDA4Us
                         FlaBPosiCurrSlope[i] = 1.0f;
                         TxtBPosiCurrSlope[i].Text = "1";
                     }
-                    if ((FlaBNegaCurrSlope[i]).ToString() != "NaN")
+                    if (!float.IsNaN(FlaBNegaCurrSlope[i]))
                     {
                         TxtBNegaCurrSlope[i].Text = FlaBNegaCurrSlope[i].ToString("0.#######");
                     }
