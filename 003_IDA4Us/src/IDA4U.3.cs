@@ -115,20 +115,21 @@ namespace IDA4Us
         }
 
         /// <summary>
-        /// Reads the 105-line layout written by SaveParamToFile, strictly by position. Every
-        /// exception is swallowed, including a missing file, a short file or an unparsable value.
-        /// Fields assigned before the failure keep their new values, so a bad file can leave a
-        /// partial load with no message, and ShowParam is not called.
+        /// Reads the 105-line layout written by SaveParamToFile, strictly by position. Any
+        /// exception, such as a missing file, a short file or an unparsable value, closes the file
+        /// and shows a failure message. Fields assigned before the failure keep their new values,
+        /// and ShowParam is not called.
         /// </summary>
         public void ReadParamFromFile(String sFilePath)
         {
+            System.IO.StreamReader GetFileStream = null;
             try
             {
-                System.IO.StreamReader GetFileStream = System.IO.File.OpenText(sFilePath);
+                GetFileStream = System.IO.File.OpenText(sFilePath);
                 int i;
                 String sString;
                 // ReadLine returns null past the end of the file. The Substring call then throws,
-                // which ends the load silently.
+                // which ends the load.
                 sString = GetFileStream.ReadLine();
                 // IndexOf returns -1 when there is no ':', and -1 + 1 = 0, so the whole line is
                 // parsed and normally fails.
@@ -230,6 +231,15 @@ namespace IDA4Us
             }
             catch (Exception)
             {
+                if (GetFileStream != null) GetFileStream.Close();
+                if (ShrLanguage == 0)
+                {
+                    MessageBox.Show("参数导入失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                else
+                {
+                    MessageBox.Show("Parameter import failed!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
         }
         /// <summary>
@@ -242,7 +252,7 @@ namespace IDA4Us
             try
             {
                 //常用参数
-                if (FlaSampFreq.ToString() != "NaN")
+                if (!float.IsNaN(FlaSampFreq))
                 {
                     TxtSampFreq.Text = FlaSampFreq.ToString();
                 }
@@ -338,7 +348,7 @@ namespace IDA4Us
                     OptOutputMode[0].Checked = true;
                     ShrSignalOutput = 14;
                 }
-                if (FlaDcOutput[0].ToString() != "NaN")
+                if (!float.IsNaN(FlaDcOutput[0]))
                 {
                     // "0.#######" shows up to 7 decimals and drops trailing zeros, so 1.5f shows
                     // as "1.5" and 2f as "2".
@@ -349,7 +359,7 @@ namespace IDA4Us
                     FlaDcOutput[0] = 0.0f;
                     TxtDcOutA.Text = FlaDcOutput[0].ToString("0.#######");
                 }
-                if (FlaDcOutput[1].ToString() != "NaN")
+                if (!float.IsNaN(FlaDcOutput[1]))
                 {
                     TxtDcOutB.Text = FlaDcOutput[1].ToString("0.#######");
                 }
@@ -418,7 +428,7 @@ namespace IDA4Us
                         IntBGainCurr0Posi[i] = 0;
                         TxtBGainCurr0Posi[i].Text = "0";
                     }
-                    if ((FlaAPosiVoltSlope[i]).ToString() != "NaN")
+                    if (!float.IsNaN(FlaAPosiVoltSlope[i]))
                     {
                         TxtAPosiVoltSlope[i].Text = FlaAPosiVoltSlope[i].ToString("0.#######");
                     }
@@ -427,7 +437,7 @@ namespace IDA4Us
                         FlaAPosiVoltSlope[i] = 1.0f;
                         TxtAPosiVoltSlope[i].Text = "1";
                     }
-                    if ((FlaANegaVoltSlope[i]).ToString() != "NaN")
+                    if (!float.IsNaN(FlaANegaVoltSlope[i]))
                     {
                         TxtANegaVoltSlope[i].Text = FlaANegaVoltSlope[i].ToString("0.#######");
                     }
@@ -436,7 +446,7 @@ namespace IDA4Us
                         FlaANegaVoltSlope[i] = 1.0f;
                         TxtANegaVoltSlope[i].Text = "1";
                     }
-                    if ((FlaAPosiCurrSlope[i]).ToString() != "NaN")
+                    if (!float.IsNaN(FlaAPosiCurrSlope[i]))
                     {
                         TxtAPosiCurrSlope[i].Text = FlaAPosiCurrSlope[i].ToString("0.#######");
                     }
@@ -445,7 +455,7 @@ namespace IDA4Us
                         FlaAPosiCurrSlope[i] = 1.0f;
                         TxtAPosiCurrSlope[i].Text = "1";
                     }
-                    if ((FlaANegaCurrSlope[i]).ToString() != "NaN")
+                    if (!float.IsNaN(FlaANegaCurrSlope[i]))
                     {
                         TxtANegaCurrSlope[i].Text = FlaANegaCurrSlope[i].ToString("0.#######");
                     }
@@ -454,7 +464,7 @@ namespace IDA4Us
                         FlaANegaCurrSlope[i] = 1.0f;
                         TxtANegaCurrSlope[i].Text = "1";
                     }
-                    if ((FlaBPosiVoltSlope[i]).ToString() != "NaN")
+                    if (!float.IsNaN(FlaBPosiVoltSlope[i]))
                     {
                         TxtBPosiVoltSlope[i].Text = FlaBPosiVoltSlope[i].ToString("0.#######");
                     }
@@ -463,7 +473,7 @@ namespace IDA4Us
                         FlaBPosiVoltSlope[i] = 1.0f;
                         TxtBPosiVoltSlope[i].Text = "1";
                     }
-                    if ((FlaBNegaVoltSlope[i]).ToString() != "NaN")
+                    if (!float.IsNaN(FlaBNegaVoltSlope[i]))
                     {
                         TxtBNegaVoltSlope[i].Text = FlaBNegaVoltSlope[i].ToString("0.#######");
                     }
@@ -472,7 +482,7 @@ namespace IDA4Us
                         FlaBNegaVoltSlope[i] = 1.0f;
                         TxtBNegaVoltSlope[i].Text = "1";
                     }
-                    if ((FlaBPosiCurrSlope[i]).ToString() != "NaN")
+                    if (!float.IsNaN(FlaBPosiCurrSlope[i]))
                     {
                         TxtBPosiCurrSlope[i].Text =FlaBPosiCurrSlope[i].ToString("0.#######");
                     }
@@ -481,7 +491,7 @@ namespace IDA4Us
                         FlaBPosiCurrSlope[i] = 1.0f;
                         TxtBPosiCurrSlope[i].Text = "1";
                     }
-                    if ((FlaBNegaCurrSlope[i]).ToString() != "NaN")
+                    if (!float.IsNaN(FlaBNegaCurrSlope[i]))
                     {
                         TxtBNegaCurrSlope[i].Text = FlaBNegaCurrSlope[i].ToString("0.#######");
                     }

@@ -139,6 +139,33 @@ namespace Zalvenix.Tests
         }
 
         [Fact]
+        public void OkTakesATriggerVoltageOf5Point0AndRefusesAFractionalPacketCountOrNoGain()
+        {
+            using (IDA4U u = NewControl())
+            {
+                Assert.Equal("采样包数为空或非数字，请修改！", Apply(u, "0", 0, 0, "100.5"));
+                Assert.Equal("A通道增益索引只能是0-7，请修改！", Apply(u, "0", -1, 0));
+                Apply(u, "0", 0, 0);
+                Text(u, "TxtTrigOutpVolt", "5.0");
+                Assert.Equal("参数保存完成！", Click(u, "BtnOk_Click"));
+            }
+            using (IDA4U u = NewControl())
+                Assert.Equal("5", Get<TextBox>(u, "TxtTrigOutpVolt").Text);
+        }
+
+        [Fact]
+        public void SavingACalibrationTableRefusesAZeroOffsetWithAFraction()
+        {
+            using (IDA4U u = NewControl())
+            {
+                Text(u, "TxtBGain1Volt0Posi", "12.5");
+                Assert.Equal(Get<Label[]>(u, "LblBGain")[0].Text + "为空或非数字，请修改！", Click(u, "BtnSaveDataB_Click"));
+                Text(u, "TxtAGain1Volt0Posi", "0.5");
+                Assert.Equal(Get<Label[]>(u, "LblAGain")[0].Text + "为空或非数字，请修改！", Click(u, "BtnSaveDataA_Click"));
+            }
+        }
+
+        [Fact]
         public void SamplingFollowsTheInputOfTheChosenChannelAndGain()
         {
             using (IDA4U u = NewControl())
