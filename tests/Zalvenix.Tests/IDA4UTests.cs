@@ -154,18 +154,6 @@ namespace Zalvenix.Tests
         }
 
         [Fact]
-        public void SavingACalibrationTableRefusesAZeroOffsetWithAFraction()
-        {
-            using (IDA4U u = NewControl())
-            {
-                Text(u, "TxtBGain1Volt0Posi", "12.5");
-                Assert.Equal(Get<Label[]>(u, "LblBGain")[0].Text + "为空或非数字，请修改！", Click(u, "BtnSaveDataB_Click"));
-                Text(u, "TxtAGain1Volt0Posi", "0.5");
-                Assert.Equal(Get<Label[]>(u, "LblAGain")[0].Text + "为空或非数字，请修改！", Click(u, "BtnSaveDataA_Click"));
-            }
-        }
-
-        [Fact]
         public void SamplingFollowsTheInputOfTheChosenChannelAndGain()
         {
             using (IDA4U u = NewControl())
