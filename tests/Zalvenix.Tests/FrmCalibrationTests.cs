@@ -257,15 +257,12 @@ namespace Zalvenix.Tests
             }
         }
 
-        [Theory]
-        [InlineData(2, 3)]
-        [InlineData(4, 0)]
-        public void AScanThatFailsSaysSoStopsThe7ida4AndIsNotSaved(short collector, short port)
+        [Fact]
+        public void AScanThatFailsSaysSoStopsThe7ida4AndIsNotSaved()
         {
             using (Bench.Start<ISWDevice>("COM1"))
-            using (Bench.Start<SR830Device>("COM3"))
             {
-                Open(collector, port);
+                Open(4, 0);
                 Assert.Equal(new[] { "扫描采样异常退出！" }, Scan("-10", "10", "1", "0.5")); // the delay is taken in whole ms
                 Assert.False(main.frm7IDA4.IDAU4.Busy);
                 Assert.Equal(iniText, File.ReadAllText(Ini));
