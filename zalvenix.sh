@@ -12,9 +12,9 @@ case "${1:-}" in
   test)
     xvfb-run -a dotnet test tests/Zalvenix.Tests/Zalvenix.Tests.csproj ;;
   start)
-    dotnet build -v q -nologo 001_ZALVENIX/ZALVENIX.csproj
+    dotnet build -v q -nologo ZALVENIX/ZALVENIX.csproj
     dotnet build -v q -nologo stubs/Devices/Devices.csproj
-    bin="$PWD/001_ZALVENIX/bin/Debug/net48"
+    bin="$PWD/ZALVENIX/bin/Debug/net48"
     cd "$bin"
     mono "$OLDPWD/stubs/Devices/bin/Debug/net48/Devices.exe" ISW=COM1 IDA1=COM2 SR830=COM3 K2400=COM4 SR810=COM5 CCD=FTDI0 &
     devices=$!
