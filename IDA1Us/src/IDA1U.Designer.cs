@@ -31,7 +31,7 @@ namespace IDA1Us
             this.label5 = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
             this.OptInputModACurr = new System.Windows.Forms.RadioButton();
-            this.OptInputModAVlot = new System.Windows.Forms.RadioButton();
+            this.OptInputModAVolt = new System.Windows.Forms.RadioButton();
             this.groupBox4 = new System.Windows.Forms.GroupBox();
             this.OptTriggerModeSignal = new System.Windows.Forms.RadioButton();
             this.OptTriggerModeComm = new System.Windows.Forms.RadioButton();
@@ -54,7 +54,7 @@ namespace IDA1Us
             this.label7 = new System.Windows.Forms.Label();
             this.label8 = new System.Windows.Forms.Label();
             this.OptInputModBCurr = new System.Windows.Forms.RadioButton();
-            this.OptInputModBVlot = new System.Windows.Forms.RadioButton();
+            this.OptInputModBVolt = new System.Windows.Forms.RadioButton();
             this.groupBox1.SuspendLayout();
             this.groupBox2.SuspendLayout();
             this.groupBox4.SuspendLayout();
@@ -202,7 +202,7 @@ namespace IDA1Us
             this.groupBox2.Controls.Add(this.label5);
             this.groupBox2.Controls.Add(this.label6);
             this.groupBox2.Controls.Add(this.OptInputModACurr);
-            this.groupBox2.Controls.Add(this.OptInputModAVlot);
+            this.groupBox2.Controls.Add(this.OptInputModAVolt);
             this.groupBox2.Font = new System.Drawing.Font("微软雅黑", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.groupBox2.Location = new System.Drawing.Point(0, 98);
             this.groupBox2.Name = "groupBox2";
@@ -262,17 +262,17 @@ namespace IDA1Us
             this.OptInputModACurr.Text = "电  流";
             this.OptInputModACurr.UseVisualStyleBackColor = true;
             // 
-            // OptInputModAVlot
+            // OptInputModAVolt
             // 
-            this.OptInputModAVlot.AutoSize = true;
-            this.OptInputModAVlot.Font = new System.Drawing.Font("微软雅黑", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.OptInputModAVlot.Location = new System.Drawing.Point(107, 23);
-            this.OptInputModAVlot.Name = "OptInputModAVlot";
-            this.OptInputModAVlot.Size = new System.Drawing.Size(61, 23);
-            this.OptInputModAVlot.TabIndex = 0;
-            this.OptInputModAVlot.TabStop = true;
-            this.OptInputModAVlot.Text = "电  压";
-            this.OptInputModAVlot.UseVisualStyleBackColor = true;
+            this.OptInputModAVolt.AutoSize = true;
+            this.OptInputModAVolt.Font = new System.Drawing.Font("微软雅黑", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.OptInputModAVolt.Location = new System.Drawing.Point(107, 23);
+            this.OptInputModAVolt.Name = "OptInputModAVolt";
+            this.OptInputModAVolt.Size = new System.Drawing.Size(61, 23);
+            this.OptInputModAVolt.TabIndex = 0;
+            this.OptInputModAVolt.TabStop = true;
+            this.OptInputModAVolt.Text = "电  压";
+            this.OptInputModAVolt.UseVisualStyleBackColor = true;
             // 
             // groupBox4
             // 
@@ -476,7 +476,7 @@ namespace IDA1Us
             this.groupBox3.Controls.Add(this.label7);
             this.groupBox3.Controls.Add(this.label8);
             this.groupBox3.Controls.Add(this.OptInputModBCurr);
-            this.groupBox3.Controls.Add(this.OptInputModBVlot);
+            this.groupBox3.Controls.Add(this.OptInputModBVolt);
             this.groupBox3.Font = new System.Drawing.Font("微软雅黑", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.groupBox3.Location = new System.Drawing.Point(0, 195);
             this.groupBox3.Name = "groupBox3";
@@ -536,17 +536,17 @@ namespace IDA1Us
             this.OptInputModBCurr.Text = "电  流";
             this.OptInputModBCurr.UseVisualStyleBackColor = true;
             // 
-            // OptInputModBVlot
+            // OptInputModBVolt
             // 
-            this.OptInputModBVlot.AutoSize = true;
-            this.OptInputModBVlot.Font = new System.Drawing.Font("微软雅黑", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.OptInputModBVlot.Location = new System.Drawing.Point(107, 23);
-            this.OptInputModBVlot.Name = "OptInputModBVlot";
-            this.OptInputModBVlot.Size = new System.Drawing.Size(61, 23);
-            this.OptInputModBVlot.TabIndex = 0;
-            this.OptInputModBVlot.TabStop = true;
-            this.OptInputModBVlot.Text = "电  压";
-            this.OptInputModBVlot.UseVisualStyleBackColor = true;
+            this.OptInputModBVolt.AutoSize = true;
+            this.OptInputModBVolt.Font = new System.Drawing.Font("微软雅黑", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.OptInputModBVolt.Location = new System.Drawing.Point(107, 23);
+            this.OptInputModBVolt.Name = "OptInputModBVolt";
+            this.OptInputModBVolt.Size = new System.Drawing.Size(61, 23);
+            this.OptInputModBVolt.TabIndex = 0;
+            this.OptInputModBVolt.TabStop = true;
+            this.OptInputModBVolt.Text = "电  压";
+            this.OptInputModBVolt.UseVisualStyleBackColor = true;
             // 
             // IDA1U
             // 
@@ -596,7 +596,7 @@ namespace IDA1Us
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.RadioButton OptInputModACurr;
-        private System.Windows.Forms.RadioButton OptInputModAVlot;
+        private System.Windows.Forms.RadioButton OptInputModAVolt;
         private System.Windows.Forms.GroupBox groupBox4;
         private System.Windows.Forms.RadioButton OptTriggerModeSignal;
         private System.Windows.Forms.RadioButton OptTriggerModeComm;
@@ -619,7 +619,7 @@ namespace IDA1Us
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.RadioButton OptInputModBCurr;
-        private System.Windows.Forms.RadioButton OptInputModBVlot;
+        private System.Windows.Forms.RadioButton OptInputModBVolt;
         private System.Windows.Forms.Label label13;
     }
 }

@@ -64,10 +64,10 @@ namespace IDA1Us
             this.OptTriggerMode[0] = this.OptTriggerModeComm;
             this.OptTriggerMode[1] = this.OptTriggerModeSignal;
 
-            this.OptInputModA[0] = this.OptInputModAVlot;
+            this.OptInputModA[0] = this.OptInputModAVolt;
             this.OptInputModA[1] = this.OptInputModACurr;
 
-            this.OptInputModB[0] = this.OptInputModBVlot;
+            this.OptInputModB[0] = this.OptInputModBVolt;
             this.OptInputModB[1] = this.OptInputModBCurr;
 
             // Each index equals the output-mode code used by Sampling and by the flag string.
@@ -773,13 +773,13 @@ namespace IDA1Us
                  label2.Text = "采样 稳定 时间："; 
                  groupBox2.Text = "输入通道A";
                  label6.Text = "输入模式：";
-                 OptInputModAVlot.Text = "电  压";
+                 OptInputModAVolt.Text = "电  压";
                  OptInputModACurr.Text = "电  流";
                  label5.Text = "增益选择：";
 
                  groupBox3.Text = "输入通道B";
                  label8.Text = "输入模式：";
-                 OptInputModBVlot.Text = "电  压";
+                 OptInputModBVolt.Text = "电  压";
                  OptInputModBCurr.Text = "电  流";
                  label7.Text = "增益选择：";
 
@@ -808,13 +808,13 @@ namespace IDA1Us
                  label2.Text = "Delay Time:";
                  groupBox2.Text = "Channel A";
                  label6.Text = "Input Mode:";
-                 OptInputModAVlot.Text = "Voltage";
+                 OptInputModAVolt.Text = "Voltage";
                  OptInputModACurr.Text = "Current";
                  label5.Text = "Gain:";
 
                  groupBox3.Text = "Channel B";
                  label8.Text = "Input Mode:";
-                 OptInputModBVlot.Text = "Voltage";
+                 OptInputModBVolt.Text = "Voltage";
                  OptInputModBCurr.Text = "Current";
                  label7.Text = "Gain:";
 
