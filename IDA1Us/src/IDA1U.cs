@@ -124,10 +124,10 @@ namespace IDA1Us
                 IDA1Port.RtsEnable = false;
                 i++;
                 //11、接收中断事件
-                IDA1Port.DataReceived -= new SerialDataReceivedEventHandler(SCPort_DataReceived);
+                IDA1Port.DataReceived -= new SerialDataReceivedEventHandler(IDA1Port_DataReceived);
                 // Removing the handler before adding it keeps a single subscription when
                 // ConnectPort is called again on the same shared port.
-                IDA1Port.DataReceived += new SerialDataReceivedEventHandler(SCPort_DataReceived);
+                IDA1Port.DataReceived += new SerialDataReceivedEventHandler(IDA1Port_DataReceived);
 
                 //串口打开，并检验其折返值
                 IDA1Port.Open();
@@ -305,7 +305,7 @@ namespace IDA1Us
             while (Math.Abs(System.Environment.TickCount - i) < milliSecond)
             {
                 // Mono never raises DataReceived: the wait reads the port itself.
-                if (Type.GetType("Mono.Runtime") != null && IDA1Port.IsOpen && IDA1Port.BytesToRead > 0) SCPort_DataReceived(IDA1Port, null);
+                if (Type.GetType("Mono.Runtime") != null && IDA1Port.IsOpen && IDA1Port.BytesToRead > 0) IDA1Port_DataReceived(IDA1Port, null);
                 if (BlnReadCom)
                 {
                     BlnReadCom = false;
@@ -318,7 +318,7 @@ namespace IDA1Us
         }
 
         //接收事件-对应于C语言（MicroSoft AFS）的消息映射
-        private void SCPort_DataReceived(object sender, SerialDataReceivedEventArgs e)
+        private void IDA1Port_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
             // SerialPort raises this on a background thread whenever at least one byte arrives
             // (threshold 1). The handler stores the latest chunk in StrReceiver and sets
