@@ -953,10 +953,9 @@ namespace IDA1Us
                 // Each read runs a full "I" exchange of up to 20 s. It returns 0 when not
                 // connected or on failure, which cannot be told apart from a zero sample.
                 if (!BlnConnect) return 0;
-                // The arguments are crossed: the A result lands in the local lDataB, and that
-                // local is what is returned.
-                if (Sampling(ref lDataB, ref lDataA) == -1) return 0;
-                return lDataB;
+                // The A result lands in the local lDataA, and that local is what is returned.
+                if (Sampling(ref lDataA, ref lDataB) == -1) return 0;
+                return lDataA;
             }
         }
 
