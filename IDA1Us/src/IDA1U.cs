@@ -92,7 +92,6 @@ namespace IDA1Us
         //向数据采集器发送命令“q”，如返回OK，则连接成功，再读取其参数
         public void ConnectPort(short sPort)
         {
-            byte i = 0;
             // Any exception while opening, handshaking or reading parameters is swallowed without
             // a message.
             try //在使用try…catch时，例如要调用一个方法
@@ -122,7 +121,6 @@ namespace IDA1Us
                 if (Type.GetType("Mono.Runtime") == null) IDA1Port.ReceivedBytesThreshold = 1; // Mono does not implement it
                 //10、确认是否启用请求发送 (RTS) 信号，以在初始化期间予以发送
                 IDA1Port.RtsEnable = false;
-                i++;
                 //11、接收中断事件
                 IDA1Port.DataReceived -= new SerialDataReceivedEventHandler(IDA1Port_DataReceived);
                 // Removing the handler before adding it keeps a single subscription when
