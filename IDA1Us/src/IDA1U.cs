@@ -387,7 +387,7 @@ namespace IDA1Us
                 if (SubStr[0] == "1") BlnParaSetStatus = true; else BlnParaSetStatus = false;
                 this.ShrIntegral = Convert.ToInt16(SubStr[2]);
                 // Converts 5 us units to us: "2000" becomes 10000.
-                this.LngDelayTime = (long)5 * Convert.ToInt64(SubStr[3]);
+                this.LngDelayTime = 5 * Convert.ToInt64(SubStr[3]);
                 this.ShrWorkFreq = Convert.ToInt16(SubStr[4].Substring(0, 1));
                 this.ShrTriggerMode = Convert.ToInt16(SubStr[4].Substring(1, 1));
                 this.ShrReturnChannel = Convert.ToInt16(SubStr[4].Substring(2, 1));
