@@ -43,7 +43,7 @@ namespace IDA4Us
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.RadioButton OptInputModACurr;
-        private System.Windows.Forms.RadioButton OptInputModAVlot;
+        private System.Windows.Forms.RadioButton OptInputModAVolt;
         private System.Windows.Forms.GroupBox groupBox6;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.TextBox TxtDcOutB;
@@ -69,7 +69,7 @@ namespace IDA4Us
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.RadioButton OptInputModBCurr;
-        private System.Windows.Forms.RadioButton OptInputModBVlot;
+        private System.Windows.Forms.RadioButton OptInputModBVolt;
         private System.Windows.Forms.TabPage tabPage3;
         private System.Windows.Forms.GroupBox groupBox13;
         private K2400s.K2400 k2400;

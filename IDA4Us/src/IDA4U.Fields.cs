@@ -63,9 +63,9 @@ namespace IDA4Us
         {
             InitializeComponent();
 
-            OptInputModA[0] = OptInputModAVlot;
+            OptInputModA[0] = OptInputModAVolt;
             OptInputModA[1] = OptInputModACurr;
-            OptInputModB[0] = OptInputModBVlot;
+            OptInputModB[0] = OptInputModBVolt;
             OptInputModB[1] = OptInputModBCurr;
             // 0 is the card's hardware trigger and 1 its free-running (command) mode, as SetADMode takes them.
             OptTriggerMode[0] = OptTriggerModeSignal;

@@ -31,7 +31,7 @@ namespace IDA4Us
             this.label5 = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
             this.OptInputModACurr = new System.Windows.Forms.RadioButton();
-            this.OptInputModAVlot = new System.Windows.Forms.RadioButton();
+            this.OptInputModAVolt = new System.Windows.Forms.RadioButton();
             this.groupBox6 = new System.Windows.Forms.GroupBox();
             this.label1 = new System.Windows.Forms.Label();
             this.TxtDcOutB = new System.Windows.Forms.TextBox();
@@ -57,7 +57,7 @@ namespace IDA4Us
             this.label7 = new System.Windows.Forms.Label();
             this.label8 = new System.Windows.Forms.Label();
             this.OptInputModBCurr = new System.Windows.Forms.RadioButton();
-            this.OptInputModBVlot = new System.Windows.Forms.RadioButton();
+            this.OptInputModBVolt = new System.Windows.Forms.RadioButton();
             this.tabPage3 = new System.Windows.Forms.TabPage();
             this.groupBox13 = new System.Windows.Forms.GroupBox();
             this.k2400 = new K2400s.K2400();
@@ -382,7 +382,7 @@ namespace IDA4Us
             this.groupBox2.Controls.Add(this.label5);
             this.groupBox2.Controls.Add(this.label6);
             this.groupBox2.Controls.Add(this.OptInputModACurr);
-            this.groupBox2.Controls.Add(this.OptInputModAVlot);
+            this.groupBox2.Controls.Add(this.OptInputModAVolt);
             this.groupBox2.Font = new System.Drawing.Font("微软雅黑", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.groupBox2.Location = new System.Drawing.Point(357, 95);
             this.groupBox2.Name = "groupBox2";
@@ -433,18 +433,18 @@ namespace IDA4Us
             this.OptInputModACurr.Text = "电  流";
             this.OptInputModACurr.UseVisualStyleBackColor = true;
             //
-            // OptInputModAVlot
+            // OptInputModAVolt
             //
-            this.OptInputModAVlot.AutoSize = true;
-            this.OptInputModAVlot.Checked = true;
-            this.OptInputModAVlot.Font = new System.Drawing.Font("微软雅黑", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.OptInputModAVlot.Location = new System.Drawing.Point(119, 25);
-            this.OptInputModAVlot.Name = "OptInputModAVlot";
-            this.OptInputModAVlot.Size = new System.Drawing.Size(61, 23);
-            this.OptInputModAVlot.TabIndex = 0;
-            this.OptInputModAVlot.TabStop = true;
-            this.OptInputModAVlot.Text = "电  压";
-            this.OptInputModAVlot.UseVisualStyleBackColor = true;
+            this.OptInputModAVolt.AutoSize = true;
+            this.OptInputModAVolt.Checked = true;
+            this.OptInputModAVolt.Font = new System.Drawing.Font("微软雅黑", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.OptInputModAVolt.Location = new System.Drawing.Point(119, 25);
+            this.OptInputModAVolt.Name = "OptInputModAVolt";
+            this.OptInputModAVolt.Size = new System.Drawing.Size(61, 23);
+            this.OptInputModAVolt.TabIndex = 0;
+            this.OptInputModAVolt.TabStop = true;
+            this.OptInputModAVolt.Text = "电  压";
+            this.OptInputModAVolt.UseVisualStyleBackColor = true;
             //
             // groupBox6
             //
@@ -674,7 +674,7 @@ namespace IDA4Us
             this.groupBox3.Controls.Add(this.label7);
             this.groupBox3.Controls.Add(this.label8);
             this.groupBox3.Controls.Add(this.OptInputModBCurr);
-            this.groupBox3.Controls.Add(this.OptInputModBVlot);
+            this.groupBox3.Controls.Add(this.OptInputModBVolt);
             this.groupBox3.Font = new System.Drawing.Font("微软雅黑", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.groupBox3.Location = new System.Drawing.Point(357, 200);
             this.groupBox3.Name = "groupBox3";
@@ -725,18 +725,18 @@ namespace IDA4Us
             this.OptInputModBCurr.Text = "电  流";
             this.OptInputModBCurr.UseVisualStyleBackColor = true;
             //
-            // OptInputModBVlot
+            // OptInputModBVolt
             //
-            this.OptInputModBVlot.AutoSize = true;
-            this.OptInputModBVlot.Checked = true;
-            this.OptInputModBVlot.Font = new System.Drawing.Font("微软雅黑", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.OptInputModBVlot.Location = new System.Drawing.Point(120, 25);
-            this.OptInputModBVlot.Name = "OptInputModBVlot";
-            this.OptInputModBVlot.Size = new System.Drawing.Size(61, 23);
-            this.OptInputModBVlot.TabIndex = 0;
-            this.OptInputModBVlot.TabStop = true;
-            this.OptInputModBVlot.Text = "电  压";
-            this.OptInputModBVlot.UseVisualStyleBackColor = true;
+            this.OptInputModBVolt.AutoSize = true;
+            this.OptInputModBVolt.Checked = true;
+            this.OptInputModBVolt.Font = new System.Drawing.Font("微软雅黑", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.OptInputModBVolt.Location = new System.Drawing.Point(120, 25);
+            this.OptInputModBVolt.Name = "OptInputModBVolt";
+            this.OptInputModBVolt.Size = new System.Drawing.Size(61, 23);
+            this.OptInputModBVolt.TabIndex = 0;
+            this.OptInputModBVolt.TabStop = true;
+            this.OptInputModBVolt.Text = "电  压";
+            this.OptInputModBVolt.UseVisualStyleBackColor = true;
             //
             // tabPage3
             //

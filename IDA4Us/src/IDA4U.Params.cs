@@ -533,13 +533,13 @@ namespace IDA4Us
                 
                 groupBox2.Text = "输入通道A";
                 label6.Text = "输入模式：";
-                OptInputModAVlot.Text = "电  压";
+                OptInputModAVolt.Text = "电  压";
                 OptInputModACurr.Text = "电  流";
                 label5.Text = "增益选择：";
 
                 groupBox3.Text = "输入通道B";
                 label8.Text = "输入模式：";
-                OptInputModBVlot.Text = "电  压";
+                OptInputModBVolt.Text = "电  压";
                 OptInputModBCurr.Text = "电  流";
                 label7.Text = "增益选择：";
 
@@ -616,13 +616,13 @@ namespace IDA4Us
 
                 groupBox2.Text = "Channel A";
                 label6.Text = "Input Mode:";
-                OptInputModAVlot.Text = "Voltage";
+                OptInputModAVolt.Text = "Voltage";
                 OptInputModACurr.Text = "Current";
                 label5.Text = "Gain:";
 
                 groupBox3.Text = "Channel B";
                 label8.Text = "Input Mode:";
-                OptInputModBVlot.Text = "Voltage";
+                OptInputModBVolt.Text = "Voltage";
                 OptInputModBCurr.Text = "Current";
                 label7.Text = "Gain:";
 

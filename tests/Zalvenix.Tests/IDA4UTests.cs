@@ -57,8 +57,8 @@ namespace Zalvenix.Tests
             Get<ComboBox>(u, "CboDisplayMode").SelectedIndex = displayMode;
             Get<RadioButton>(u, "OptOutputModeA").Checked = true;
             Get<ComboBox>(u, "CboGainB").SelectedIndex = 0;
-            Get<RadioButton>(u, "OptInputModAVlot").Checked = true;
-            Get<RadioButton>(u, "OptInputModBVlot").Checked = true;
+            Get<RadioButton>(u, "OptInputModAVolt").Checked = true;
+            Get<RadioButton>(u, "OptInputModBVolt").Checked = true;
             Get<RadioButton>(u, "OptTriggerModeComm").Checked = true;
             return Click(u, "BtnOk_Click");
         }
