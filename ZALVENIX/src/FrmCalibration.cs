@@ -611,9 +611,9 @@ namespace _ZALVENIX
             double[] fWavelen;
             double fWavelen_Start = 0, fWavelen_End = 0, fWavelen_Step = 0;
             // Both minimum trackers start at a very large value, so the first reading always
-            // replaces them. fBestWavelenAll_YMaxValue is used as the wavelength where the
-            // smallest 7IDA4 reading occurred, not as a signal value.
-            double fBestWavelenAll = 0, fYMaxValue = 0, fBestWavelenAll_YMaxValue = 9.99999999999999E+14, fBestWavelenAll_YMinValue = 9.99999999999999E+14;
+            // replaces them. fYMinWavelen is the wavelength where the smallest 7IDA4 reading
+            // occurred.
+            double fBestWavelenAll = 0, fYMaxValue = 0, fYMinWavelen = 9.99999999999999E+14, fBestWavelenAll_YMinValue = 9.99999999999999E+14;
             int j, i;
             short iSignalInput = 0;
             long lICCa = 0, lICCb = 0, lICCbTemp = 0, lIntegral = 0;
@@ -843,7 +843,7 @@ namespace _ZALVENIX
                     // stops 7IDA4 sampling, which TolStart began.
                     if (BlnISWStopCommand)
                     {
-                        ShowNewCaliWavelen(fBestWavelenAll_YMaxValue, fBestWavelenAll, fBestWavelenAll_YMinValue, fYMaxValue);
+                        ShowNewCaliWavelen(fYMinWavelen, fBestWavelenAll, fBestWavelenAll_YMinValue, fYMaxValue);
                         if (frmMain.ShrDataCollector == 4)
                         {
                             frmMain.frm7IDA4.IDAU4.StopSample();
@@ -969,7 +969,7 @@ namespace _ZALVENIX
                                 if (fBestWavelenAll_YMinValue > fPower)
                                 {
                                     fBestWavelenAll_YMinValue = fPower;
-                                    fBestWavelenAll_YMaxValue = fWavelen[j];
+                                    fYMinWavelen = fWavelen[j];
                                 }
                                 if (fYMaxValue < fPower)
                                 {
@@ -982,7 +982,7 @@ namespace _ZALVENIX
                     FitToRange();
                     if (BlnISWStopCommand)
                     {
-                        ShowNewCaliWavelen(fBestWavelenAll_YMaxValue, fBestWavelenAll, fBestWavelenAll_YMinValue, fYMaxValue);
+                        ShowNewCaliWavelen(fYMinWavelen, fBestWavelenAll, fBestWavelenAll_YMinValue, fYMaxValue);
                         if (frmMain.ShrDataCollector == 4)
                         {
                             frmMain.frm7IDA4.IDAU4.StopSample();
@@ -990,7 +990,7 @@ namespace _ZALVENIX
                         return;
                     }
                 }
-                ShowNewCaliWavelen(fBestWavelenAll_YMaxValue, fBestWavelenAll, fBestWavelenAll_YMinValue, fYMaxValue);
+                ShowNewCaliWavelen(fYMinWavelen, fBestWavelenAll, fBestWavelenAll_YMinValue, fYMaxValue);
                 if (frmMain.ShrDataCollector == 4)
                 {
                     frmMain.frm7IDA4.IDAU4.StopSample();
