@@ -230,7 +230,7 @@ namespace _ZALVENIX
             double[] DblBackground = new double[frmMain.ShrPixels];
             short AddTimes = 0;
 
-            double a, b, c, e2;
+            double a, b, c, d;
             double DblEmendation = 0;
             try
             {
@@ -415,8 +415,8 @@ namespace _ZALVENIX
                             // Bias correction: c moves by (c − λ)·(k1 − λ·k2). With λ = 500, k1 =
                             // −0.1 and k2 = 0.00001, the factor is −0.105, so c = 510 becomes
                             // 508.95. The center wavelength itself is never shifted.
-                            e2 = (c - frmMain.frm7ISW.ISWU.CurrentWaveLen) * (frmMain.DblBiasCoefficient[frmMain.frm7ISW.ISWU.CurrentGrating - 1, 0] - frmMain.frm7ISW.ISWU.CurrentWaveLen * frmMain.DblBiasCoefficient[frmMain.frm7ISW.ISWU.CurrentGrating - 1, 1]);
-                            c = c + e2;
+                            d = (c - frmMain.frm7ISW.ISWU.CurrentWaveLen) * (frmMain.DblBiasCoefficient[frmMain.frm7ISW.ISWU.CurrentGrating - 1, 0] - frmMain.frm7ISW.ISWU.CurrentWaveLen * frmMain.DblBiasCoefficient[frmMain.frm7ISW.ISWU.CurrentGrating - 1, 1]);
+                            c = c + d;
 
                             chart1.Series[0].Points.AddXY(c, DblRadians[Pixels]);
                         }
@@ -783,7 +783,7 @@ namespace _ZALVENIX
         private void TolPixOrWavelen_Click(object sender, EventArgs e)
         {
             double DblMeaPeakRadians, DblMeaValleyRadians, a;
-            double DblMeaPeakInterplane = 0, DblMeaValleyInterplane = 0, e2;
+            double DblMeaPeakInterplane = 0, DblMeaValleyInterplane = 0, d;
             double DblMeaPeakWaveLength, DblMeaValleyWaveLength;
             double DblXValue;
             double[] y = new double[frmMain.ShrPixels];
@@ -845,8 +845,8 @@ namespace _ZALVENIX
                             {
                                 DblMeaValleyRadians = Math.Atan((IntXValue[j] - frmMain.IntCenterPixel[frmMain.frm7ISW.ISWU.CurrentGrating - 1]) * 8.0 / frmMain.DblBaseline[frmMain.frm7ISW.ISWU.CurrentGrating - 1]);
                                 DblXValue = DblEmendation * Math.Sin(a + DblMeaValleyRadians);
-                                e2 = (DblXValue - frmMain.frm7ISW.ISWU.CurrentWaveLen) * (frmMain.DblBiasCoefficient[frmMain.frm7ISW.ISWU.CurrentGrating - 1, 0] - frmMain.frm7ISW.ISWU.CurrentWaveLen * frmMain.DblBiasCoefficient[frmMain.frm7ISW.ISWU.CurrentGrating - 1, 1]);
-                                DblXValue = DblXValue + e2;
+                                d = (DblXValue - frmMain.frm7ISW.ISWU.CurrentWaveLen) * (frmMain.DblBiasCoefficient[frmMain.frm7ISW.ISWU.CurrentGrating - 1, 0] - frmMain.frm7ISW.ISWU.CurrentWaveLen * frmMain.DblBiasCoefficient[frmMain.frm7ISW.ISWU.CurrentGrating - 1, 1]);
+                                DblXValue = DblXValue + d;
 
                                 this.chart1.Series[0].Points.AddXY(DblXValue, y[j]);
                             }
@@ -858,13 +858,13 @@ namespace _ZALVENIX
 
                         DblMeaValleyRadians = Math.Atan((DblMeaValleyInterplane - frmMain.IntCenterPixel[frmMain.frm7ISW.ISWU.CurrentGrating - 1]) * 8.0 / frmMain.DblBaseline[frmMain.frm7ISW.ISWU.CurrentGrating - 1]);
                         DblMeaValleyWaveLength = DblEmendation * Math.Sin(a + DblMeaValleyRadians);
-                        e2 = (DblMeaValleyWaveLength - frmMain.frm7ISW.ISWU.CurrentWaveLen) * (frmMain.DblBiasCoefficient[frmMain.frm7ISW.ISWU.CurrentGrating - 1, 0] - frmMain.frm7ISW.ISWU.CurrentWaveLen * frmMain.DblBiasCoefficient[frmMain.frm7ISW.ISWU.CurrentGrating - 1, 1]);
-                        DblMeaValleyWaveLength = DblMeaValleyWaveLength + e2;
+                        d = (DblMeaValleyWaveLength - frmMain.frm7ISW.ISWU.CurrentWaveLen) * (frmMain.DblBiasCoefficient[frmMain.frm7ISW.ISWU.CurrentGrating - 1, 0] - frmMain.frm7ISW.ISWU.CurrentWaveLen * frmMain.DblBiasCoefficient[frmMain.frm7ISW.ISWU.CurrentGrating - 1, 1]);
+                        DblMeaValleyWaveLength = DblMeaValleyWaveLength + d;
 
                         DblMeaPeakRadians = Math.Atan((DblMeaPeakInterplane - frmMain.IntCenterPixel[frmMain.frm7ISW.ISWU.CurrentGrating - 1]) * 8.0 / frmMain.DblBaseline[frmMain.frm7ISW.ISWU.CurrentGrating - 1]);
                         DblMeaPeakWaveLength = DblEmendation * Math.Sin(a + DblMeaPeakRadians);
-                        e2 = (DblMeaPeakWaveLength - frmMain.frm7ISW.ISWU.CurrentWaveLen) * (frmMain.DblBiasCoefficient[frmMain.frm7ISW.ISWU.CurrentGrating - 1, 0] - frmMain.frm7ISW.ISWU.CurrentWaveLen * frmMain.DblBiasCoefficient[frmMain.frm7ISW.ISWU.CurrentGrating - 1, 1]);
-                        DblMeaPeakWaveLength = DblMeaPeakWaveLength + e2;
+                        d = (DblMeaPeakWaveLength - frmMain.frm7ISW.ISWU.CurrentWaveLen) * (frmMain.DblBiasCoefficient[frmMain.frm7ISW.ISWU.CurrentGrating - 1, 0] - frmMain.frm7ISW.ISWU.CurrentWaveLen * frmMain.DblBiasCoefficient[frmMain.frm7ISW.ISWU.CurrentGrating - 1, 1]);
+                        DblMeaPeakWaveLength = DblMeaPeakWaveLength + d;
                         // The view size becomes the width in nm between the two converted edges.
                         DblMeaPeakWaveLength = Math.Abs(DblMeaValleyWaveLength - DblMeaPeakWaveLength);
 
