@@ -449,7 +449,7 @@ namespace _ZALVENIX
             UInt32 numBytesRead = 0;
             int bufCount = 0;
             Int16 n;
-            int[] IntCCDDate = new int[frmMain.ShrPixels];
+            int[] IntCCDData = new int[frmMain.ShrPixels];
             byte[] byteBuffer = new byte[128];
             byte[] byteSum = new byte[7300];
             byteText = System.Text.Encoding.Default.GetBytes(DataText);
@@ -457,7 +457,7 @@ namespace _ZALVENIX
             {
                 // Sends the seven-byte "#?data%" request, then gathers the reply in chunks of up
                 // to 128 bytes into byteSum. A read that returns a nonzero status adds nothing. If
-                // 101 reads pass without reaching 7294 bytes, IntCCDDate is still all zeros and
+                // 101 reads pass without reaching 7294 bytes, IntCCDData is still all zeros and
                 // the caller gets a zero frame.
                 frmMain.myFtdiDevice.Write(byteText, 7, ref written);
                 for (n = 0; n <= 100; n++)
@@ -492,7 +492,7 @@ namespace _ZALVENIX
                                 // to 3647.
                                 for (j = 0; j < 7296; j = (Int16)(j + 2))
                                 {
-                                    IntCCDDate[j / 2] = Convert.ToInt32(byteSum[j] * 256 + byteSum[j + 1]);
+                                    IntCCDData[j / 2] = Convert.ToInt32(byteSum[j] * 256 + byteSum[j + 1]);
                                 }
                             }
                             else
@@ -501,22 +501,22 @@ namespace _ZALVENIX
                                 // Index 0 is set by the next step.
                                 for (j = 1; j < 7295; j = (Int16)(j + 2))
                                 {
-                                    IntCCDDate[(j + 1)/2] = Convert.ToInt32(byteSum[j] * 256 + byteSum[j + 1]);
+                                    IntCCDData[(j + 1)/2] = Convert.ToInt32(byteSum[j] * 256 + byteSum[j + 1]);
                                 }
                             }
                             // The first five and last five samples are replaced with the values at
                             // indices 4 and 3643. These fixed indices and the decode loops need
                             // ShrPixels of at least 3648. With a smaller array this throws, the
                             // catch swallows it, and iBuffer keeps its previous contents.
-                            IntCCDDate[0] = IntCCDDate[1] = IntCCDDate[2] = IntCCDDate[3] = IntCCDDate[4];
-                            IntCCDDate[3647] = IntCCDDate[3646] = IntCCDDate[3645] = IntCCDDate[3644] = IntCCDDate[3643];
+                            IntCCDData[0] = IntCCDData[1] = IntCCDData[2] = IntCCDData[3] = IntCCDData[4];
+                            IntCCDData[3647] = IntCCDData[3646] = IntCCDData[3645] = IntCCDData[3644] = IntCCDData[3643];
                             break;
                         }
                     }
                 }
                 // Only this copy reaches the caller, so any exception before it leaves iBuffer
                 // unchanged.
-                Array.ConstrainedCopy(IntCCDDate, 0, iBuffer,0, frmMain.ShrPixels);
+                Array.ConstrainedCopy(IntCCDData, 0, iBuffer,0, frmMain.ShrPixels);
             }
             catch (Exception) { }
         }
