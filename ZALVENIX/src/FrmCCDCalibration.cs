@@ -224,7 +224,7 @@ namespace _ZALVENIX
             int[] IntBuffer = new int[frmMain.ShrPixels];
             int Pixels;
             short AverageTimes;
-            double[] DblRadians = new double[frmMain.ShrPixels];
+            double[] DblCCDOperData = new double[frmMain.ShrPixels];
             // DblBackground lives only for this run and starts at zero. Subtracting before a
             // background is captured in the same run changes nothing apart from the clamp.
             double[] DblBackground = new double[frmMain.ShrPixels];
@@ -346,19 +346,19 @@ namespace _ZALVENIX
                     // arrived. With 4 averages, the first frame already shows the full signal.
                     for (Pixels = 0; Pixels < frmMain.ShrPixels; Pixels++)
                     {
-                        DblRadians[Pixels] = 0;
+                        DblCCDOperData[Pixels] = 0;
                         for (AverageTimes = 0; AverageTimes < frmMain.ShrAverageNumber; AverageTimes++)
                         {
-                            DblRadians[Pixels] = DblRadians[Pixels] + IntCCDData[AverageTimes, Pixels];
+                            DblCCDOperData[Pixels] = DblCCDOperData[Pixels] + IntCCDData[AverageTimes, Pixels];
                         }
-                        DblRadians[Pixels] = DblRadians[Pixels] / Math.Min(i + 1, frmMain.ShrAverageNumber);
+                        DblCCDOperData[Pixels] = DblCCDOperData[Pixels] / Math.Min(i + 1, frmMain.ShrAverageNumber);
                     }
                     // The background is taken from the averaged frame before any subtraction, and
                     // only once. The flag and the menu check are cleared here, so retaking it
                     // needs another click. A request made while stopped waits for the next run.
                     if (BlnGetBackground == true)
                     {
-                        Array.ConstrainedCopy(DblRadians, 0, DblBackground, 0, frmMain.ShrPixels);
+                        Array.ConstrainedCopy(DblCCDOperData, 0, DblBackground, 0, frmMain.ShrPixels);
                         BlnGetBackground = false;
                         MnuGetBackground.Checked = false;
                     }
@@ -368,14 +368,14 @@ namespace _ZALVENIX
                     {
                         for (Pixels = 0; Pixels <frmMain.ShrPixels; Pixels++)
                         {
-                            DblRadians[Pixels] =DblRadians[Pixels] - DblBackground[Pixels];
-                            if (DblRadians[Pixels] < 0)
+                            DblCCDOperData[Pixels] =DblCCDOperData[Pixels] - DblBackground[Pixels];
+                            if (DblCCDOperData[Pixels] < 0)
                             {
-                                DblRadians[Pixels] = 0;
+                                DblCCDOperData[Pixels] = 0;
                             }
-                            else if (DblRadians[Pixels] > 65535)
+                            else if (DblCCDOperData[Pixels] > 65535)
                             {
-                                DblRadians[Pixels] = 65535;
+                                DblCCDOperData[Pixels] = 65535;
                             }
                         }
                     }
@@ -388,9 +388,9 @@ namespace _ZALVENIX
                     // reversal.
                     for (Pixels = 0; Pixels < (int)(frmMain.ShrPixels / 2); Pixels++)
                     {
-                        a = DblRadians[Pixels];
-                        DblRadians[Pixels] = DblRadians[frmMain.ShrPixels - 1 - Pixels];
-                        DblRadians[frmMain.ShrPixels - 1 - Pixels] = a;
+                        a = DblCCDOperData[Pixels];
+                        DblCCDOperData[Pixels] = DblCCDOperData[frmMain.ShrPixels - 1 - Pixels];
+                        DblCCDOperData[frmMain.ShrPixels - 1 - Pixels] = a;
                     }
                     for (Pixels = 0; Pixels < frmMain.ShrPixels; Pixels++)
                     {
@@ -398,7 +398,7 @@ namespace _ZALVENIX
                         {
                             // The pixel axis numbers points from 1.
                             double xv = Convert.ToInt32(Pixels + 1);
-                            chart1.Series[0].Points.AddXY(xv, DblRadians[Pixels]);
+                            chart1.Series[0].Points.AddXY(xv, DblCCDOperData[Pixels]);
                         }
                         else
                         {
@@ -418,7 +418,7 @@ namespace _ZALVENIX
                             d = (c - frmMain.frm7ISW.ISWU.CurrentWaveLen) * (frmMain.DblBiasCoefficient[frmMain.frm7ISW.ISWU.CurrentGrating - 1, 0] - frmMain.frm7ISW.ISWU.CurrentWaveLen * frmMain.DblBiasCoefficient[frmMain.frm7ISW.ISWU.CurrentGrating - 1, 1]);
                             c = c + d;
 
-                            chart1.Series[0].Points.AddXY(c, DblRadians[Pixels]);
+                            chart1.Series[0].Points.AddXY(c, DblCCDOperData[Pixels]);
                         }
                     }
                     FitToRange();
