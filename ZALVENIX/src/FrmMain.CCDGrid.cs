@@ -22,7 +22,7 @@ namespace _ZALVENIX
                 byte[] BytParDataBuffer;
                 string StrGrdCCD;
                 // 写入的条目数
-                uint DblSetCount = 0;
+                uint uWritten = 0;
                 
                 // 二进制编码存的参数
                 short ShrInt1, ShrInt2, ShrInt3;
@@ -92,7 +92,7 @@ namespace _ZALVENIX
                 ShrInt2 = (Int16)((ShrExposureTime % 100) / 10);
                 ShrInt3 = (Int16)(ShrExposureTime % 10);
                 BytParDataBuffer = System.Text.Encoding.UTF8.GetBytes("#CCDInt:" + ShrInt1.ToString() + ShrInt2.ToString() + ShrInt3.ToString() + "%");
-                myFtdiDevice.Write(BytParDataBuffer, 12, ref DblSetCount);
+                myFtdiDevice.Write(BytParDataBuffer, 12, ref uWritten);
 
                 // Writes the parsed count back, so the cell shows the stored integer.
                 GrdCCD.Rows[1].Cells[1].Value = ShrAverageNumber.ToString();
