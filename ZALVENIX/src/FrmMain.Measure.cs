@@ -161,7 +161,7 @@ namespace _ZALVENIX
 			byte[] BytBuff = new byte[128];
 			byte[] BytData = new byte[7300];
 
-			BytRead = (byte[])Encoding.Default.GetBytes(StrRead);
+			BytRead = Encoding.Default.GetBytes(StrRead);
 			try
 			{
 

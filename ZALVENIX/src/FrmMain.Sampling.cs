@@ -95,19 +95,19 @@ namespace _ZALVENIX
                     // CboUseGrating_SelectedIndexChanged unlocks the same rows. Any other grating
                     // number leaves all three values at zero.
                     case 1:
-                        dblStartWavelen = Convert.ToDouble(Conversion.Val(GrdFreqDomain.Rows[1].Cells[1].Value));
-                        dblEndWavelen = Convert.ToDouble(Conversion.Val(GrdFreqDomain.Rows[2].Cells[1].Value));
-                        dblStepWavelen = Convert.ToDouble(Conversion.Val(GrdFreqDomain.Rows[3].Cells[1].Value));
+                        dblStartWavelen = Conversion.Val(GrdFreqDomain.Rows[1].Cells[1].Value);
+                        dblEndWavelen = Conversion.Val(GrdFreqDomain.Rows[2].Cells[1].Value);
+                        dblStepWavelen = Conversion.Val(GrdFreqDomain.Rows[3].Cells[1].Value);
                         break;
                     case 2:
-                        dblStartWavelen = Convert.ToDouble(Conversion.Val(GrdFreqDomain.Rows[4].Cells[1].Value));
-                        dblEndWavelen = Convert.ToDouble(Conversion.Val(GrdFreqDomain.Rows[5].Cells[1].Value));
-                        dblStepWavelen = Convert.ToDouble(Conversion.Val(GrdFreqDomain.Rows[6].Cells[1].Value));
+                        dblStartWavelen = Conversion.Val(GrdFreqDomain.Rows[4].Cells[1].Value);
+                        dblEndWavelen = Conversion.Val(GrdFreqDomain.Rows[5].Cells[1].Value);
+                        dblStepWavelen = Conversion.Val(GrdFreqDomain.Rows[6].Cells[1].Value);
                         break;
                     case 3:
-                        dblStartWavelen = Convert.ToDouble(Conversion.Val(GrdFreqDomain.Rows[7].Cells[1].Value));
-                        dblEndWavelen = Convert.ToDouble(Conversion.Val(GrdFreqDomain.Rows[8].Cells[1].Value));
-                        dblStepWavelen = Convert.ToDouble(Conversion.Val(GrdFreqDomain.Rows[9].Cells[1].Value));
+                        dblStartWavelen = Conversion.Val(GrdFreqDomain.Rows[7].Cells[1].Value);
+                        dblEndWavelen = Conversion.Val(GrdFreqDomain.Rows[8].Cells[1].Value);
+                        dblStepWavelen = Conversion.Val(GrdFreqDomain.Rows[9].Cells[1].Value);
                         break;
                 }
 
