@@ -386,7 +386,7 @@ namespace _ZALVENIX
                     // Reverses the pixel order before plotting, so chart point 1 is the last word
                     // read from the CCD. The wavelength branch below uses the index after
                     // reversal.
-                    for (Pixels = 0; Pixels < (int)(frmMain.ShrPixels / 2); Pixels++)
+                    for (Pixels = 0; Pixels < frmMain.ShrPixels / 2; Pixels++)
                     {
                         a = DblCCDOperData[Pixels];
                         DblCCDOperData[Pixels] = DblCCDOperData[frmMain.ShrPixels - 1 - Pixels];
@@ -682,7 +682,7 @@ namespace _ZALVENIX
                 // (center − peakPixel)·8 / tan(asin(λcur/E) − asin(λpeak/E)), rounded to 6
                 // decimals. Equal wavelengths make the tangent zero, so the result is infinite or
                 // NaN.
-                frmMain.DblBaseline[frmMain.frm7ISW.ISWU.CurrentGrating - 1] = Math.Round(Convert.ToDouble(((frmMain.IntCenterPixel[frmMain.frm7ISW.ISWU.CurrentGrating - 1] - IntPeakPixel) * 8 / Math.Tan(Math.Asin(DblCurrWaveLength / DblEmendation) - Math.Asin(DblPeakWaveLength / DblEmendation)))), 6);
+                frmMain.DblBaseline[frmMain.frm7ISW.ISWU.CurrentGrating - 1] = Math.Round((frmMain.IntCenterPixel[frmMain.frm7ISW.ISWU.CurrentGrating - 1] - IntPeakPixel) * 8 / Math.Tan(Math.Asin(DblCurrWaveLength / DblEmendation) - Math.Asin(DblPeakWaveLength / DblEmendation)), 6);
                 TxtCaliBaseline.Text = frmMain.DblBaseline[frmMain.frm7ISW.ISWU.CurrentGrating - 1].ToString();
 
             }
@@ -1521,8 +1521,8 @@ namespace _ZALVENIX
             // BtnSavePara_Click writes them to the file, and the boxes are not refreshed.
             frmMain.IntCenterPixel[frmMain.frm7ISW.ISWU.CurrentGrating - 1] = 1800;
             frmMain.DblBaseline[frmMain.frm7ISW.ISWU.CurrentGrating - 1] = 70000;
-            frmMain.DblBiasCoefficient[frmMain.frm7ISW.ISWU.CurrentGrating - 1, 0] = Convert.ToDouble(-0.1);
-            frmMain.DblBiasCoefficient[frmMain.frm7ISW.ISWU.CurrentGrating - 1, 1] = Convert.ToDouble(0.00001);
+            frmMain.DblBiasCoefficient[frmMain.frm7ISW.ISWU.CurrentGrating - 1, 0] = -0.1;
+            frmMain.DblBiasCoefficient[frmMain.frm7ISW.ISWU.CurrentGrating - 1, 1] = 0.00001;
         }
 
         private void BtnCalDiff_Click(object sender, EventArgs e)
