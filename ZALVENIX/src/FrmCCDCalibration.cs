@@ -548,9 +548,9 @@ namespace _ZALVENIX
                 {
                     if (this.chart1.ChartAreas[0].AxisX.ScaleView.IsZoomed)
                     {
-                        // −0X5F5E100 is the same −100000000 that XlastMove starts with and means
-                        // "no previous drag point".
-                        if (XlastMove != -0X5F5E100 && XlastMove - xValue != 0)
+                        // −100000000 is the value XlastMove starts with and means "no previous
+                        // drag point".
+                        if (XlastMove != -100000000 && XlastMove - xValue != 0)
                         {
                             // A view that has not been positioned yet reports NaN, so panning
                             // starts from ViewMaximum instead.
@@ -568,7 +568,7 @@ namespace _ZALVENIX
                     }
                     else
                     {
-                        if (XlastMove != -0X5F5E100 && XlastMove - xValue != 0)
+                        if (XlastMove != -100000000 && XlastMove - xValue != 0)
                         {
                             this.chart1.ChartAreas[0].AxisX.Minimum = this.chart1.ChartAreas[0].AxisX.Minimum + (XlastMove - xValue);
                             this.chart1.ChartAreas[0].AxisX.Maximum = this.chart1.ChartAreas[0].AxisX.Maximum + (XlastMove - xValue);
