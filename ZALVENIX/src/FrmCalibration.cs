@@ -616,7 +616,7 @@ namespace _ZALVENIX
             double fBestWavelenAll = 0, fYMaxValue = 0, fYMinWavelen = 9.99999999999999E+14, fBestWavelenAll_YMinValue = 9.99999999999999E+14;
             int j, i;
             short iSignalInput = 0;
-            long lICCa = 0, lICCb = 0, lICCbTemp = 0, lIntegral = 0;
+            long lICCa = 0, lICCb = 0, lIntegral = 0;
             short iSpeed = Convert.ToInt16(CboSpeed.Text);
             double fPower = 0;
             try 
