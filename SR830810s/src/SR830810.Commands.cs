@@ -1228,7 +1228,7 @@ namespace SR830810s
                     ShrCh1Ratio = Convert.ToInt16(re[1]);
 
                     RadCh1Display[ShrCh1DisIndex].Checked = true;
-                    RadCh1Radio[ShrCh1Ratio].Checked = true;
+                    RadCh1Ratio[ShrCh1Ratio].Checked = true;
                 }
 
                 //通道1输出源设置
@@ -1285,7 +1285,7 @@ namespace SR830810s
                     ShrCh2Ratio = Convert.ToInt16(re[1]);
 
                     RadCh2Display[ShrCh2DisIndex].Checked = true;
-                    RadCh2Radio[ShrCh2Ratio].Checked = true;
+                    RadCh2Ratio[ShrCh2Ratio].Checked = true;
                 }
 
                 //通道2输出源设置
@@ -1468,15 +1468,15 @@ namespace SR830810s
 
                 //Input通道1：偏移或者扩展不为零，则图标变黄
                 if (ShrCh1Ratio == 0)                //1
-                    LblCh1Radio.ForeColor = Color.White;
+                    LblCh1Ratio.ForeColor = Color.White;
                 else                                        //2
-                    LblCh1Radio.ForeColor = Color.Yellow;
+                    LblCh1Ratio.ForeColor = Color.Yellow;
 
                 //Input通道2：偏移或者扩展不为零，则图标变黄
                 if (ShrCh2Ratio == 0)                //1
-                    LblCh2Radio.ForeColor = Color.White;
+                    LblCh2Ratio.ForeColor = Color.White;
                 else                                        //2
-                    LblCh2Radio.ForeColor = Color.Yellow;
+                    LblCh2Ratio.ForeColor = Color.Yellow;
 
                 //同步图标显示
                 GetFreq(ref dValue);

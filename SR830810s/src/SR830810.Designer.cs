@@ -8,7 +8,7 @@ namespace SR830810s
             this.GrpCh1 = new System.Windows.Forms.GroupBox();
             this.panel1 = new System.Windows.Forms.Panel();
             this.LblCh1Expand = new System.Windows.Forms.Label();
-            this.LblCh1Radio = new System.Windows.Forms.Label();
+            this.LblCh1Ratio = new System.Windows.Forms.Label();
             this.LblSYNC = new System.Windows.Forms.Label();
             this.LblCh1OffSet = new System.Windows.Forms.Label();
             this.LblCh1Unit = new System.Windows.Forms.Label();
@@ -18,9 +18,9 @@ namespace SR830810s
             this.BtnCh1OffsetAuto = new System.Windows.Forms.Button();
             this.BtnCh1OffsetOnOff = new System.Windows.Forms.Button();
             this.groupBox5 = new System.Windows.Forms.GroupBox();
-            this.RadCh1RadioIN1 = new System.Windows.Forms.RadioButton();
-            this.RadCh1RadioNo = new System.Windows.Forms.RadioButton();
-            this.RadCh1RadioIN2 = new System.Windows.Forms.RadioButton();
+            this.RadCh1RatioIN1 = new System.Windows.Forms.RadioButton();
+            this.RadCh1RatioNo = new System.Windows.Forms.RadioButton();
+            this.RadCh1RatioIN2 = new System.Windows.Forms.RadioButton();
             this.groupBox4 = new System.Windows.Forms.GroupBox();
             this.RadCh1Expand10 = new System.Windows.Forms.RadioButton();
             this.BtnCh1Expand = new System.Windows.Forms.Button();
@@ -42,9 +42,9 @@ namespace SR830810s
             this.BtnCh2OffsetAuto = new System.Windows.Forms.Button();
             this.BtnCh2OffsetOnOff = new System.Windows.Forms.Button();
             this.groupBox9 = new System.Windows.Forms.GroupBox();
-            this.RadCh1RadioIN3 = new System.Windows.Forms.RadioButton();
-            this.RadCh2RadioNo = new System.Windows.Forms.RadioButton();
-            this.RadCh1RadioIN4 = new System.Windows.Forms.RadioButton();
+            this.RadCh2RatioIN3 = new System.Windows.Forms.RadioButton();
+            this.RadCh2RatioNo = new System.Windows.Forms.RadioButton();
+            this.RadCh2RatioIN4 = new System.Windows.Forms.RadioButton();
             this.groupBox10 = new System.Windows.Forms.GroupBox();
             this.RadCh2Expand10 = new System.Windows.Forms.RadioButton();
             this.BtnCh2Expand = new System.Windows.Forms.Button();
@@ -62,7 +62,7 @@ namespace SR830810s
             this.RadCh2DisplayY = new System.Windows.Forms.RadioButton();
             this.panel2 = new System.Windows.Forms.Panel();
             this.LblCh2Expand = new System.Windows.Forms.Label();
-            this.LblCh2Radio = new System.Windows.Forms.Label();
+            this.LblCh2Ratio = new System.Windows.Forms.Label();
             this.label9 = new System.Windows.Forms.Label();
             this.LblCh2OffSet = new System.Windows.Forms.Label();
             this.LblCh2Unit = new System.Windows.Forms.Label();
@@ -192,7 +192,7 @@ namespace SR830810s
             this.panel1.Controls.Add(this.LblCh1Unit);
             this.panel1.Controls.Add(this.LblCh1OffSet);
             this.panel1.Controls.Add(this.LblSYNC);
-            this.panel1.Controls.Add(this.LblCh1Radio);
+            this.panel1.Controls.Add(this.LblCh1Ratio);
             this.panel1.Controls.Add(this.LblCh1Expand);
             this.panel1.Location = new System.Drawing.Point(8, 18);
             this.panel1.Name = "panel1";
@@ -209,15 +209,15 @@ namespace SR830810s
             this.LblCh1Expand.Text = "EXPAND";
             this.LblCh1Expand.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // LblCh1Radio
+            // LblCh1Ratio
             // 
-            this.LblCh1Radio.ForeColor = System.Drawing.Color.White;
-            this.LblCh1Radio.Location = new System.Drawing.Point(320, 40);
-            this.LblCh1Radio.Name = "LblCh1Radio";
-            this.LblCh1Radio.Size = new System.Drawing.Size(70, 16);
-            this.LblCh1Radio.TabIndex = 1;
-            this.LblCh1Radio.Text = "RATIO";
-            this.LblCh1Radio.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.LblCh1Ratio.ForeColor = System.Drawing.Color.White;
+            this.LblCh1Ratio.Location = new System.Drawing.Point(320, 40);
+            this.LblCh1Ratio.Name = "LblCh1Ratio";
+            this.LblCh1Ratio.Size = new System.Drawing.Size(70, 16);
+            this.LblCh1Ratio.TabIndex = 1;
+            this.LblCh1Ratio.Text = "RATIO";
+            this.LblCh1Ratio.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // LblSYNC
             // 
@@ -303,44 +303,44 @@ namespace SR830810s
             // 
             // groupBox5
             // 
-            this.groupBox5.Controls.Add(this.RadCh1RadioIN2);
-            this.groupBox5.Controls.Add(this.RadCh1RadioNo);
-            this.groupBox5.Controls.Add(this.RadCh1RadioIN1);
+            this.groupBox5.Controls.Add(this.RadCh1RatioIN2);
+            this.groupBox5.Controls.Add(this.RadCh1RatioNo);
+            this.groupBox5.Controls.Add(this.RadCh1RatioIN1);
             this.groupBox5.Location = new System.Drawing.Point(164, 84);
             this.groupBox5.Name = "groupBox5";
             this.groupBox5.Size = new System.Drawing.Size(100, 100);
             this.groupBox5.TabIndex = 2;
             this.groupBox5.Text = "Ratio";
             // 
-            // RadCh1RadioIN1
+            // RadCh1RatioIN1
             // 
-            this.RadCh1RadioIN1.Location = new System.Drawing.Point(10, 44);
-            this.RadCh1RadioIN1.Name = "RadCh1RadioIN1";
-            this.RadCh1RadioIN1.Size = new System.Drawing.Size(85, 22);
-            this.RadCh1RadioIN1.TabIndex = 0;
-            this.RadCh1RadioIN1.Text = "Aux In 1";
-            this.RadCh1RadioIN1.UseVisualStyleBackColor = true;
-            this.RadCh1RadioIN1.CheckedChanged += new System.EventHandler(this.RadCh1RadioIN1_CheckedChanged);
+            this.RadCh1RatioIN1.Location = new System.Drawing.Point(10, 44);
+            this.RadCh1RatioIN1.Name = "RadCh1RatioIN1";
+            this.RadCh1RatioIN1.Size = new System.Drawing.Size(85, 22);
+            this.RadCh1RatioIN1.TabIndex = 0;
+            this.RadCh1RatioIN1.Text = "Aux In 1";
+            this.RadCh1RatioIN1.UseVisualStyleBackColor = true;
+            this.RadCh1RatioIN1.CheckedChanged += new System.EventHandler(this.RadCh1RatioIN1_CheckedChanged);
             // 
-            // RadCh1RadioNo
+            // RadCh1RatioNo
             // 
-            this.RadCh1RadioNo.Location = new System.Drawing.Point(10, 20);
-            this.RadCh1RadioNo.Name = "RadCh1RadioNo";
-            this.RadCh1RadioNo.Size = new System.Drawing.Size(85, 22);
-            this.RadCh1RadioNo.TabIndex = 1;
-            this.RadCh1RadioNo.Text = "None";
-            this.RadCh1RadioNo.UseVisualStyleBackColor = true;
-            this.RadCh1RadioNo.CheckedChanged += new System.EventHandler(this.RadCh1RadioNo_CheckedChanged);
+            this.RadCh1RatioNo.Location = new System.Drawing.Point(10, 20);
+            this.RadCh1RatioNo.Name = "RadCh1RatioNo";
+            this.RadCh1RatioNo.Size = new System.Drawing.Size(85, 22);
+            this.RadCh1RatioNo.TabIndex = 1;
+            this.RadCh1RatioNo.Text = "None";
+            this.RadCh1RatioNo.UseVisualStyleBackColor = true;
+            this.RadCh1RatioNo.CheckedChanged += new System.EventHandler(this.RadCh1RatioNo_CheckedChanged);
             // 
-            // RadCh1RadioIN2
+            // RadCh1RatioIN2
             // 
-            this.RadCh1RadioIN2.Location = new System.Drawing.Point(10, 68);
-            this.RadCh1RadioIN2.Name = "RadCh1RadioIN2";
-            this.RadCh1RadioIN2.Size = new System.Drawing.Size(85, 22);
-            this.RadCh1RadioIN2.TabIndex = 2;
-            this.RadCh1RadioIN2.Text = "Aux In 2";
-            this.RadCh1RadioIN2.UseVisualStyleBackColor = true;
-            this.RadCh1RadioIN2.CheckedChanged += new System.EventHandler(this.RadCh1RadioIN2_CheckedChanged);
+            this.RadCh1RatioIN2.Location = new System.Drawing.Point(10, 68);
+            this.RadCh1RatioIN2.Name = "RadCh1RatioIN2";
+            this.RadCh1RatioIN2.Size = new System.Drawing.Size(85, 22);
+            this.RadCh1RatioIN2.TabIndex = 2;
+            this.RadCh1RatioIN2.Text = "Aux In 2";
+            this.RadCh1RatioIN2.UseVisualStyleBackColor = true;
+            this.RadCh1RatioIN2.CheckedChanged += new System.EventHandler(this.RadCh1RatioIN2_CheckedChanged);
             // 
             // groupBox4
             // 
@@ -555,44 +555,44 @@ namespace SR830810s
             // 
             // groupBox9
             // 
-            this.groupBox9.Controls.Add(this.RadCh1RadioIN4);
-            this.groupBox9.Controls.Add(this.RadCh2RadioNo);
-            this.groupBox9.Controls.Add(this.RadCh1RadioIN3);
+            this.groupBox9.Controls.Add(this.RadCh2RatioIN4);
+            this.groupBox9.Controls.Add(this.RadCh2RatioNo);
+            this.groupBox9.Controls.Add(this.RadCh2RatioIN3);
             this.groupBox9.Location = new System.Drawing.Point(164, 84);
             this.groupBox9.Name = "groupBox9";
             this.groupBox9.Size = new System.Drawing.Size(100, 100);
             this.groupBox9.TabIndex = 1;
             this.groupBox9.Text = "Ratio";
             // 
-            // RadCh1RadioIN3
+            // RadCh2RatioIN3
             // 
-            this.RadCh1RadioIN3.Location = new System.Drawing.Point(10, 44);
-            this.RadCh1RadioIN3.Name = "RadCh1RadioIN3";
-            this.RadCh1RadioIN3.Size = new System.Drawing.Size(85, 22);
-            this.RadCh1RadioIN3.TabIndex = 0;
-            this.RadCh1RadioIN3.Text = "Aux In 3";
-            this.RadCh1RadioIN3.UseVisualStyleBackColor = true;
-            this.RadCh1RadioIN3.CheckedChanged += new System.EventHandler(this.RadCh1RadioIN3_CheckedChanged);
+            this.RadCh2RatioIN3.Location = new System.Drawing.Point(10, 44);
+            this.RadCh2RatioIN3.Name = "RadCh2RatioIN3";
+            this.RadCh2RatioIN3.Size = new System.Drawing.Size(85, 22);
+            this.RadCh2RatioIN3.TabIndex = 0;
+            this.RadCh2RatioIN3.Text = "Aux In 3";
+            this.RadCh2RatioIN3.UseVisualStyleBackColor = true;
+            this.RadCh2RatioIN3.CheckedChanged += new System.EventHandler(this.RadCh2RatioIN3_CheckedChanged);
             // 
-            // RadCh2RadioNo
+            // RadCh2RatioNo
             // 
-            this.RadCh2RadioNo.Location = new System.Drawing.Point(10, 20);
-            this.RadCh2RadioNo.Name = "RadCh2RadioNo";
-            this.RadCh2RadioNo.Size = new System.Drawing.Size(85, 22);
-            this.RadCh2RadioNo.TabIndex = 1;
-            this.RadCh2RadioNo.Text = "None";
-            this.RadCh2RadioNo.UseVisualStyleBackColor = true;
-            this.RadCh2RadioNo.CheckedChanged += new System.EventHandler(this.RadCh2RadioNo_CheckedChanged);
+            this.RadCh2RatioNo.Location = new System.Drawing.Point(10, 20);
+            this.RadCh2RatioNo.Name = "RadCh2RatioNo";
+            this.RadCh2RatioNo.Size = new System.Drawing.Size(85, 22);
+            this.RadCh2RatioNo.TabIndex = 1;
+            this.RadCh2RatioNo.Text = "None";
+            this.RadCh2RatioNo.UseVisualStyleBackColor = true;
+            this.RadCh2RatioNo.CheckedChanged += new System.EventHandler(this.RadCh2RatioNo_CheckedChanged);
             // 
-            // RadCh1RadioIN4
+            // RadCh2RatioIN4
             // 
-            this.RadCh1RadioIN4.Location = new System.Drawing.Point(10, 68);
-            this.RadCh1RadioIN4.Name = "RadCh1RadioIN4";
-            this.RadCh1RadioIN4.Size = new System.Drawing.Size(85, 22);
-            this.RadCh1RadioIN4.TabIndex = 2;
-            this.RadCh1RadioIN4.Text = "Aux In 4";
-            this.RadCh1RadioIN4.UseVisualStyleBackColor = true;
-            this.RadCh1RadioIN4.CheckedChanged += new System.EventHandler(this.RadCh1RadioIN4_CheckedChanged);
+            this.RadCh2RatioIN4.Location = new System.Drawing.Point(10, 68);
+            this.RadCh2RatioIN4.Name = "RadCh2RatioIN4";
+            this.RadCh2RatioIN4.Size = new System.Drawing.Size(85, 22);
+            this.RadCh2RatioIN4.TabIndex = 2;
+            this.RadCh2RatioIN4.Text = "Aux In 4";
+            this.RadCh2RatioIN4.UseVisualStyleBackColor = true;
+            this.RadCh2RatioIN4.CheckedChanged += new System.EventHandler(this.RadCh2RatioIN4_CheckedChanged);
             // 
             // groupBox10
             // 
@@ -757,7 +757,7 @@ namespace SR830810s
             this.panel2.Controls.Add(this.LblCh2Unit);
             this.panel2.Controls.Add(this.LblCh2OffSet);
             this.panel2.Controls.Add(this.label9);
-            this.panel2.Controls.Add(this.LblCh2Radio);
+            this.panel2.Controls.Add(this.LblCh2Ratio);
             this.panel2.Controls.Add(this.LblCh2Expand);
             this.panel2.Location = new System.Drawing.Point(8, 18);
             this.panel2.Name = "panel2";
@@ -774,15 +774,15 @@ namespace SR830810s
             this.LblCh2Expand.Text = "EXPAND";
             this.LblCh2Expand.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // LblCh2Radio
+            // LblCh2Ratio
             // 
-            this.LblCh2Radio.ForeColor = System.Drawing.Color.White;
-            this.LblCh2Radio.Location = new System.Drawing.Point(320, 40);
-            this.LblCh2Radio.Name = "LblCh2Radio";
-            this.LblCh2Radio.Size = new System.Drawing.Size(70, 16);
-            this.LblCh2Radio.TabIndex = 1;
-            this.LblCh2Radio.Text = "RATIO";
-            this.LblCh2Radio.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.LblCh2Ratio.ForeColor = System.Drawing.Color.White;
+            this.LblCh2Ratio.Location = new System.Drawing.Point(320, 40);
+            this.LblCh2Ratio.Name = "LblCh2Ratio";
+            this.LblCh2Ratio.Size = new System.Drawing.Size(70, 16);
+            this.LblCh2Ratio.TabIndex = 1;
+            this.LblCh2Ratio.Text = "RATIO";
+            this.LblCh2Ratio.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // label9
             // 

@@ -965,7 +965,7 @@ namespace SR830810s
         /// Sends a new CH1 ratio with the current display. Index 0 means none, and 1 and 2 come
         /// from the IN1 and IN2 radios.
         /// </summary>
-        private void RadCh1Radio_CheckedChanged(short sIndex)
+        private void RadCh1Ratio_CheckedChanged(short sIndex)
         {
             try
             {
@@ -973,7 +973,7 @@ namespace SR830810s
                 if (!BlnLoad) return;
                 if (BlnRealTimeRefresh)
                 {
-                    RadCh1Radio[ShrCh1Ratio].Checked = true;
+                    RadCh1Ratio[ShrCh1Ratio].Checked = true;
                     return;
                 }
                 // SetDisplay sets display and ratio at once, so the stored display ShrCh1DisIndex
@@ -981,7 +981,7 @@ namespace SR830810s
                 if (SetDisplay(1, ShrCh1DisIndex, sIndex) != 1)
                 {
                     BlnLoad = false;
-                    RadCh1Radio[ShrCh1Ratio].Checked = true;
+                    RadCh1Ratio[ShrCh1Ratio].Checked = true;
                     BlnLoad = true;
                 }
                 else
@@ -992,7 +992,7 @@ namespace SR830810s
                 // auxiliary inputs read V. Any ratio shows % and marks the label yellow.
                 if (ShrCh1Ratio == 0)
                 {
-                    LblCh1Radio.ForeColor = System.Drawing.Color.White;
+                    LblCh1Ratio.ForeColor = System.Drawing.Color.White;
                     if (ShrInputType <= 1)
                     {
                         LblCh1Unit.Text = "V";
@@ -1008,7 +1008,7 @@ namespace SR830810s
                 }
                 else
                 {
-                    LblCh1Radio.ForeColor = System.Drawing.Color.Yellow;
+                    LblCh1Ratio.ForeColor = System.Drawing.Color.Yellow;
                     LblCh1Unit.Text = "%";
                 }
 
@@ -1019,15 +1019,15 @@ namespace SR830810s
             }
         }
 
-        private void RadCh1RadioNo_CheckedChanged(object sender, System.EventArgs e)
+        private void RadCh1RatioNo_CheckedChanged(object sender, System.EventArgs e)
         {
 
             try
             {
 
-                if (RadCh1RadioNo.Checked)
+                if (RadCh1RatioNo.Checked)
                 {
-                    RadCh1Radio_CheckedChanged(0);
+                    RadCh1Ratio_CheckedChanged(0);
                 }
             }
             catch (Exception ex)
@@ -1036,14 +1036,14 @@ namespace SR830810s
             }
         }
 
-        private void RadCh1RadioIN1_CheckedChanged(object sender, System.EventArgs e)
+        private void RadCh1RatioIN1_CheckedChanged(object sender, System.EventArgs e)
         {
             try
             {
 
-                if (RadCh1RadioIN1.Checked)
+                if (RadCh1RatioIN1.Checked)
                 {
-                    RadCh1Radio_CheckedChanged(1);
+                    RadCh1Ratio_CheckedChanged(1);
                 }
             }
             catch (Exception ex)
@@ -1052,14 +1052,14 @@ namespace SR830810s
             }
         }
 
-        private void RadCh1RadioIN2_CheckedChanged(object sender, System.EventArgs e)
+        private void RadCh1RatioIN2_CheckedChanged(object sender, System.EventArgs e)
         {
             try
             {
 
-                if (RadCh1RadioIN2.Checked)
+                if (RadCh1RatioIN2.Checked)
                 {
-                    RadCh1Radio_CheckedChanged(2);
+                    RadCh1Ratio_CheckedChanged(2);
                 }
             }
             catch (Exception ex)
@@ -1070,7 +1070,7 @@ namespace SR830810s
         /// <summary>
         /// Sends a new CH2 ratio with the current CH2 display and rolls back on refusal.
         /// </summary>
-        private void RadCh2Radio_CheckedChanged(short sIndex)
+        private void RadCh2Ratio_CheckedChanged(short sIndex)
         {
             try
             {
@@ -1078,13 +1078,13 @@ namespace SR830810s
                 if (!BlnLoad) return;
                 if (BlnRealTimeRefresh)
                 {
-                    RadCh2Radio[ShrCh2Ratio].Checked = true;
+                    RadCh2Ratio[ShrCh2Ratio].Checked = true;
                     return;
                 }
                 if (SetDisplay(2, ShrCh2DisIndex, sIndex) != 1)
                 {
                     BlnLoad = false;
-                    RadCh2Radio[ShrCh2Ratio].Checked = true;
+                    RadCh2Ratio[ShrCh2Ratio].Checked = true;
                     BlnLoad = true;
                 }
                 else
@@ -1093,7 +1093,7 @@ namespace SR830810s
                 }
                 if (ShrCh2Ratio == 0)
                 {
-                    LblCh2Radio.ForeColor = System.Drawing.Color.White;
+                    LblCh2Ratio.ForeColor = System.Drawing.Color.White;
                     if (ShrCh2DisIndex == 1)
                     {
                         LblCh2Unit.Text = "Deg";
@@ -1113,7 +1113,7 @@ namespace SR830810s
                 }
                 else
                 {
-                    LblCh2Radio.ForeColor = System.Drawing.Color.Yellow;
+                    LblCh2Ratio.ForeColor = System.Drawing.Color.Yellow;
                     LblCh2Unit.Text = "%";
                 }
 
@@ -1123,14 +1123,14 @@ namespace SR830810s
                 BlnBusy = false;
             }
         }
-        private void RadCh2RadioNo_CheckedChanged(object sender, System.EventArgs e)
+        private void RadCh2RatioNo_CheckedChanged(object sender, System.EventArgs e)
         {
 
             try
             {
-                if (RadCh2RadioNo.Checked)
+                if (RadCh2RatioNo.Checked)
                 {
-                    RadCh2Radio_CheckedChanged(0);
+                    RadCh2Ratio_CheckedChanged(0);
                 }
             }
             catch (Exception ex)
@@ -1140,15 +1140,15 @@ namespace SR830810s
         }
 
 
-        private void RadCh1RadioIN3_CheckedChanged(object sender, System.EventArgs e)
+        private void RadCh2RatioIN3_CheckedChanged(object sender, System.EventArgs e)
         {
             try
             {
-                if (RadCh1RadioIN3.Checked)
+                if (RadCh2RatioIN3.Checked)
                 {
-                    // Drives the channel 2 ratio with index 1, the same way RadCh2RadioNo drives
+                    // Drives the channel 2 ratio with index 1, the same way RadCh2RatioNo drives
                     // index 0.
-                    RadCh2Radio_CheckedChanged(1);
+                    RadCh2Ratio_CheckedChanged(1);
                 }
 
             }
@@ -1158,15 +1158,15 @@ namespace SR830810s
             }
         }
 
-        private void RadCh1RadioIN4_CheckedChanged(object sender, System.EventArgs e)
+        private void RadCh2RatioIN4_CheckedChanged(object sender, System.EventArgs e)
         {
             try
             {
 
-                if (RadCh1RadioIN4.Checked)
+                if (RadCh2RatioIN4.Checked)
                 {
                     // Drives the channel 2 ratio with index 2.
-                    RadCh2Radio_CheckedChanged(2);
+                    RadCh2Ratio_CheckedChanged(2);
                 }
             }
             catch (Exception ex)

@@ -31,11 +31,11 @@ namespace SR830810s
         RadioButton[] RadCh1Display = new RadioButton[5];
         RadioButton[] RadCh1Output = new RadioButton[2];
         RadioButton[] RadCh1Expand = new RadioButton[3];
-        RadioButton[] RadCh1Radio = new RadioButton[3];
+        RadioButton[] RadCh1Ratio = new RadioButton[3];
         RadioButton[] RadCh2Display = new RadioButton[5];
         RadioButton[] RadCh2Output = new RadioButton[2];
         RadioButton[] RadCh2Expand = new RadioButton[3];
-        RadioButton[] RadCh2Radio = new RadioButton[3];
+        RadioButton[] RadCh2Ratio = new RadioButton[3];
         RadioButton[] RadSlope = new RadioButton[4];
         RadioButton[] RadSynxFilter = new RadioButton[2];
         RadioButton[] RadSignalInput = new RadioButton[4];
@@ -83,7 +83,7 @@ namespace SR830810s
         GroupBox GrpCh1;
         Panel panel1;
         Label LblCh1Expand;
-        Label LblCh1Radio;
+        Label LblCh1Ratio;
         Label LblSYNC;
         Label LblCh1OffSet;
         Label LblCh1Unit;
@@ -93,9 +93,9 @@ namespace SR830810s
         Button BtnCh1OffsetAuto;
         Button BtnCh1OffsetOnOff;
         GroupBox groupBox5;
-        RadioButton RadCh1RadioIN1;
-        RadioButton RadCh1RadioNo;
-        RadioButton RadCh1RadioIN2;
+        RadioButton RadCh1RatioIN1;
+        RadioButton RadCh1RatioNo;
+        RadioButton RadCh1RatioIN2;
         GroupBox groupBox4;
         RadioButton RadCh1Expand10;
         Button BtnCh1Expand;
@@ -117,9 +117,9 @@ namespace SR830810s
         Button BtnCh2OffsetAuto;
         Button BtnCh2OffsetOnOff;
         GroupBox groupBox9;
-        RadioButton RadCh1RadioIN3;
-        RadioButton RadCh2RadioNo;
-        RadioButton RadCh1RadioIN4;
+        RadioButton RadCh2RatioIN3;
+        RadioButton RadCh2RatioNo;
+        RadioButton RadCh2RatioIN4;
         GroupBox groupBox10;
         RadioButton RadCh2Expand10;
         Button BtnCh2Expand;
@@ -137,7 +137,7 @@ namespace SR830810s
         RadioButton RadCh2DisplayY;
         Panel panel2;
         Label LblCh2Expand;
-        Label LblCh2Radio;
+        Label LblCh2Ratio;
         Label label9;
         Label LblCh2OffSet;
         Label LblCh2Unit;
@@ -234,9 +234,9 @@ namespace SR830810s
             RadCh1Expand[1] = RadCh1Expand10;
             RadCh1Expand[2] = RadCh1Expand100;
 
-            RadCh1Radio[0] = RadCh1RadioNo;
-            RadCh1Radio[1] = RadCh1RadioIN1;
-            RadCh1Radio[2] = RadCh1RadioIN2;
+            RadCh1Ratio[0] = RadCh1RatioNo;
+            RadCh1Ratio[1] = RadCh1RatioIN1;
+            RadCh1Ratio[2] = RadCh1RatioIN2;
 
             RadCh2Display[0] = RadCh2DisplayY;
             RadCh2Display[1] = RadCh2Displayθ;
@@ -251,10 +251,10 @@ namespace SR830810s
             RadCh2Expand[1] = RadCh2Expand10;
             RadCh2Expand[2] = RadCh2Expand100;
 
-            RadCh2Radio[0] = RadCh2RadioNo;
-            // Channel 2's ratio buttons are the controls named RadCh1RadioIN3 and RadCh1RadioIN4.
-            RadCh2Radio[1] = RadCh1RadioIN3;
-            RadCh2Radio[2] = RadCh1RadioIN4;
+            RadCh2Ratio[0] = RadCh2RatioNo;
+            // Channel 2's ratio buttons are the controls named RadCh2RatioIN3 and RadCh2RatioIN4.
+            RadCh2Ratio[1] = RadCh2RatioIN3;
+            RadCh2Ratio[2] = RadCh2RatioIN4;
 
             RadSlope[0] = RadSlope6dB;
             RadSlope[1] = RadSlope12dB;
@@ -1138,8 +1138,8 @@ namespace SR830810s
                 {
                     return -1;
                 }
-                // Ratio codes 0 to 2, the same count as the three buttons in RadCh1Radio and
-                // RadCh2Radio.
+                // Ratio codes 0 to 2, the same count as the three buttons in RadCh1Ratio and
+                // RadCh2Ratio.
                 if ((sRatio > 2) || (sRatio < 0))
                 {
                     return -1;

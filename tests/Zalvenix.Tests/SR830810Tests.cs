@@ -110,7 +110,7 @@ namespace Zalvenix.Tests
                     Assert.True(r.F<RadioButton>("RadSlope24dB").Checked);
                     Assert.True(r.F<RadioButton>("RadReserveHigh").Checked);
                     Assert.True(r.F<RadioButton>("RadCh1DisplayR").Checked);
-                    Assert.True(r.F<RadioButton>("RadCh1RadioIN2").Checked);
+                    Assert.True(r.F<RadioButton>("RadCh1RatioIN2").Checked);
                     Assert.Equal("30.5", r.Text("LblReference"));
                     Assert.True(r.F<RadioButton>("RadSourceInternal").Checked);
                     Assert.Equal(System.Drawing.Color.Yellow, r.F<Label>("LblSYNC").ForeColor);
@@ -154,8 +154,8 @@ namespace Zalvenix.Tests
                     { "RadSource", () => { c.GetRefeSource(ref v); return v; } },
                     { "RadCh1Output", () => { c.GetChOutput(1, ref v); return v; } },
                     { "RadCh2Output", () => { c.GetChOutput(2, ref v); return v; } },
-                    { "RadCh1Radio", () => { c.GetDisplay(1, ref s); return short.Parse(s.Split(',')[1]); } },
-                    { "RadCh2Radio", () => { c.GetDisplay(2, ref s); return short.Parse(s.Split(',')[1]); } },
+                    { "RadCh1Ratio", () => { c.GetDisplay(1, ref s); return short.Parse(s.Split(',')[1]); } },
+                    { "RadCh2Ratio", () => { c.GetDisplay(2, ref s); return short.Parse(s.Split(',')[1]); } },
                     { "RadCh1Display", () => { c.GetDisplay(1, ref s); return short.Parse(s.Split(',')[0]); } },
                     { "RadCh2Display", () => { c.GetDisplay(2, ref s); return short.Parse(s.Split(',')[0]); } },
                     // The displays end on X and Y, so expand acts on X (OEXP 1) and Y (OEXP 2).
