@@ -126,7 +126,7 @@ namespace SR830810s
             this.RadTrigNeg = new System.Windows.Forms.RadioButton();
             this.groupBox19 = new System.Windows.Forms.GroupBox();
             this.RadSourceInternal = new System.Windows.Forms.RadioButton();
-            this.RadSourceUnlock = new System.Windows.Forms.RadioButton();
+            this.RadSourceExternal = new System.Windows.Forms.RadioButton();
             this.panel3 = new System.Windows.Forms.Panel();
             this.LblHarm = new System.Windows.Forms.Label();
             this.LblAmpl = new System.Windows.Forms.Label();
@@ -1466,7 +1466,7 @@ namespace SR830810s
             // 
             // groupBox19
             // 
-            this.groupBox19.Controls.Add(this.RadSourceUnlock);
+            this.groupBox19.Controls.Add(this.RadSourceExternal);
             this.groupBox19.Controls.Add(this.RadSourceInternal);
             this.groupBox19.Location = new System.Drawing.Point(480, 106);
             this.groupBox19.Name = "groupBox19";
@@ -1484,15 +1484,15 @@ namespace SR830810s
             this.RadSourceInternal.UseVisualStyleBackColor = true;
             this.RadSourceInternal.CheckedChanged += new System.EventHandler(this.RadSourceInternal_CheckedChanged);
             // 
-            // RadSourceUnlock
+            // RadSourceExternal
             // 
-            this.RadSourceUnlock.Location = new System.Drawing.Point(8, 30);
-            this.RadSourceUnlock.Name = "RadSourceUnlock";
-            this.RadSourceUnlock.Size = new System.Drawing.Size(84, 22);
-            this.RadSourceUnlock.TabIndex = 1;
-            this.RadSourceUnlock.Text = "External";
-            this.RadSourceUnlock.UseVisualStyleBackColor = true;
-            this.RadSourceUnlock.CheckedChanged += new System.EventHandler(this.RadSourceUnlock_CheckedChanged);
+            this.RadSourceExternal.Location = new System.Drawing.Point(8, 30);
+            this.RadSourceExternal.Name = "RadSourceExternal";
+            this.RadSourceExternal.Size = new System.Drawing.Size(84, 22);
+            this.RadSourceExternal.TabIndex = 1;
+            this.RadSourceExternal.Text = "External";
+            this.RadSourceExternal.UseVisualStyleBackColor = true;
+            this.RadSourceExternal.CheckedChanged += new System.EventHandler(this.RadSourceExternal_CheckedChanged);
             // 
             // panel3
             // 

@@ -475,11 +475,11 @@ namespace SR830810s
             catch (Exception) { BlnBusy = false; }
         }
 
-        private void RadSourceUnlock_CheckedChanged(object sender, EventArgs e)
+        private void RadSourceExternal_CheckedChanged(object sender, EventArgs e)
         {
-            // The source index is 0 for Unlock and 1 for Internal. Only the radio that became
+            // The source index is 0 for External and 1 for Internal. Only the radio that became
             // checked sends it.
-            if (RadSourceUnlock.Checked)
+            if (RadSourceExternal.Checked)
                 RadSource_CheckedChanged(0);
         }
 

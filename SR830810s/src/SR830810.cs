@@ -201,7 +201,7 @@ namespace SR830810s
         RadioButton RadTrigNeg;
         GroupBox groupBox19;
         RadioButton RadSourceInternal;
-        RadioButton RadSourceUnlock;
+        RadioButton RadSourceExternal;
         Panel panel3;
         Label LblHarm;
         Label LblAmpl;
@@ -284,7 +284,7 @@ namespace SR830810s
             RadReserve[1] = RadReserveNormal;
             RadReserve[2] = RadReserveLow;
 
-            RadSource[0] = RadSourceUnlock;
+            RadSource[0] = RadSourceExternal;
             RadSource[1] = RadSourceInternal;
 
             RadTrig[0] = RadTrigSine;
