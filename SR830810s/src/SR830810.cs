@@ -808,7 +808,7 @@ namespace SR830810s
         public short SetAmplitude(double sAmplitude)
         {
             // Starts at -1.0, below the 0.004 minimum, so a missing reply fails the comparison.
-            double ShrReceiver = -1.0;
+            double DblReceiver = -1.0;
             try
             {
                 if (!BlnConnect)
@@ -827,8 +827,8 @@ namespace SR830810s
                 Delay(20);
                 BlnBusy = false;
 
-                GetAmplitude(ref ShrReceiver);
-                if (Math.Abs(ShrReceiver - sAmplitude) < 0.000010)
+                GetAmplitude(ref DblReceiver);
+                if (Math.Abs(DblReceiver - sAmplitude) < 0.000010)
                 {
                     return 1;
                 }
@@ -880,7 +880,7 @@ namespace SR830810s
 
         public short SetAuxOutput(short sWhichAux, double dOutVoltage)
         {
-            double ShrReceiver = -1.0;
+            double DblReceiver = -1.0;
             try
             {
                 if (!BlnConnect)
@@ -902,10 +902,10 @@ namespace SR830810s
                 Delay(20);
                 BlnBusy = false;
 
-                GetAuxOutput(sWhichAux, ref ShrReceiver);
+                GetAuxOutput(sWhichAux, ref DblReceiver);
                 // The read-back may differ by less than 0.002. A request of 1.250 accepts 1.249
                 // but rejects 1.253.
-                if (Math.Abs(ShrReceiver - dOutVoltage) < 0.002)
+                if (Math.Abs(DblReceiver - dOutVoltage) < 0.002)
                 {
                     return 1;
                 }
