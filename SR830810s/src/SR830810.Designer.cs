@@ -51,7 +51,7 @@ namespace SR830810s
             this.RadCh2Expand1 = new System.Windows.Forms.RadioButton();
             this.RadCh2Expand100 = new System.Windows.Forms.RadioButton();
             this.groupBox11 = new System.Windows.Forms.GroupBox();
-            this.RadCh2OutputX = new System.Windows.Forms.RadioButton();
+            this.RadCh2OutputY = new System.Windows.Forms.RadioButton();
             this.RadCh2OutputDisplay = new System.Windows.Forms.RadioButton();
             this.groupBox12 = new System.Windows.Forms.GroupBox();
             this.BtnCh2Display = new System.Windows.Forms.Button();
@@ -649,22 +649,22 @@ namespace SR830810s
             // groupBox11
             // 
             this.groupBox11.Controls.Add(this.RadCh2OutputDisplay);
-            this.groupBox11.Controls.Add(this.RadCh2OutputX);
+            this.groupBox11.Controls.Add(this.RadCh2OutputY);
             this.groupBox11.Location = new System.Drawing.Point(376, 84);
             this.groupBox11.Name = "groupBox11";
             this.groupBox11.Size = new System.Drawing.Size(110, 75);
             this.groupBox11.TabIndex = 3;
             this.groupBox11.Text = "Output";
             // 
-            // RadCh2OutputX
+            // RadCh2OutputY
             // 
-            this.RadCh2OutputX.Location = new System.Drawing.Point(10, 44);
-            this.RadCh2OutputX.Name = "RadCh2OutputX";
-            this.RadCh2OutputX.Size = new System.Drawing.Size(95, 22);
-            this.RadCh2OutputX.TabIndex = 0;
-            this.RadCh2OutputX.Text = "Y";
-            this.RadCh2OutputX.UseVisualStyleBackColor = true;
-            this.RadCh2OutputX.CheckedChanged += new System.EventHandler(this.RadCh2OutputX_CheckedChanged);
+            this.RadCh2OutputY.Location = new System.Drawing.Point(10, 44);
+            this.RadCh2OutputY.Name = "RadCh2OutputY";
+            this.RadCh2OutputY.Size = new System.Drawing.Size(95, 22);
+            this.RadCh2OutputY.TabIndex = 0;
+            this.RadCh2OutputY.Text = "Y";
+            this.RadCh2OutputY.UseVisualStyleBackColor = true;
+            this.RadCh2OutputY.CheckedChanged += new System.EventHandler(this.RadCh2OutputY_CheckedChanged);
             // 
             // RadCh2OutputDisplay
             // 

@@ -610,7 +610,7 @@ namespace SR830810s
 
         /// <summary>
         /// Sends the CH2 output source. Index 0 is the display and index 1 comes from
-        /// RadCh2OutputX.
+        /// RadCh2OutputY.
         /// </summary>
         private void RadCh2Output_CheckedChanged(short sIndex)
         {
@@ -658,12 +658,12 @@ namespace SR830810s
 
         }
 
-        private void RadCh2OutputX_CheckedChanged(object sender, System.EventArgs e)
+        private void RadCh2OutputY_CheckedChanged(object sender, System.EventArgs e)
         {
             try
             {
 
-                if (RadCh2OutputX.Checked)
+                if (RadCh2OutputY.Checked)
                 {
                     RadCh2Output_CheckedChanged(1);
                 }

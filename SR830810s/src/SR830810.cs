@@ -126,7 +126,7 @@ namespace SR830810s
         RadioButton RadCh2Expand1;
         RadioButton RadCh2Expand100;
         GroupBox groupBox11;
-        RadioButton RadCh2OutputX;
+        RadioButton RadCh2OutputY;
         RadioButton RadCh2OutputDisplay;
         GroupBox groupBox12;
         Button BtnCh2Display;
@@ -245,7 +245,7 @@ namespace SR830810s
             RadCh2Display[4] = RadCh2DisplayIN4;
 
             RadCh2Output[0] = RadCh2OutputDisplay;
-            RadCh2Output[1] = RadCh2OutputX;
+            RadCh2Output[1] = RadCh2OutputY;
 
             RadCh2Expand[0] = RadCh2Expand1;
             RadCh2Expand[1] = RadCh2Expand10;
