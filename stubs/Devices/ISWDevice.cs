@@ -26,7 +26,7 @@ namespace StandIns
         private int grating = 1, speed = 100;
         private long from, to;          // the move: from the step at moveStart towards step to
         private DateTime moveStart;
-        private bool switching;
+        private bool switching, disposed;
         private Timer switchTimer;
 
         public ISWDevice()
@@ -47,7 +47,9 @@ namespace StandIns
 
         private new void Send(string text)
         {
-            Optics.Publish(Path.GetDirectoryName(LinkPath));   // as of the reply, before it, so a reading taken after it sees the light there
+            // as of the reply, before it, so a reading taken after it sees the light there; none once disposed (a late reply
+            // from the reader or the turret's timer would leave the light behind for the next program)
+            lock (state) if (!disposed) Optics.Publish(Path.GetDirectoryName(LinkPath));
             base.Send(text);
         }
 
@@ -134,6 +136,7 @@ namespace StandIns
 
         public override void Dispose()
         {
+            lock (state) disposed = true;
             base.Dispose();
             if (switchTimer != null) switchTimer.Dispose();
             Optics.WaveLength = null;
