@@ -41,7 +41,7 @@ namespace Zalvenix.Tests
         {
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             File.Delete("K2400.out");
-            File.Delete("Light.out");   // no 7ISW stand-in runs here: a light left by an aborted earlier run would add to the inputs
+            File.Delete(Optics.LightFile);   // no 7ISW stand-in runs here: a light left by an aborted earlier run would add to the inputs
             return new IDA4U();
         }
 
