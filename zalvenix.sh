@@ -10,7 +10,8 @@ gcc -shared -fPIC -O2 -o stubs/bin/user32.so stubs/user32/user32.c
 export LD_PRELOAD="$PWD/stubs/bin/ptyshim.so" MONO_IOMAP=all LC_ALL=C.UTF-8
 case "${1:-}" in
   test)
-    xvfb-run -a dotnet test tests/Zalvenix.Tests/Zalvenix.Tests.csproj ;;
+    # a 1 GB nursery: garbage is collected (and finalized) only between tests, see FinalizeBetweenTests in Bench.cs
+    MONO_GC_PARAMS=nursery-size=1g xvfb-run -a dotnet test tests/Zalvenix.Tests/Zalvenix.Tests.csproj ;;
   start)
     dotnet build -v q -nologo ZALVENIX/ZALVENIX.csproj
     dotnet build -v q -nologo stubs/Devices/Devices.csproj

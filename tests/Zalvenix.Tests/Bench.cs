@@ -6,12 +6,27 @@ using System.Windows.Forms;
 using _ZALVENIX;
 using StandIns;
 using Xunit;
+using Xunit.Sdk;
 
 // The controls share static serial ports and the working directory: one test at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: Zalvenix.Tests.FinalizeBetweenTests]
 
 namespace Zalvenix.Tests
 {
+    /// <summary>Runs the finalizers of what earlier tests left (forms, and the Graphics that Mono's Form constructor
+    /// never disposes) while this thread waits, before each test. Under Mono, libgdiplus freeing them on the finalizer
+    /// thread while this thread draws text can corrupt the native heap (a crash, or a hang in Mono's crash reporter);
+    /// zalvenix.sh gives the test host a nursery large enough that no other collection falls inside a test.</summary>
+    public class FinalizeBetweenTestsAttribute : BeforeAfterTestAttribute
+    {
+        public override void Before(MethodInfo methodUnderTest)
+        {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+    }
+
     /// <summary>Test helpers: device stand-ins on ptys in the test's working directory, and message boxes answered and recorded.</summary>
     public static class Bench
     {
